@@ -259,7 +259,7 @@ namespace Mahjong.Solsarix
                     // danger.
                     for (ii = 1; ii < 4; ii++)
                     {
-                        if (DangerousPlayer[ii] != DTYPEENUM.No)
+                        if (DangerousPlayer[ii] != DTYPEENUM.安全)
                         {
                             if (DangerousPlayer[ii] == DTYPEENUM.染め)
                             {

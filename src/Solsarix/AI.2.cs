@@ -190,9 +190,9 @@ namespace Mahjong.Solsarix
 				Reasons.Reach = rR.No_国士無双;
 				return false;
 			}
-			// The personality reason is set here so that the c_否 and c_即立直 exits below report it.
+			// The personality reason is set here so that the c_無立直 and c_即立直 exits below report it.
 			Reasons.Reach = rR.DN_性格;
-			if (pPar[pID].c_立直.Condition == REACHCONDENUM.c_否)
+			if (pPar[pID].c_立直.Condition == REACHCONDENUM.c_無立直)
 				return false;
 			if (pPar[pID].c_立直.Condition == REACHCONDENUM.c_即立直)
 				return true;
@@ -233,7 +233,7 @@ namespace Mahjong.Solsarix
 					if (i != pID && !Reach[i].FLAG)
 						break;
 				}
-				if (i == 4 && fRPAI.dLEVEL <= pPar[pID].p_勝負度)
+				if (i == 4 && fRPAI.dLEVEL <= (int)pPar[pID].p_勝負度)
 				{
 					Reasons.Reach = rR.Do_4人目;
 					return true;

@@ -232,7 +232,7 @@ namespace Mahjong.Solsarix
             {
                 return 0;
             }
-            if (AI.kTYPE != KANTYPEENUM.pNULL)
+            if (AI.kTYPE != KANTYPEENUM.None)
             {
                 return 1;
             }
@@ -264,7 +264,7 @@ namespace Mahjong.Solsarix
             {
                 return 0;
             }
-            if (AI.kTYPE != KANTYPEENUM.pNULL)
+            if (AI.kTYPE != KANTYPEENUM.None)
             {
                 return 1;
             }

@@ -117,6 +117,276 @@ namespace Mahjong.Solsarix
         public static int dLEVELPOINT = 2;
         /////////////////////////////
         public enum CHANSTYLEENUM { TonNan, TonNanShaPe, TonPu }
+        //面子種別（上位4ビット、下位4ビットは同種面子の番号）
+        public enum TYPENUM
+        {
+            pNULL = 0x00,
+            Toitu = 0x10,       //対子
+            Koutu = 0x20,       //刻子・ポン
+            mKan = 0x30,        //明槓
+            aKan = 0x40,        //暗槓
+            Shuntu = 0x50,      //順子・チー
+        }
+        //役判定関数（YakuCheck の要素。戻り値は飜数、0 なら不成立）
+        private delegate int YakuFunc(int pID, int apCODE);
+        //配牌手作り関数（Tedukuri_Addr の要素）
+        public delegate int TdFunc(int pID);
+
+        //役名（0～51 は Init_YakuCheckAddress の並び順と一致させること）
+        public enum yN
+        {
+            h1_ツモ,                    //0
+            h1_立直,
+            h1_立直一発,
+            h1_ダブル立直,
+            h1_平和,
+            h1_断Y九,
+            h1_飜牌,
+            h1_ドラ,
+            h1_裏ドラ,
+            h1_一盃口,
+            h1_嶺上開花,                //10
+            h1_海底摸月,
+            h1_河底撈魚,
+            h1_槍槓,
+            h1_槓ブリ,
+            h1_七対子,
+            h2_一気通貫,
+            h2_三色同順,
+            h2_二盃口,
+            h2_混全帯幺九,
+            h2_対々和,                  //20
+            h2_小三元,
+            h2_三暗刻,
+            h2_三連刻,
+            h2_三槓子,
+            h2_混一色,
+            h2_混老頭,
+            h2_三色同刻,
+            h3_門前混一色,
+            h3_純全帯幺九,
+            h4_清一色,                  //30
+            h5_門前清一色,
+            h4_流し満貫,
+            h4_人和,
+            y1_四暗刻,
+            y1_四連刻,
+            y1_大三元,
+            y1_字一色,
+            y1_小四喜,
+            y1_緑一色,
+            y1_大車輪,                  //40
+            y1_国士無双,
+            y1_九蓮宝燈,
+            y1_清老頭,
+            y1_地和,
+            y1_天和,
+            y2_四暗刻単騎,
+            y2_大四喜,
+            y2_九蓮宝燈九面待ち,
+            y2_国士無双十三面待ち,
+            y2_四槓子,                  //50
+            y1_十三不塔,                //51 （YakuCheck はここまで）
+            //役判定テーブル外
+            yN_なし,
+            //罰符
+            b_役ナシ,
+            b_フリテン,
+            b_フリテンリーチ,
+            b_見逃し,
+            b_後付け,
+            //要素数（該当なし）
+            Count
+        }
+
+        //狙い役ロック行（yLOCK の行番号。列15はその狙いのフラグ）
+        public enum yL
+        {
+            飜牌,       //0  NL_飜牌
+            断Y,        //1  N_断Y全帯 / L_断Y
+            ドラ,       //2  NL_ドラ
+            盃口1,      //3  NL_盃口 1組目
+            盃口2,      //4  NL_盃口 2組目
+            盃口3,      //5  NL_盃口 3組目
+            七対,       //6  N_七対 / L_七対
+            一通,       //7  NL_一通
+            三色,       //8  NL_三色
+            全帯,       //9  N_断Y全帯 / L_全帯
+            対々,       //10 N_対々 / L_対々
+            三元,       //11 N_N三元 / L_三元
+            槓子,       //12 L_槓子
+            一色,       //13 N_N一色 / L_一色
+            老頭,       //14 N_N老頭 / L_老頭
+            三刻,       //15 N_三色同刻 / L_三刻
+            暗刻,       //16 N_N暗刻 / L_暗刻
+            連刻,       //17 N_N連刻 / L_連刻
+            四喜,       //18 N_N四喜 / L_四喜
+            緑一,       //19 N_緑一色 / L_緑一
+            車輪,       //20 N_大車輪 / L_車輪（未実装）
+            国士,       //21 N_国士無双 / L_国士
+            九蓮        //22 N_九蓮宝燈 / L_九蓮
+        }
+
+        //役構造体
+        public struct YAKUSTRUCT
+        {
+            public yN YakuName;     //役名
+            public int Han;         //飜数
+        }
+        //危険度理由（打牌用危険度 KIKENSTRUCT.理由）
+        //0 は「読み無し」: Array.Clear で初期化され、[15] の総合理由が != 0 なら危険な読みあり
+        public enum dR
+        {
+            不明 = 0,           //情報無し（一般 ADJ+4）／読み無し
+            現物,
+            残数,
+            壁4,
+            スジ,
+            壁3,
+            早期78通る12,
+            特定エリア牌多数,
+            混一別種類,
+            //[15] 相手全体の読み
+            立直,
+            混一,
+            三個以上喰い,
+            三槓子,
+            四槓子,
+            清老頭,
+            混老頭,
+            国士無双,
+            大三元,
+            字一色四喜,
+            緑一色,
+            //付加フラグ（Set_dCODE で OR する）
+            F_ドラ = 0x100,
+            F_ソバテン = 0x200,
+        }
+        //対局状況
+        public enum tR
+        {
+            通常,
+            南戦原点目標達成,
+            南戦一位目標達成,
+            南戦目標不達成,
+            オーラス原点目標達成,
+            オーラス一位目標達成,
+            オーラス目標不達成
+        }
+        //立直理由
+        public enum rR
+        {
+            No_無理由,
+            No_国士無双,
+            No_フリテン,
+            No_危険敵発見,
+            No_最低必要点,
+            No_役不足,
+            No_十分高い,
+            No_時期尚早,
+            DN_性格,        //性格による（する／しない）
+            Do_4人目,
+            Do_次萬狙い,
+            Do_早い,
+            Do_多面待ち,
+            Do_字牌待ち,
+            Do_スジ,
+            Do_壁
+        }
+        //槓理由
+        public enum kR { No_無理由, No_危険, Do_N槓子, Do_字牌, Do_既存刻子 }
+        //ポン理由（未使用）
+        public enum pR { }
+        //チー理由（未使用）
+        public enum cR { }
+        //最終打牌理由
+        public enum fR
+        {
+            一番牌安牌,
+            早すぎ無視,
+            高いので勝負,
+            役萬なので勝負,
+            聴牌保持入れ替え,
+            聴牌保持勝負,
+            聴牌諦め,
+            一向聴保持入れ替え,
+            一向聴保持勝負,
+            一向聴諦め,
+            小悪影響,
+            ベタ下り回避勝負,
+            ベタ下り,
+            無安牌ベタ下り,
+            無安牌遺憾勝負,
+            無安牌ポン仕掛け,
+            残牌ベタ下り
+        }
+        //和了理由
+        public enum aR { No_無理由, No_最低必要点, Do_無理由 }
+        //目標結果
+        public enum TARGETRESULT
+        {
+            原点,
+            トップ,
+            一位 = トップ       //オーラス判定用の別名
+        }
+        //高目性格
+        public enum TAKAMEENUM { 条件による, 常に高い手, 常に安目で, 常に待ちの良さ }
+        //勝負度（受け入れる危険度の上限 BraveMAX）
+        public enum SHOUBUENUM
+        {
+            常に下りる = 0,     //現物のみ
+            条件_弱気 = 2,
+            条件_標準 = 3,
+            条件_強気 = 4,
+            常に勝負 = 100      //全ての危険度
+        }
+        //裏ドラ種別
+        public enum URADORATYPEENUM { NextP }       //表示牌の次
+        //手作り理由（理由 の 0x100 以上のビット）
+        public enum 理由Enume
+        {
+            鍵兼用 = 0x100,
+            鍵字牌安牌 = 0x200,
+            鍵断_面子不足 = 0x400,
+            鍵片_面子不足 = 0x800
+        }
+        //雀頭候補の牌情報
+        public struct pINFO
+        {
+            public int pCODE;       //牌Code
+            public int pIDX;        //AsTehai上の位置
+        }
+        //責任払い(大三元・大四喜の包、Winner/Loserは-1で無し)
+        public struct SEKININSTRUCT
+        {
+            public int Winner;      //和了者
+            public int Loser;       //責任者(鳴かせた者)
+        }
+        //ルール設定
+        public struct RULESTRUCT
+        {
+            public bool Allow_Atoduke;              //後付け
+            public bool Allow_Kuitan;               //喰い断
+            public bool Allow_HuritenReach;         //フリテン立直
+            public bool Allow_TumoPinhu;            //ツモ平和
+            public bool Allow_Daisharin;            //大車輪
+            public bool Allow_DoubleYakuman;        //ダブル役満
+            public bool Allow_Ryansi;               //二飜縛り
+            public bool Allow_Sanrenkou;            //三連刻
+            public bool Allow_Shiisanputou;         //十三不塔
+            public bool Allow_Renhou;               //人和
+            public bool Allow_NagasiMangan;         //流し満貫
+            public bool Allow_Kanburi;              //槓振り
+            public bool Allow_KokusiAnkanChankan;   //国士無双の暗槓搶槓
+            public bool Allow_TochuRyukyoku;        //途中流局
+            public bool AllLas_ReachbouNagare;      //オーラス流局時の供託立直棒を流す
+            public CHANSTYLEENUM ChanStyle;         //東南戦・東風戦
+            public URADORATYPEENUM Uradora;         //裏ドラ
+            public bool PointEnabled;               //真ならトップ賞・ウマの精算を省く
+            public int InitialPoint;                //持ち点
+            public int Uma0;                        //ウマ(1位+,4位-)
+            public int Uma1;                        //ウマ(2位+,3位-)
+        }
         /////////////////////////////
         private static int[] Shun = new int[3];
         private static int[] Kou = new int[4];
@@ -423,7 +693,7 @@ namespace Mahjong.Solsarix
         }
         public enum RSTAT { 保留 = 255 }
         //打牌候補種別
-        public enum FTYPEENUM { フリテン頭落し, 地獄待, 聴牌, フリテン, 一向聴, 不要牌, 手作り }
+        public enum FTYPEENUM { フリテン頭落し, 地獄待, 聴牌, 暗聴牌, フリテン, 一向聴, 不要牌, 手作り }
         //ツモ扱い
         public enum FIXTUMOSTAT { Never = -1, Depend = 0, Always = 1 }
 
@@ -436,7 +706,6 @@ namespace Mahjong.Solsarix
             public pINFO[] 中張;
         }
 
-        private delegate int MyFunc(int pID);
         //和了結果構造体
 
         public struct RESULTSTRUCT : System.IComparable

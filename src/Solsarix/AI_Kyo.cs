@@ -1384,7 +1384,7 @@ namespace Mahjong.Solsarix
                 }
             }
 
-            if (Place == FPPLACE.含まない || Place == FPPLACE.両方)
+            if (Place == FPPLACE.手牌 || Place == FPPLACE.両方)
             {
                 // 残り牌のチェック
                 tReturn.Zan = Count_Zan(pID, pCODE);

@@ -1,0 +1,132 @@
+using System;
+using Mahjong.Solsarix;
+using Xunit;
+
+namespace Mahjong.Tests
+{
+    /// <summary>
+    /// The engine is all static state, so every test that touches it runs in this one collection.
+    /// </summary>
+    [CollectionDefinition("Engine", DisableParallelization = true)]
+    public class EngineCollection { }
+
+    [Collection("Engine")]
+    public class EngineTests
+    {
+        /// <summary>Sets up a dealt hand as the program does before the first turn.</summary>
+        internal static void NewHand(int oya)
+        {
+            AI.Init_Solsarix();
+            AI.Init_Rule(-1);
+            AI.Init_Game();
+            AI.ChanPlayers = new[] { 0, 1, 2, 3 };
+            AI.Init_Chan();
+            AI.Oya = oya;
+            AI.Kyoku = 0;
+            AI.Init_Kyoku();
+            AI.SenPai();
+            AI.HaiPai();
+            AI.Set_KazeHai();
+            AI.Set_Dora();
+            AI.Set_TaikyokuParameta();
+            for (int p = 0; p < 4; p++)
+            {
+                AI.Set_cPINFO(p);
+                AI.AI_SetWaitHaiList(p, false, true);
+            }
+        }
+
+        // 234m 23m 567p 345s 88s, ron on 4m: 平和 断么九 一盃口, 30 fu 3 han.
+        static int RonOn4m(int winner, int oya)
+        {
+            NewHand(oya);
+            AI.Tumikomi(winner, new[] { 0x02, 0x02, 0x03, 0x03, 0x04, 0x15, 0x16, 0x17, 0x23, 0x24, 0x25, 0x28, 0x28 }, null, AI.pNULL, AI.pNULL);
+            for (int i = 0; i < 4; i++) { AI.Dora[i] = AI.pNULL; }
+            AI.Dora[0] = 0x31;
+            AI.Set_cPINFO(winner);
+            AI.AI_SetWaitHaiList(winner, false, false);
+            AI.cPLAYER = (winner + 1) & 3;
+            AI.cPINFO[AI.cPLAYER].pCODE = 0x04;
+            return AI.Compute_Yaku(winner, 0x04, AI.FIXTUMOSTAT.Depend);
+        }
+
+        [Fact]
+        public void RonIsScoredByHanAndFu()
+        {
+            foreach (int oya in new[] { 0, 1 })
+            {
+                Assert.True(RonOn4m(1, oya) > 0);
+                Assert.Equal(3, AI.pResult[0].Han);
+                Assert.Equal(30, AI.pResult[0].Hu);
+                Assert.Contains(AI.pResult[0].Yaku, y => y.YakuName == AI.yN.h1_一盃口);
+                Assert.Contains(AI.pResult[0].Yaku, y => y.YakuName == AI.yN.h1_平和);
+                AI.Calc_ChanPoint(1, 2);
+                // The worked example: 3900 for a non-dealer ron, 5800 for the dealer.
+                int paid = oya == 1 ? 5800 : 3900;
+                Assert.Equal(new[] { 25000, 25000 + paid, 25000 - paid, 25000 }, Points());
+            }
+        }
+
+        [Fact]
+        public void ExhaustiveDrawPaysTenpaiSeats()
+        {
+            NewHand(0);
+            for (int p = 0; p < 4; p++) { AI.Mati_Agari[p][0] = AI.pNULL; }
+            AI.Mati_Agari[2][0] = 0x05;
+            AI.Calc_ChanPoint(-1, -1);
+            Assert.Equal(new[] { 24000, 24000, 28000, 24000 }, Points());
+
+            AI.Mati_Agari[3][0] = 0x31;
+            AI.Calc_ChanPoint(-1, -1);
+            Assert.Equal(new[] { 22500, 22500, 29500, 25500 }, Points());
+
+            // Everyone tenpai: nothing changes hands.
+            AI.Mati_Agari[0][0] = 0x11;
+            AI.Mati_Agari[1][0] = 0x21;
+            AI.Calc_ChanPoint(-1, -1);
+            Assert.Equal(new[] { 22500, 22500, 29500, 25500 }, Points());
+        }
+
+        static int[] Points()
+        {
+            int[] r = new int[4];
+            for (int p = 0; p < 4; p++) { r[p] = AI.PW[p].cPoint; }
+            return r;
+        }
+
+        [Fact]
+        public void DoraIsTheTileAfterTheIndicator()
+        {
+            NewHand(0);
+            int last = AI.Yama.Length - 1;
+            int[][] cases =
+            {
+                new[] { 0x05, 0x06 }, new[] { 0x19, 0x11 }, new[] { 0x29, 0x21 },
+                new[] { 0x34, 0x31 }, new[] { 0x32, 0x33 }, new[] { 0x37, 0x35 },
+            };
+            foreach (int[] c in cases)
+            {
+                AI.Yama[last] = c[0];
+                AI.DoraCount = 1;
+                AI.Set_Dora();
+                Assert.Equal(c[1], AI.Dora[0]);
+                Assert.Equal(AI.pNULL, AI.Dora[1]);
+            }
+        }
+
+        [Fact]
+        public void ComputerChoosesADiscardFromItsHand()
+        {
+            NewHand(2);
+            AI.cPLAYER = 2;
+            AI.pTumo(2);
+            AI.ACTIONENUM act = AI.AI_SelectSutehai(2);
+            Assert.Contains(act, new[] { AI.ACTIONENUM.Sute, AI.ACTIONENUM.Reach, AI.ACTIONENUM.Tumo, AI.ACTIONENUM.Kan });
+            if (act == AI.ACTIONENUM.Sute)
+            {
+                Assert.Equal(AI.cPINFO[2].pCODE, AI.TeHai[2][AI.cPINFO[2].pIDX]);
+                Assert.Equal(14, Array.IndexOf(AI.TeHai[2], AI.pNULL));
+            }
+        }
+    }
+}
