@@ -843,6 +843,8 @@ namespace Mahjong
 
 		private void mMenu_Deb_Click(object sender, EventArgs e)
 		{
+			// 手牌保存 writes to the desktop folder, which a new home may not have.
+			System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
 			Deb f = new Deb();
 			f.Show(this);
 			f._Asses();
