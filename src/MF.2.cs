@@ -233,7 +233,6 @@ namespace Mahjong
 					After_Kan(p);
 					break;
 				case AI.ACTIONENUM.Reach:
-					AI.Set_Reach(p);
 					Sounds.Reach();
 					Sute(p);
 					break;
@@ -286,6 +285,11 @@ namespace Mahjong
 				AI.Delete_ReachIppatu(p);
 			}
 			AI.pSute(p);
+			// Set_Reach counts the riichi tile as already in the pile.
+			if (Reached)
+			{
+				AI.Set_Reach(p);
+			}
 			AI.Set_cPINFO(p);
 			AI.AI_SetWaitHaiList(p, Reached, false);
 			Answer = AI.ACTIONENUM.None;
@@ -802,11 +806,7 @@ namespace Mahjong
 			Hide_Commands();
 			AI.cPINFO[0].pIDX = i;
 			AI.cPINFO[0].aTYPE = ReachMode ? AI.ACTIONENUM.Reach : AI.ACTIONENUM.Sute;
-			if (ReachMode)
-			{
-				AI.Set_Reach(0);
-				ReachMode = false;
-			}
+			ReachMode = false;
 			Sute(0);
 			Invalidate();
 		}
