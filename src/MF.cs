@@ -268,6 +268,12 @@ namespace Mahjong
 			fTnm.Location = this.Location;
 			fTnm.Show(this);
 			fTnm.Activate();
+			// Without a window manager (Mono under Xvfb) no activation comes, and Tounament_Activated
+			// is what fills the panel.
+			if (Form.ActiveForm != fTnm)
+			{
+				typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fTnm, new object[] { EventArgs.Empty });
+			}
 		}
 		#endregion
 
