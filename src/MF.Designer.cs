@@ -142,6 +142,7 @@ namespace Mahjong
 			// 
 			// But_Ron
 			// 
+			this.But_Ron.BackColor = System.Drawing.SystemColors.Control;
 			this.But_Ron.Name = "But_Ron";
 			this.But_Ron.Size = new System.Drawing.Size(54, 26);
 			this.But_Ron.TabIndex = 0;
@@ -152,6 +153,7 @@ namespace Mahjong
 			// 
 			// But_Tumo
 			// 
+			this.But_Tumo.BackColor = System.Drawing.SystemColors.Control;
 			this.But_Tumo.Name = "But_Tumo";
 			this.But_Tumo.Size = new System.Drawing.Size(54, 26);
 			this.But_Tumo.TabIndex = 1;
@@ -162,6 +164,7 @@ namespace Mahjong
 			// 
 			// But_Pon
 			// 
+			this.But_Pon.BackColor = System.Drawing.SystemColors.Control;
 			this.But_Pon.Name = "But_Pon";
 			this.But_Pon.Size = new System.Drawing.Size(54, 26);
 			this.But_Pon.TabIndex = 2;
@@ -172,6 +175,7 @@ namespace Mahjong
 			// 
 			// But_Chi
 			// 
+			this.But_Chi.BackColor = System.Drawing.SystemColors.Control;
 			this.But_Chi.Name = "But_Chi";
 			this.But_Chi.Size = new System.Drawing.Size(54, 26);
 			this.But_Chi.TabIndex = 3;
@@ -182,6 +186,7 @@ namespace Mahjong
 			// 
 			// But_Kan
 			// 
+			this.But_Kan.BackColor = System.Drawing.SystemColors.Control;
 			this.But_Kan.Name = "But_Kan";
 			this.But_Kan.Size = new System.Drawing.Size(54, 26);
 			this.But_Kan.TabIndex = 4;
@@ -192,6 +197,7 @@ namespace Mahjong
 			// 
 			// But_Reach
 			// 
+			this.But_Reach.BackColor = System.Drawing.SystemColors.Control;
 			this.But_Reach.Name = "But_Reach";
 			this.But_Reach.Size = new System.Drawing.Size(54, 26);
 			this.But_Reach.TabIndex = 5;
@@ -202,6 +208,7 @@ namespace Mahjong
 			// 
 			// But_Ryukyoku
 			// 
+			this.But_Ryukyoku.BackColor = System.Drawing.SystemColors.Control;
 			this.But_Ryukyoku.Name = "But_Ryukyoku";
 			this.But_Ryukyoku.Size = new System.Drawing.Size(54, 26);
 			this.But_Ryukyoku.TabIndex = 6;
@@ -212,6 +219,7 @@ namespace Mahjong
 			// 
 			// But_Pass
 			// 
+			this.But_Pass.BackColor = System.Drawing.SystemColors.Control;
 			this.But_Pass.Name = "But_Pass";
 			this.But_Pass.Size = new System.Drawing.Size(54, 26);
 			this.But_Pass.TabIndex = 7;

@@ -107,6 +107,41 @@ namespace Mahjong.Tests
             Assert.Equal(0, AI.ReachBou);
         }
 
+        [Fact]
+        public void DebugViewWorksOnARunningHand()
+        {
+            Ui.CleanHome();
+            MF mf = null;
+            Ui.Run(() => mf = new MF(),
+                () =>
+                {
+                    Activate a = Ui.Open<Activate>();
+                    if (a == null) { return false; }
+                    Ui.Click(a, "but_GameStart_Click");
+                    return true;
+                },
+                () => Ui.Get<System.Windows.Forms.Timer>(mf, "Timer_Scan").Enabled,
+                () =>
+                {
+                    Ui.Get<System.Windows.Forms.Timer>(mf, "Timer_Scan").Enabled = false;
+                    AI.ChanPlayers = new[] { 7, 1, 2, 3 };
+                    mf.Start_Chan();
+                    while (mf.kStat != MF.KSTAT.ActWait) { mf.Step(); }
+                    Ui.Click(mf, "mMenu_Deb_Click");
+                    return true;
+                },
+                () =>
+                {
+                    Deb d = Ui.Open<Deb>();
+                    if (d == null) { return false; }
+                    foreach (string h in new[] { "But_DrawCurrent_Click", "But_ReConsider_Click", "But_ReSetKui_Click", "But_SaveTehai_Click" }) { Ui.Click(d, h); }
+                    Assert.Equal("Tehai Saved!", d.Text);
+                    return true;
+                });
+            string saved = System.IO.File.ReadAllText(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "TehAI.txt"));
+            Assert.Contains("AI.Tumikomi(0, new int[]{ ", saved);
+        }
+
         static void StepUntil(MF mf, MF.KSTAT s)
         {
             for (int i = 0; mf.kStat != s; i++)
