@@ -385,8 +385,8 @@ namespace Mahjong
 			}
 			else if ((f[c] & AI.ACTIONFLAG.Chi) != 0)
 			{
-				// Set_PossibleKui leaves the two tiles of the chosen chi in cCODE0 and cCODE1.
-				AI.Set_PossibleKui(c);
+				// Set_PossibleKui(c) above left the two tiles of the chosen chi in cCODE0 and cCODE1;
+				// it sets them only for the next seat.
 				if (AI.Should_EatRon(c, t, AI.ACTIONFLAG.Chi) == AI.ACTIONENUM.Chi)
 				{
 					Naki(c, d, t, AI.ACTIONENUM.Chi, AI.cCODE0, AI.cCODE1);
@@ -517,7 +517,7 @@ namespace Mahjong
 				AI.Calc_ChanPoint(-1, -1);
 			}
 			StringBuilder sb = new StringBuilder();
-			sb.AppendLine(n == -1 ? "流局" : "流局　流し満貫 " + MF.CharaInfo[AI.ChanPlayers[n]].cName);
+			sb.AppendLine(n == -1 ? "流局" : "流局　流し満貫 " + SeatName(n));
 			for (int p = 0; p < 4; p++)
 			{
 				sb.AppendLine(String.Format("{0} {1} {2:+0;-0;0} → {3}", SeatName(p), AI.Mati_Agari[p][0] != AI.pNULL ? "聴牌" : "不聴",
@@ -894,16 +894,15 @@ namespace Mahjong
 			return AI.ToPaiStr(c).Trim('[', ']', ' ');
 		}
 
+		static readonly StringFormat Centered = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
+
 		static void DrawPai(Graphics g, int c, Rectangle r, bool Open, Brush Back, Font f)
 		{
 			g.FillRectangle(Open ? Back : Brushes.SteelBlue, r);
 			g.DrawRectangle(Pens.Black, r);
 			if (Open)
 			{
-				StringFormat sf = new StringFormat();
-				sf.Alignment = StringAlignment.Center;
-				sf.LineAlignment = StringAlignment.Center;
-				g.DrawString(PaiName(c), f, (c >= 0x30) ? Brushes.DarkRed : Brushes.Black, r, sf);
+				g.DrawString(PaiName(c), f, (c >= 0x30) ? Brushes.DarkRed : Brushes.Black, r, Centered);
 			}
 		}
 

@@ -151,14 +151,11 @@ namespace Mahjong
 		private void But_Tounament_Click(object sender, EventArgs e)
 		{
 			Panel_Title.Visible = false;
+			fTnm = new Tounament();
 			if (!TnmSaved)
 			{
 				TnmCount = 0;
 				CanContinue = 1;
-			}
-			fTnm = new Tounament();
-			if (!TnmSaved)
-			{
 				fTnm.Init_Members();
 			}
 			TnmSaved = false;
