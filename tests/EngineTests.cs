@@ -13,27 +13,13 @@ namespace Mahjong.Tests
     [Collection("Engine")]
     public class EngineTests
     {
-        /// <summary>Sets up a dealt hand as the program does before the first turn.</summary>
+        /// <summary>Deals a hand through MF's loop, with oya as the dealer.</summary>
         internal static void NewHand(int oya)
         {
-            AI.Init_Solsarix();
-            AI.Init_Rule(-1);
-            AI.Init_Game();
-            AI.ChanPlayers = new[] { 0, 1, 2, 3 };
-            AI.Init_Chan();
-            AI.Oya = oya;
-            AI.Kyoku = 0;
-            AI.Init_Kyoku();
-            AI.SenPai();
-            AI.HaiPai();
-            AI.Set_KazeHai();
-            AI.Set_Dora();
-            AI.Set_TaikyokuParameta();
-            for (int p = 0; p < 4; p++)
-            {
-                AI.Set_cPINFO(p);
-                AI.AI_SetWaitHaiList(p, false, true);
-            }
+            MF mf = TableTests.NewTable(0, 1, 2, 3);
+            mf.Start_Chan();
+            AI.Oya = AI.Chicha = oya;
+            mf.Step();
         }
 
         // 234m 23m 567p 345s 88s, ron on 4m: 平和 断么九 一盃口, 30 fu 3 han.

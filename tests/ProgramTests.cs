@@ -13,23 +13,6 @@ namespace Mahjong.Tests
     {
         const string CountFile = "555cccbf-c13e-4091-a3a7-1e566227b20d.pny";
 
-        static Func<bool> StartTrial(Func<MF> mf)
-        {
-            return () =>
-            {
-                Activate a = Ui.Open<Activate>();
-                if (a == null) { return false; }
-                Ui.Click(a, "but_GameStart_Click");
-                return true;
-            };
-        }
-
-        /// <summary>The title is up once Load has gone past the licence dialog.</summary>
-        static Func<bool> Title(Func<MF> mf)
-        {
-            return () => Ui.Get<Timer>(mf(), "Timer_Scan").Enabled && Ui.Get<Panel>(mf(), "Panel_Title").Visible;
-        }
-
         [Fact]
         public void LastTrialLeavesStartDisabledAndExitEndsTheProgram()
         {
@@ -57,8 +40,8 @@ namespace Mahjong.Tests
             Ui.CleanHome();
             MF mf = null;
             Ui.Run(() => mf = new MF(),
-                StartTrial(() => mf),
-                Title(() => mf),
+                Ui.StartTrial(),
+                Ui.Title(() => mf),
                 () => { Ui.Click(mf, "But_HanChan_Click"); return true; },
                 () => Ui.Open<Chara>() != null,
                 () =>
@@ -69,7 +52,7 @@ namespace Mahjong.Tests
                     Ui.Click(c, "But_Return_Click");
                     return true;
                 },
-                () => Ui.Open<Chara>() == null && Title(() => mf)(),
+                () => Ui.Open<Chara>() == null && Ui.Title(() => mf)(),
                 () => { Ui.Click(mf, "But_HanChan_Click"); return true; },
                 () => Ui.Open<Chara>() != null,
                 () =>
@@ -123,7 +106,7 @@ namespace Mahjong.Tests
             MF.TnmCount = 0;
             MF.TnmPlayers[2][1] = new MF.TNMPLAYERSTRUCT();
             MF mf = null;
-            Ui.Run(() => mf = new MF(), StartTrial(() => mf), Title(() => mf));
+            Ui.Run(() => mf = new MF(), Ui.StartTrial(), Ui.Title(() => mf));
             Assert.Equal(20000, AI.Rule.Uma0);
             Assert.Equal(AI.CHANSTYLEENUM.TonPu, AI.Rule.ChanStyle);
             Assert.False(AI.Rule.Allow_Kuitan);

@@ -9,7 +9,7 @@ namespace Mahjong.Tests
     [Collection("Engine")]
     public class TableTests
     {
-        static MF NewTable(params int[] players)
+        internal static MF NewTable(params int[] players)
         {
             AI.Init_Solsarix();
             AI.Init_Rule(-1);
@@ -112,15 +112,7 @@ namespace Mahjong.Tests
         {
             Ui.CleanHome();
             MF mf = null;
-            Ui.Run(() => mf = new MF(),
-                () =>
-                {
-                    Activate a = Ui.Open<Activate>();
-                    if (a == null) { return false; }
-                    Ui.Click(a, "but_GameStart_Click");
-                    return true;
-                },
-                () => Ui.Get<System.Windows.Forms.Timer>(mf, "Timer_Scan").Enabled,
+            Ui.Run(() => mf = new MF(), Ui.StartTrial(), Ui.Title(() => mf),
                 () =>
                 {
                     Ui.Get<System.Windows.Forms.Timer>(mf, "Timer_Scan").Enabled = false;

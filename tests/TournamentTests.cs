@@ -12,21 +12,7 @@ namespace Mahjong.Tests
     {
         static MF mf;
 
-        static Func<bool> Start()
-        {
-            return () =>
-            {
-                Activate a = Ui.Open<Activate>();
-                if (a == null) { return false; }
-                Ui.Click(a, "but_GameStart_Click");
-                return true;
-            };
-        }
-
-        static bool Title()
-        {
-            return Ui.Get<Timer>(mf, "Timer_Scan").Enabled && Ui.Get<Panel>(mf, "Panel_Title").Visible && Ui.Open<Tounament>() == null;
-        }
+        static readonly Func<bool> Title = Ui.Title(() => mf);
 
         /// <summary>Starts the table the panel offers, checking that it is the only one enabled.</summary>
         static Func<bool> StartTable(int button)
@@ -125,7 +111,7 @@ namespace Mahjong.Tests
             NewTournament();
             Func<bool>[] steps = new Func<bool>[3 + 7 * 2 + 2];
             int n = 0;
-            steps[n++] = Start();
+            steps[n++] = Ui.StartTrial();
             steps[n++] = Title;
             steps[n++] = Act(() => { AI.Rule.ChanStyle = AI.CHANSTYLEENUM.TonPu; Ui.Click(mf, "But_Tounament_Click"); });
             int[] buttons = { 0, 1, 2, 3, 0, 1, 0 };
@@ -145,7 +131,7 @@ namespace Mahjong.Tests
         public void ThirdPlaceIsKnockedOutAndAbortReturnsToTitle()
         {
             NewTournament();
-            Ui.Run(() => mf = new MF(), Start(), Title,
+            Ui.Run(() => mf = new MF(), Ui.StartTrial(), Title,
                 Act(() => { AI.Rule.ChanStyle = AI.CHANSTYLEENUM.TonPu; Ui.Click(mf, "But_Tounament_Click"); }),
                 () =>
                 {
@@ -188,7 +174,7 @@ namespace Mahjong.Tests
         {
             NewTournament();
             int[] first = new int[4];
-            Ui.Run(() => mf = new MF(), Start(), Title,
+            Ui.Run(() => mf = new MF(), Ui.StartTrial(), Title,
                 Act(() => Ui.Click(mf, "But_Tounament_Click")),
                 () =>
                 {
@@ -201,7 +187,7 @@ namespace Mahjong.Tests
                 });
             MF.TnmCount = 0;
             MF.TnmPlayers[0][0].pID = -1;
-            Ui.Run(() => mf = new MF(), Start(), Title,
+            Ui.Run(() => mf = new MF(), Ui.StartTrial(), Title,
                 Act(() => Ui.Click(mf, "But_Tounament_Click")),
                 StartTable(2));
             Assert.Equal(2, MF.TnmCount);

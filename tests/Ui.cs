@@ -74,6 +74,24 @@ namespace Mahjong.Tests
             return null;
         }
 
+        /// <summary>Answers the licence dialog with 試用する.</summary>
+        public static Func<bool> StartTrial()
+        {
+            return () =>
+            {
+                Activate a = Open<Activate>();
+                if (a == null) { return false; }
+                Click(a, "but_GameStart_Click");
+                return true;
+            };
+        }
+
+        /// <summary>The title is up once Load has gone past the licence dialog.</summary>
+        public static Func<bool> Title(Func<MF> mf)
+        {
+            return () => Get<System.Windows.Forms.Timer>(mf(), "Timer_Scan").Enabled && Get<Panel>(mf(), "Panel_Title").Visible && Open<Tounament>() == null;
+        }
+
         public static T Get<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
