@@ -666,8 +666,7 @@ namespace Mahjong
 
 		/// <summary>
 		/// Copies AI.Rule into the controls. Handlers are detached first so these assignments do
-		/// not write straight back into AI.Rule. The handlers of RBut_25000 and RBut_TonNanSen stay
-		/// attached, so they still run when this method changes those buttons.
+		/// not write straight back into AI.Rule.
 		/// </summary>
 		private void Set_ValueToControls()
 		{
@@ -692,7 +691,9 @@ namespace Mahjong
 			RBut_Uma12000.CheckedChanged -= this.RBut_Uma12000_CheckedChanged;
 			RBut_Uma20000.CheckedChanged -= this.RBut_Uma20000_CheckedChanged;
 			RBut_30000.CheckedChanged -= this.RBut_30000_CheckedChanged;
+			RBut_25000.CheckedChanged -= this.RBut_25000_CheckedChanged;
 			RBut_TonPuSen.CheckedChanged -= this.RBut_TonPuSen_CheckedChanged;
+			RBut_TonNanSen.CheckedChanged -= this.RBut_TonNanSen_CheckedChanged;
 			// These assignments run while the detached handlers are off.
 			Chk_Allow_DoubleYakuman.Checked = AI.Rule.Allow_DoubleYakuman;
 			Chk_Allow_Sanrenkou.Checked = AI.Rule.Allow_Sanrenkou;
@@ -757,7 +758,9 @@ namespace Mahjong
 			RBut_Uma12000.CheckedChanged += this.RBut_Uma12000_CheckedChanged;
 			RBut_Uma20000.CheckedChanged += this.RBut_Uma20000_CheckedChanged;
 			RBut_30000.CheckedChanged += this.RBut_30000_CheckedChanged;
+			RBut_25000.CheckedChanged += this.RBut_25000_CheckedChanged;
 			RBut_TonPuSen.CheckedChanged += this.RBut_TonPuSen_CheckedChanged;
+			RBut_TonNanSen.CheckedChanged += this.RBut_TonNanSen_CheckedChanged;
 		}
 	}
 }

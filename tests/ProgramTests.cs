@@ -70,20 +70,44 @@ namespace Mahjong.Tests
         }
 
         [Fact]
-        public void RuleControlsWriteTheRules()
+        public void RuleControlsWriteTheRulesAndReopeningKeepsThem()
         {
-            AI.Init_Rule(-1);
-            Ui.Run(() => new Rule(), () =>
+            Ui.CleanHome();
+            MF mf = null;
+            bool tonPuShown = false, ruleOpen = false;
+            // ShowDialog blocks, so the click runs after this step; ruleOpen clears once it returns.
+            Func<bool> openRule = () =>
             {
-                Rule r = Ui.Open<Rule>();
-                if (r == null) { return false; }
-                Ui.Get<CheckBox>(r, "Chk_Allow_Kuitan").Checked = false;
-                Ui.Get<RadioButton>(r, "RBut_TonPuSen").Checked = true;
-                Ui.Get<RadioButton>(r, "RBut_Uma20000").Checked = true;
+                ruleOpen = true;
+                mf.BeginInvoke(new MethodInvoker(() => { Ui.Click(mf, "But_Rule_Click"); ruleOpen = false; }));
                 return true;
-            });
+            };
+            Ui.Run(() => mf = new MF(), Ui.StartTrial(), Ui.Title(() => mf), openRule,
+                () =>
+                {
+                    Rule r = Ui.Open<Rule>();
+                    if (r == null) { return false; }
+                    Ui.Get<CheckBox>(r, "Chk_Allow_Kuitan").Checked = false;
+                    Ui.Get<RadioButton>(r, "RBut_TonPuSen").Checked = true;
+                    Ui.Get<RadioButton>(r, "RBut_30000").Checked = true;
+                    Ui.Get<RadioButton>(r, "RBut_Uma20000").Checked = true;
+                    Ui.Click(r, "But_Close_Click");
+                    return true;
+                },
+                () => !ruleOpen, openRule,
+                () =>
+                {
+                    Rule r = Ui.Open<Rule>();
+                    if (r == null) { return false; }
+                    tonPuShown = Ui.Get<RadioButton>(r, "RBut_TonPuSen").Checked;
+                    Ui.Click(r, "But_Close_Click");
+                    return true;
+                },
+                () => !ruleOpen);
+            Assert.True(tonPuShown);
             Assert.False(AI.Rule.Allow_Kuitan);
             Assert.Equal(AI.CHANSTYLEENUM.TonPu, AI.Rule.ChanStyle);
+            Assert.Equal(30000, AI.Rule.InitialPoint);
             Assert.Equal(20000, AI.Rule.Uma0);
             Assert.Equal(10000, AI.Rule.Uma1);
         }
