@@ -118,7 +118,12 @@ namespace Mahjong.Tests
                     Ui.Get<System.Windows.Forms.Timer>(mf, "Timer_Scan").Enabled = false;
                     AI.ChanPlayers = new[] { 7, 1, 2, 3 };
                     mf.Start_Chan();
-                    while (mf.kStat != MF.KSTAT.ActWait) { mf.Step(); }
+                    // The player passes on calls; a hand that ends before the player's turn is dealt anew.
+                    while (mf.kStat != MF.KSTAT.ActWait)
+                    {
+                        if (mf.Step()) { continue; }
+                        if (mf.kStat == MF.KSTAT.Result) { mf.Start_Chan(); } else { Ui.Click(mf, "But_Pass_Click"); }
+                    }
                     Ui.Click(mf, "mMenu_Deb_Click");
                     return true;
                 },
