@@ -733,7 +733,7 @@ namespace Mahjong
 			if ((AI.Rule.ChanStyle == AI.CHANSTYLEENUM.TonPu)) {
 				RBut_TonPuSen.Checked = true;
 			} else {
-				RBut_TonPuSen.Checked = false;
+				RBut_TonNanSen.Checked = true;
 			}
 			// This list must match the detach list above. A handler left off here would stop
 			// writing its rule after the first refresh. A handler added twice would run twice on

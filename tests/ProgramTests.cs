@@ -74,7 +74,7 @@ namespace Mahjong.Tests
         {
             Ui.CleanHome();
             MF mf = null;
-            bool tonPuShown = false, ruleOpen = false;
+            bool tonPuShown = false, tonNanShown = false, ruleOpen = false;
             // ShowDialog blocks, so the click runs after this step; ruleOpen clears once it returns.
             Func<bool> openRule = () =>
             {
@@ -100,16 +100,21 @@ namespace Mahjong.Tests
                     Rule r = Ui.Open<Rule>();
                     if (r == null) { return false; }
                     tonPuShown = Ui.Get<RadioButton>(r, "RBut_TonPuSen").Checked;
+                    Assert.False(AI.Rule.Allow_Kuitan);
+                    Assert.Equal(AI.CHANSTYLEENUM.TonPu, AI.Rule.ChanStyle);
+                    Assert.Equal(30000, AI.Rule.InitialPoint);
+                    Assert.Equal(20000, AI.Rule.Uma0);
+                    Assert.Equal(10000, AI.Rule.Uma1);
+                    // The general preset is 東南戦: its button shows checked.
+                    Ui.Click(r, "But_GeneralRule_Click");
+                    tonNanShown = Ui.Get<RadioButton>(r, "RBut_TonNanSen").Checked;
                     Ui.Click(r, "But_Close_Click");
                     return true;
                 },
                 () => !ruleOpen);
             Assert.True(tonPuShown);
-            Assert.False(AI.Rule.Allow_Kuitan);
-            Assert.Equal(AI.CHANSTYLEENUM.TonPu, AI.Rule.ChanStyle);
-            Assert.Equal(30000, AI.Rule.InitialPoint);
-            Assert.Equal(20000, AI.Rule.Uma0);
-            Assert.Equal(10000, AI.Rule.Uma1);
+            Assert.True(tonNanShown);
+            Assert.Equal(AI.CHANSTYLEENUM.TonNan, AI.Rule.ChanStyle);
         }
 
         [Fact]
