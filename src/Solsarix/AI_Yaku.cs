@@ -69,10 +69,10 @@ namespace Mahjong.Solsarix
                         {
                             pPar[i].p_Taikyoku = tR.南戦目標不達成;
                             pPar[i].p_高目狙い度 = MOODENUM.通常;
-                            // The shortfall to 30000 is spread over the hands left before Kyoku 8.
-                            // For example, 22000 points at Kyoku 5 gives (30000 - 22000) / 3 =
+                            // The shortfall to 30000 is spread over the hands left in this group of
+                            // four. For example, 22000 points at Kyoku 5 gives (30000 - 22000) / 3 =
                             // 2666 per hand.
-                            int num2 = (30000 - PW[i].cPoint) / (8 - Kyoku);
+                            int num2 = (30000 - PW[i].cPoint) / (4 - (Kyoku % 4));
                             // The per-hand target is capped at 3900.
                             if (num2 >= 0xf3c)
                             {
@@ -93,7 +93,7 @@ namespace Mahjong.Solsarix
                         pPar[i].p_高目狙い度 = MOODENUM.通常;
                         // The same spread as above, but measured against the leader's score
                         // instead of 30000.
-                        int num3 = (ass[0].cPoint - PW[i].cPoint) / (8 - Kyoku);
+                        int num3 = (ass[0].cPoint - PW[i].cPoint) / (4 - (Kyoku % 4));
                         if (num3 >= 0xf3c)
                         {
                             num3 = 0xf3c;
@@ -236,7 +236,7 @@ namespace Mahjong.Solsarix
             // so num2 reaches 4 only if every seat passes.
             while (num2 <= 3)
             {
-                if (Kui[pID][num2].pCODE != pNULL || ((num2 == pID) && (Hou[pID][1].pCODE != pNULL)))
+                if (Kui[num2][0].pCODE != pNULL || ((num2 == pID) && (Hou[pID][1].pCODE != pNULL)))
                 {
                     break;
                 }
@@ -295,16 +295,17 @@ namespace Mahjong.Solsarix
                     PW[num3].Top = 0;
                     // Top collects every player's distance from 30000, including its own. For
                     // 40000/30000/20000/10000 the sum is 20000. A negative distance lowers the
-                    // bonus.
+                    // bonus. Points still in the pot are missing from the scores, so they are in
+                    // the sum too.
                     num4 += 0x7530 - PW[num3].cPoint;
                     num3++;
                 }
                 PW[num5].Top += num4;
                 // When the hand ends in an exhaustive draw, the pot goes to the leader unless the
-                // preset lets it lapse.
-                if ((KyokuEndStat == KYOKUENUM.流局) && !Rule.AllLas_ReachbouNagare)
+                // preset lets it lapse, and then it is taken back out of the top bonus.
+                if ((KyokuEndStat == KYOKUENUM.流局) && Rule.AllLas_ReachbouNagare)
                 {
-                    PW[num5].Top += ReachBou;
+                    PW[num5].Top -= ReachBou;
                 }
                 if (Rule.Uma0 != 0)
                 {
@@ -829,10 +830,11 @@ namespace Mahjong.Solsarix
 
         public static void Set_Dora()
         {
-            // At most four indicators are used. KanCount is derived from the capped count.
-            if (DoraCount > 4)
+            // At most five indicators are counted, one for each of four kans, and the first four
+            // are used. KanCount is derived from the capped count.
+            if (DoraCount > 5)
             {
-                DoraCount = 4;
+                DoraCount = 5;
             }
             Dora[0] = pNULL;
             Dora[1] = pNULL;
