@@ -109,9 +109,9 @@ namespace Mahjong.Solsarix
                 {
                     break;
                 }
-                // Exactly 0x10 with no set number or position bits is required here. Tags of the
-                // form (n << 8) + 0x10 do not match.
-                if (w_面子_L[ai] == 0x10)
+                // Low byte 0x10 is the first tile of a triplet (tag 0x10, position 0), whatever its
+                // set number.
+                if ((w_面子_L[ai] & 0xFF) == 0x10)
                 {
                     MentuCount += 1;
                     // Skips the other two tiles of the triplet so it is counted once.
@@ -775,7 +775,7 @@ namespace Mahjong.Solsarix
                                         w_面子_R[ai] = (num3 << 8) + 0x30;
                                         w_面子_R[aj] = (num3 << 8) + 0x30 + 1;
                                         num3 += 1;
-                                        for (int kk_ = ai - 1; kk_ >= 1; kk_--)
+                                        for (int kk_ = ai + 1; kk_ <= 13; kk_++)
                                         {
                                             if (AsTehai[kk_] > (c + 1))
                                             {
@@ -817,7 +817,7 @@ namespace Mahjong.Solsarix
                         num6 = 1;
                         for (aj = ai - 1; aj >= 0; aj--)
                         {
-                            if (AsTehai[aj] > (AsTehai[numArray2[num6 - 1]] - 2))
+                            if (AsTehai[aj] < (AsTehai[numArray2[num6 - 1]] - 2))
                             {
                                 break;
                             }
@@ -924,7 +924,7 @@ namespace Mahjong.Solsarix
                     {
                         if (ai != 0 && (c & 15) == 9 && AsTehai[ai - 1] == (c - 1))
                         {
-                            if (w_面子_R[ai - 1] != 0)
+                            if (w_面子_R[ai - 1] == 0)
                             {
                                 w_面子_R[ai] = (num3 << 8) + 80;
                                 w_面子_R[ai - 1] = (num3 << 8) + 80 + 1;
@@ -949,15 +949,13 @@ namespace Mahjong.Solsarix
                     {
                         if (AsTehai[ai + 1] == (c + 1))
                         {
-                            if ((AsTehai[ai + 1] & 15) == 1)
+                            if ((AsTehai[ai + 1] & 15) == 9)
                             {
-                                // This reads the triplet's set number from w_面子_L, while the
-                                // branches below read from w_面子_R.
-                                w_面子_R[ai] = (w_面子_L[ai + 1] & 0xf00) + 80;
+                                w_面子_R[ai] = (w_面子_R[ai + 1] & 0xf00) + 80;
                             }
                             else
                             {
-                                w_面子_R[ai] = (w_面子_L[ai + 1] & 0xf00) + 0x30;
+                                w_面子_R[ai] = (w_面子_R[ai + 1] & 0xf00) + 0x30;
                             }
                         }
                         else
@@ -1026,7 +1024,7 @@ namespace Mahjong.Solsarix
                                 }
                                 else
                                 {
-                                    w_面子_R[ai] = (w_面子_L[ai + 1] & 0xf00) + 0x60;
+                                    w_面子_R[ai] = (w_面子_R[ai + 1] & 0xf00) + 0x60;
                                 }
                             }
                         }
