@@ -63,11 +63,11 @@ namespace Mahjong.Solsarix
                     Sounds.Kui();
 
                     // An added quad upgrades an existing called triplet. The scan stops at the
-                    // first free slot or the first slot that is not a triplet.
+                    // first free slot.
                     for (int i = 0; i <= 7; i++)
                     {
-                        if (Kui[pID][i].pCODE == pNULL || Kui[pID][i].TYPE != TYPENUM.Koutu) break;
-                        if (Kui[pID][i].pCODE == cPINFO[pID].pCODE)
+                        if (Kui[pID][i].pCODE == pNULL) break;
+                        if (Kui[pID][i].TYPE == TYPENUM.Koutu && Kui[pID][i].pCODE == cPINFO[pID].pCODE)
                         {
                             Kui[pID][i].TYPE = TYPENUM.mKan;
                             kTYPE = KANTYPEENUM.kKan;
@@ -102,6 +102,7 @@ namespace Mahjong.Solsarix
                             if (key == AsTehai[i + 3])
                             {
                                 cPINFO[pID].aTYPE = ACTIONENUM.Kan;
+                                cPINFO[pID].pCODE = key;
                                 (cPINFO[pID]).pIDX = System.Array.IndexOf(TeHai[pID], cPINFO[pID].pCODE);
                                 Sounds.Kui();
                                 int iKanIDX = Array_IndexOf_Kui(pID, pNULL, 0);
@@ -578,8 +579,7 @@ namespace Mahjong.Solsarix
                             else
                             {
                                 fResult[rIDX].MaxPoint = pResultList[k].MaxPoint;
-                                // MinPoint is taken from MaxPoint, not MinPoint.
-                                fResult[rIDX].MinPoint = pResultList[k].MaxPoint;
+                                fResult[rIDX].MinPoint = pResultList[k].MinPoint;
                                 fResult[rIDX].MaxHan = pResultList[k].MaxHan;
                                 fResult[rIDX].MinHan = pResultList[k].MinHan;
                                 fResult[rIDX].Hu = pResultList[k].Hu;

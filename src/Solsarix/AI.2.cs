@@ -577,7 +577,7 @@ namespace Mahjong.Solsarix
 					{
 						if (Mati_Kan4[pID][i] == pNULL)
 							break;
-						else if (Mati_Kan3[pID][i] == cPINFO[cPLAYER].pCODE)
+						else if (Mati_Kan4[pID][i] == cPINFO[cPLAYER].pCODE)
 						{
 							r = r | ACTIONFLAG.Kan;
 							break;
@@ -1035,6 +1035,8 @@ namespace Mahjong.Solsarix
 			{
 				for (int i = 0; i <= (aKui.Length - 1); i++)
 				{
+					if (Kui[pID][i].pCODE == pNULL)
+						break;
 					if (Kui[pID][i].TYPE != TYPENUM.aKan)
 						return false;
 				}
