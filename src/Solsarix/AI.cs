@@ -218,7 +218,7 @@ namespace Mahjong.Solsarix
                         Olist = asFindPattern(pID, ref @as, i, false);
                         // The match count is multiplied by P係数 so it can be compared with the
                         // per-player threshold. For example, 4 matched tiles give 12.
-                        if (Olist.Length * P係数 >= pPar[0].n_N盃口)
+                        if (Olist.Length * P係数 >= pPar[pID].n_N盃口)
                         {
                             int rToitu = 0;
                             // Fewer missing tiles earn a higher bonus: 0 missing gives 3, 1 gives
@@ -251,7 +251,7 @@ namespace Mahjong.Solsarix
                         if (sTile == pNULL) break;
                         int[] @as = {sTile, sTile, sTile + 1, sTile + 1, sTile + 2, sTile + 2 };
                         Olist = asFindPattern(pID, ref @as, i, false);
-                        if (Olist.Length * P係数 >= pPar[0].n_N盃口)
+                        if (Olist.Length * P係数 >= pPar[pID].n_N盃口)
                         {
                             int rToitu = 0;
                             if ((6 - Olist.Length) == 0) { rToitu = 3; }
@@ -279,9 +279,10 @@ namespace Mahjong.Solsarix
                         if (sTile == pNULL) break;
                         int[] @as = {sTile, sTile, sTile + 1,  
                             sTile + 1, sTile + 2, sTile + 2 };
-                        // This third block has no threshold check, so it marks any match it finds,
-                        // however short.
+                        // Like the first two, this third block marks a match only when it meets the
+                        // threshold.
                         Olist = asFindPattern(pID, ref @as,i,false);
+                        if (Olist.Length * P係数 >= pPar[pID].n_N盃口)
                         {
                             int rToitu = 0;
                             if ((6 - Olist.Length) == 0) { rToitu = 3; }
@@ -759,9 +760,9 @@ namespace Mahjong.Solsarix
                 // its rank.
                 if (Kui[pID][i].TYPE != TYPENUM.Shuntu)
                 {
-                    // `& 15` keeps only the rank, so the pattern is built in suit-0 codes whatever
-                    // the called set's suit was.
-                    s_tile = Kui[pID][i].pCODE & 15;
+                    // The pattern is built from the full code, so it stays in the called set's own
+                    // suit.
+                    s_tile = Kui[pID][i].pCODE;
                         int[] t2 = { s_tile, s_tile, s_tile,
                         s_tile + 1, s_tile + 1, s_tile + 1,
                         s_tile + 2, s_tile + 2, s_tile + 2,
@@ -796,8 +797,6 @@ namespace Mahjong.Solsarix
                 {
                     s_tile = AsTehai[i];
                     if (s_tile == pNULL || s_tile >= 48) break;
-
-                    s_tile &= 15;
 
                         int[] t2 = { s_tile, s_tile, s_tile,
                     s_tile + 1, s_tile + 1, s_tile + 1,
@@ -1332,8 +1331,8 @@ namespace Mahjong.Solsarix
             if (cc_kazu != 0)
                 return 1;
 
-            // The pair weight is compared against the one-suit threshold n_N一色.
-            if (((cc_kazu2 >= pPar[pID].n_N一色)))
+            // The pair weight is compared against the seven-pairs threshold n_七対子.
+            if (((cc_kazu2 >= pPar[pID].n_七対子)))
             {
                 yLOCK[6][15] = 1;
             }

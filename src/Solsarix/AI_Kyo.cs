@@ -174,7 +174,7 @@ namespace Mahjong.Solsarix
                     // by Yao.
                     if (pCODE >= 48) { Yao = false; }
                     //'鳴いている牌に字牌を含まない事を検出
-                    pCODE = pCODE & 15;
+                    if (pCODE < 48) { pCODE = pCODE & 15; }
 
                     if (pCODE == 1 | pCODE == 9) { Yao = false; }
                     //'鳴いている牌に老頭牌を含まない事を検出
@@ -206,7 +206,7 @@ namespace Mahjong.Solsarix
                         if (pCODE >= 48) { tCNT += 9; }
 
                         //'字牌刻子
-                        pCODE = pCODE & 15;
+                        if (pCODE < 48) { pCODE = pCODE & 15; }
                         if (pCODE == 1 | pCODE == 9) { tCNT += 9; }
                         //'幺九刻子
                     }
@@ -445,7 +445,7 @@ namespace Mahjong.Solsarix
                     if (pCODE == pNULL) { break; }
 
                     //'字牌（幺九牌として処理）
-                    if (pCODE >= 48 && (w_面子_L[i] & 240) != 16 & (w_面子_L[i] & 240) != 96 & w_不要度[i].pCODE == 0)
+                    if ((w_面子_L[i] & 240) != 16 & (w_面子_L[i] & 240) != 96 & w_不要度[i].pCODE == 0)
                     {
                         // 不要牌の決定
                         if (pCODE >= 48)
@@ -457,13 +457,13 @@ namespace Mahjong.Solsarix
                             }
                             // 一九ライン上の牌
                         }
-                        else if ((pCODE & 240) == 1 | (pCODE & 240) == 9)
+                        else if ((pCODE & 15) == 1 | (pCODE & 15) == 9)
                         {
                             w_不要度[i].pCODE = pCODE;
                             w_不要度[i].理由 = 23;
                             // 一九ライン上の牌
                         }
-                        else if ((pCODE & 240) == 2 | (pCODE & 240) == 8)
+                        else if ((pCODE & 15) == 2 | (pCODE & 15) == 8)
                         {
                             w_不要度[i].pCODE = pCODE;
                             w_不要度[i].理由 = Size_Hou;
@@ -1005,9 +1005,9 @@ namespace Mahjong.Solsarix
                 if (Kui[pID][i].pCODE == pNULL) { break; }
                 if (Kui[pID][i].TYPE != TYPENUM.Shuntu)
                 {
-                    pCODE = Kui[pID][i].pCODE & 15;
-                    // Four sets in a row starting from this number; for example 3 gives
-                    // 3,3,3,4,4,4,5,5,5,6,6,6.
+                    pCODE = Kui[pID][i].pCODE;
+                    // Four sets in a row starting from this tile in its own suit; for example 0x13
+                    // gives 0x13,0x13,0x13,0x14,0x14,0x14,0x15,0x15,0x15,0x16,0x16,0x16.
                     aHAVE = new int[12] {
     pCODE,
     pCODE,
@@ -1037,7 +1037,6 @@ namespace Mahjong.Solsarix
                     pCODE = AsTehai[i];
                     if (pCODE == pNULL || pCODE >= 48) { break; }
 
-                    pCODE = pCODE & 15;
                     aHAVE = new int[12] {
     pCODE,
     pCODE,
