@@ -189,11 +189,11 @@ namespace Mahjong.Solsarix
             return 0;
         }
         /// <summary>
-        /// Scores 1 when no wall tiles remain (NokoriHai &lt;= 0) and pID is not cPLAYER.
+        /// Scores 1 when no wall tiles remain (NokoriHai &lt;= 0) and pID is cPLAYER.
         /// </summary>
         private static int Is_h1_海底摸月(int pID, int apCODE)
         {
-            if (pID == cPLAYER)
+            if (pID != cPLAYER)
             {
                 return 0;
             }
@@ -204,11 +204,11 @@ namespace Mahjong.Solsarix
             return 0;
         }
         /// <summary>
-        /// Scores 1 when no wall tiles remain (NokoriHai &lt;= 0) and pID is cPLAYER.
+        /// Scores 1 when no wall tiles remain (NokoriHai &lt;= 0) and pID is not cPLAYER.
         /// </summary>
         private static int Is_h1_河底撈魚(int pID, int apCODE)
         {
-            if (pID != cPLAYER)
+            if (pID == cPLAYER)
             {
                 return 0;
             }
@@ -619,9 +619,10 @@ namespace Mahjong.Solsarix
             i = 0;
             while (i <= aKLength - 1)
             {
-                // Any called meld that is not a run is treated as a triplet or kan. Its two
-                // successors are searched from the start of the concealed groups.
-                if (aKui[i].TYPE != TYPENUM.Shuntu)
+                // Any called meld that is not a run is treated as a triplet or kan; honours are
+                // skipped as above. Its two successors are searched from the start of the
+                // concealed groups.
+                if (aKui[i].TYPE != TYPENUM.Shuntu && aKui[i].pCODE < 48)
                 {
                     int n = aKui[i].pCODE;
                     int[] arg_82_0 = new int[2];
@@ -980,8 +981,8 @@ namespace Mahjong.Solsarix
             return 5;
         }
         /// <summary>
-        /// Needs the rule, pID other than cPLAYER, and a first go-around in which no discard was
-        /// taken and no one has a second discard yet.
+        /// Needs the rule, pID other than cPLAYER with an empty discard pile, and a first go-around
+        /// in which no discard was taken and no one has a second discard yet.
         /// </summary>
         private static int Is_h4_人和(int pID, int apCODE)
         {
@@ -994,6 +995,10 @@ namespace Mahjong.Solsarix
                 return 0;
             }
             if (pID == cPLAYER)
+            {
+                return 0;
+            }
+            if (Hou[pID][0].pCODE != pNULL)
             {
                 return 0;
             }
@@ -1011,8 +1016,8 @@ namespace Mahjong.Solsarix
             return 4;
         }
         /// <summary>
-        /// Returns 0 when the hand matches the 1-1-1-2…8-9-9-9 shape, so that shape is left to 九蓮宝燈
-        /// and not scored twice.
+        /// Returns 0 when the hand matches the 1-1-1-2…8-9-9-9 shape in its suit, so that shape is left
+        /// to 九蓮宝燈 and not scored twice.
         /// </summary>
         private static int Is_h5_門前清一色(int pID, int apCODE)
         {
@@ -1036,6 +1041,10 @@ namespace Mahjong.Solsarix
                 9,
                 9
             };
+            for (int i = 0; i <= i2.Length - 1; i++)
+            {
+                i2[i] = i2[i] + (aTeHai[0] & 0xf0);
+            }
             if (AI.aTExist(ref i2, TYPENUM.pNULL, 0, false))
             {
                 return 0;
@@ -1124,7 +1133,7 @@ namespace Mahjong.Solsarix
             i = 0;
             while (i <= aKLength - 1)
             {
-                if (aKui[i].TYPE != TYPENUM.Shuntu)
+                if (aKui[i].TYPE != TYPENUM.Shuntu && aKui[i].pCODE < 48)
                 {
                     int n = aKui[i].pCODE;
                     int[] arg_7C_0 = new int[3];
@@ -1251,7 +1260,7 @@ namespace Mahjong.Solsarix
             return 13;
         }
         /// <summary>
-        /// Needs seven pairs, with every tile in the suit whose high bits are 16.
+        /// Needs seven pairs, with every tile a 2 to 8 in the suit whose high bits are 16.
         /// </summary>
         private static int Is_y1_大車輪(int pID, int apCODE)
         {
@@ -1265,7 +1274,7 @@ namespace Mahjong.Solsarix
             }
             for (int i = 0; i <= aTLength - 1; i++)
             {
-                if ((aTeHai[i] & 240) != 16)
+                if ((aTeHai[i] & 240) != 16 || (aTeHai[i] & 15) == 1 || (aTeHai[i] & 15) == 9)
                 {
                     return 0;
                 }
@@ -1496,20 +1505,20 @@ namespace Mahjong.Solsarix
             {
                 return 0;
             }
+            int[] a = new int[aTeHai.Length];
             for (int i = 0; i <= aTeHai.Length - 1; i++)
             {
-                aTeHai[i] = pNULL;
-                aTYPE[i] = TYPENUM.pNULL;
+                a[i] = aTeHai[i];
             }
-            System.Array.Sort<int>(aTeHai);
+            System.Array.Sort<int>(a);
             bool flag = false;
-            for (int i = 0; i <= aTeHai.Length - 2; i++)
+            for (int i = 0; i <= a.Length - 2; i++)
             {
-                if (!flag && aTeHai[i+1] == aTeHai[i])
+                if (!flag && a[i+1] == a[i])
                 {
                     flag = true;
                 }
-                else if (aTeHai[i+1] - aTeHai[i] < 3)
+                else if (a[i+1] - a[i] < 3)
                 {
                     return 0;
                 }
