@@ -107,7 +107,8 @@ namespace Mahjong.Solsarix
 
             for (int i = 0; i <= aTLength - 1; i++)
             {
-                if (aTYPE[i] == TYPENUM.Toitu)
+                // Only a pair of the winning tile means all thirteen kinds were waited on.
+                if (aTeHai[i] == apCODE && aTeHai[i + 1] == apCODE)
                 {
                     // This returns the literal 13 rather than DoubleYakumanHan, so the value scale
                     // differs from the other checks here.
@@ -160,7 +161,7 @@ namespace Mahjong.Solsarix
         private static int Compute_Hu(int pID, int apCODE)
         {
             int i;
-            var Flag_七対子 = false;
+            var Flag_ツモ = false;
             var Flag_平和 = false;
 
             if (pResult[AFC].Yaku != null)
@@ -169,12 +170,11 @@ namespace Mahjong.Solsarix
                 {
                     // Seven pairs is always scored as a fixed 25 and skips all other terms.
                     if (pResult[AFC].Yaku[i].YakuName == AI.yN.h1_七対子) return 25;
-                    if (pResult[AFC].Yaku[i].YakuName == AI.yN.yN_なし) Flag_七対子 = true;
+                    if (pResult[AFC].Yaku[i].YakuName == AI.yN.h1_ツモ) Flag_ツモ = true;
                     if (pResult[AFC].Yaku[i].YakuName == AI.yN.h1_平和) Flag_平和 = true;
                 }
-                // A hand whose yaku list holds both the yN_なし entry and the all-sequences yaku
-                // scores a fixed 20.
-                if (Flag_七対子 && Flag_平和) return 20;
+                // An all-sequences hand won by self-draw scores a fixed 20.
+                if (Flag_ツモ && Flag_平和) return 20;
             }
 
             aKanHu = 0; mKanhu = 0; KoutuHu = 0; ToituHu = 0; MatiHu = 0; TumoHu = 0;
@@ -302,11 +302,15 @@ namespace Mahjong.Solsarix
             }
 
             if (pID == cPLAYER) { TumoHu = 2; }
-            // A two-sided wait adds nothing. Every other wait shape adds 2.
-            if (Is_RyanmenMati(pID, apCODE)) { MatiHu = 0; } else { MatiHu = 2; }
+            // A two-sided wait and a double-pair wait, where the winning tile makes a triplet, add
+            // nothing. Every other wait shape adds 2.
+            int[] MatiCode = { apCODE };
+            if (Is_RyanmenMati(pID, apCODE) || yTExist(ref MatiCode, TYPENUM.Koutu, 0, false)) { MatiHu = 0; } else { MatiHu = 2; }
 
             // Example: 30 + 8 + 2 + 2 = 42, which rounds up to 50.
             i = (int)(Math.Ceiling((Base + aKanHu + mKanhu + KoutuHu + ToituHu + TumoHu + MatiHu) / 10.0d) * 10.0d);
+            // An open hand never scores below 30.
+            if (!Menzen[pID] && i < 30) { i = 30; }
             return i;
         }
 
@@ -389,8 +393,8 @@ namespace Mahjong.Solsarix
                     }
                 }
 
-                // The called groups are searched only when the parsed hand lacks the code. Without
-                // IncludeKui, Flag stays false for this code, but the loop goes on.
+                // The called groups are searched only when the parsed hand lacks the code. A code
+                // found in neither ends the search with false.
                 if (!Flag)
                 {
                     if (IncludeKui)
@@ -423,11 +427,11 @@ namespace Mahjong.Solsarix
                                 break;
                             }
                         }
-                        if (!Flag) return false;
                     }
+                    if (!Flag) return false;
                 }
             }
-            // The result reflects only the last code checked. An empty pCODES returns false.
+            // Every code was found. An empty pCODES returns false.
             return Flag;
         }
 
@@ -491,8 +495,8 @@ namespace Mahjong.Solsarix
 
         /// <summary>
         /// Requires aTeHai to be sorted ascending and pCODES to be ascending too. Each code is
-        /// searched from just past the previous match, and the search gives up once the hand passes
-        /// the code.
+        /// searched from just past the previous match. Once the hand passes the code, only the
+        /// called groups can hold it, and those are searched only with IncludeKui.
         /// </summary>
         private static Boolean aTExist(ref int[] pCODES, AI.TYPENUM pTYPE, int StartIDX, Boolean IncludeKui)
         {
@@ -527,10 +531,10 @@ namespace Mahjong.Solsarix
                     }
 
                     // Sorted order means a larger tile shows the code is absent from the hand
-                    // part.
+                    // part, so only the called groups can still hold it.
                     if (aTeHai[ii] > pCODES[i])
                     {
-                        return false;
+                        break;
                     }
                     else if (aTeHai[ii] == pCODES[i])
                     {
@@ -543,16 +547,18 @@ namespace Mahjong.Solsarix
                 // Reaching the end without a match or a pNULL means the code is not held.
                 if (ii == aTeHai.Length) return false;
 
-                if (aTeHai[ii] == pNULL)
+                if (aTeHai[ii] != pCODES[i])
                 {
                     if (!IncludeKui) return false;
+                    // The next code is searched from the tile that stopped this scan.
+                    StartIDX = ii;
 
                     for (ii = 0; ii <= Kui.Length - 1; ii++)
                     {
                         if (aKui[ii].pCODE == pNULL) return false;
 
                         {
-                            AI.TYPENUM pTTYPE = (AI.TYPENUM)((int)aTYPE[ii] & 240);
+                            AI.TYPENUM pTTYPE = (AI.TYPENUM)((int)aKui[ii].TYPE & 240);
 
                             if (pTYPE != TYPENUM.pNULL)
                             {
@@ -589,8 +595,8 @@ namespace Mahjong.Solsarix
         }
 
         /// <summary>
-        /// Tile count over the sorted hand. Only the first tile of each run of equal codes is
-        /// weighed, by its group kind, so a triplet counts 3 once.
+        /// Tile count over the sorted hand. Only the first tile of each group of a code is weighed,
+        /// by its group kind, so a triplet counts 3 once and two equal sequences count 1 each.
         /// </summary>
         private static int aTCount(ref int[] pCODES, Boolean IncludeKui)
         {
@@ -604,7 +610,7 @@ namespace Mahjong.Solsarix
                     if (aTeHai[ii] == pNULL) break;
                     {
                         var key = aTeHai[ii];
-                        if (key != yComp)
+                        if (key != yComp || aTYPE[ii] != aTYPE[ii - 1])
                         {
                             yComp = key;
                             if (key > pCODES[i])
