@@ -312,6 +312,8 @@ namespace Mahjong.Solsarix
 
 		private static bool Is_TenpaiHS_old(int pID) {
 			Mati_Agari[pID][0] = pNULL;
+			Init_AtehaiAkui(pID);
+			Array.Sort<int>(aTeHai);
 			if (Is_国士Tenpai(pID, ref Mati_Agari[pID]) != 0) {
 				return true;
 			}
@@ -579,7 +581,7 @@ namespace Mahjong.Solsarix
 			}
 			// When no split found any yaku, the first result is replaced by a single no-yaku
 			// result. That result keeps the head and hu.
-			if (pResult[0].Yaku == null) {
+			if (Array.TrueForAll(pResult, r => r.Yaku == null)) {
 				SetNoYakuResult(pResult[0].Atama, pResult[0].Hu);
 			} else {
 				// ドラ以外の役が一つも無ければ役ナシ

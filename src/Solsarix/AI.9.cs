@@ -518,8 +518,8 @@ namespace Mahjong.Solsarix
                 // Honor tiles (code 48 and up) score a fixed 5, so a tile nearer the middle of its
                 // suit ranks before honors. For a 5 the value is 0 and for a 1 it is 4; with equal
                 // reasons, the argument order returns the more central tile first.
-                int aZ = (this.pCODE >= 48) ? 5 : System.Math.Abs(this.pCODE - 5);
-                int aC = (aP >= 48) ? 5 : System.Math.Abs(aP - 5);
+                int aZ = (this.pCODE >= 48) ? 5 : System.Math.Abs((this.pCODE & 0x0F) - 5);
+                int aC = (aP >= 48) ? 5 : System.Math.Abs((aP & 0x0F) - 5);
                 return aC.CompareTo(aZ);
             }
             public override bool Equals(object obj) { return this.pCODE == (int)obj; }
@@ -591,8 +591,8 @@ namespace Mahjong.Solsarix
                 if (c != 0) { return c; }
                 //対象牌の比較
                 int aP = ((KIKENSTRUCT)obj).pCODE;
-                int aZ = (this.pCODE >= 48) ? 5 : System.Math.Abs(this.pCODE - 5);
-                int aC = (aP >= 48) ? 5 : System.Math.Abs(aP - 5);
+                int aZ = (this.pCODE >= 48) ? 5 : System.Math.Abs((this.pCODE & 0x0F) - 5);
+                int aC = (aP >= 48) ? 5 : System.Math.Abs((aP & 0x0F) - 5);
                 return aC.CompareTo(aZ);
             }
             public override bool Equals(object obj) { return this.pCODE == (int)obj; }
@@ -972,6 +972,7 @@ namespace Mahjong.Solsarix
             // The number of waits is the index of the first pNULL. If no pNULL is found, IndexOf
             // returns -1 and the loop does not run.
             int matiCount = Array.IndexOf(Mati_Agari[pID], pNULL);
+            RESULTSTRUCT[] agariResult = pResult;
             for (int m = 0; m <= matiCount - 1; m++)
             {
                 int mCODE = Mati_Agari[pID][m];
@@ -980,15 +981,17 @@ namespace Mahjong.Solsarix
                 aTeHai[aTLength] = mCODE;
                 aTLength++;
                 Array.Sort(aTeHai);
-                // Each other wait is tried in turn. If any of them would score nothing, this
-                // claimed win is voided.
-                Get_AgariResult(pID, apCODE, FIXTUMOSTAT.Depend);
-                if (pResult[0].Point <= 0)
+                // Each other wait is tried in turn, won on that tile. If any of them would score
+                // nothing, this claimed win is voided; a tile that gives no result is no win.
+                Get_AgariResult(pID, mCODE, FIXTUMOSTAT.Depend);
+                if (pResult.Length != 0 && pResult[0].Point <= 0)
                 {
                     Set_PenaltyResult(yN.b_後付け);
                     return true;
                 }
             }
+            // The claimed win keeps its own result.
+            pResult = agariResult;
             return false;
         }
 
