@@ -49,7 +49,7 @@ private static void Final_Step2(Int32 pID)
                         {
                           if (Array_IndexOf_Hou(pID, t, 0, Size_Hou) == -1)
                             {
-                              fResult[0].Type = FTYPEENUM.地獄待;
+                              fResult[1].Type = FTYPEENUM.地獄待;
                             }
                         }
                     }
@@ -777,7 +777,7 @@ public static void Set_PersonalData()
 
         if (pPar[i].p_勝負度 == SHOUBUENUM.常に勝負)
         {
-          pPar[i].p_勝負度 = SHOUBUENUM.条件_弱気;
+          pPar[i].p_勝負度 = SHOUBUENUM.条件_強気;
         }
         else if (pPar[i].p_勝負度 == SHOUBUENUM.条件_強気)
         {

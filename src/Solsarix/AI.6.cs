@@ -510,7 +510,7 @@ namespace Mahjong.Solsarix
 
                 //Ⅲ 部分的見えやすさ
 
-                if (Reach[eID].HouCount[2] >= 6)
+                if (Reach[eID].HouCount[eID] >= 6)
                 {
                     // Early discards next to terminals hint that the edge is not wanted.
                     // Discarding 3 early lowers the rating of 2. Discarding 2 or 3 early lowers 1,
@@ -1062,8 +1062,7 @@ namespace Mahjong.Solsarix
                 {
                     g0++;
                 }
-
-                if ((j & 0xF) == 1 || (j & 0xF) == 9)
+                else if ((j & 0xF) == 1 || (j & 0xF) == 9)
                 {
                     g0++;
                 }
@@ -1317,8 +1316,8 @@ namespace Mahjong.Solsarix
         #region 字一色四喜
 
         /// <summary>
-        /// Reads all honors and the four winds from three or more called honors. Codes above 0x35
-        /// are counted with the winds, and 0x35 itself is not counted.
+        /// Reads all honors and the four winds from three or more called honors. The dragons, 0x35
+        /// and up, are counted apart from the winds.
         /// </summary>
         private static int kLock_Tuuiisou(int pID, int eID)
         {
@@ -1363,7 +1362,7 @@ namespace Mahjong.Solsarix
                 {
                     H1++;
                 }
-                else if (j > 0x35)
+                else if (j >= 0x35)
                 {
                     h1++;
                 }
@@ -1376,16 +1375,14 @@ namespace Mahjong.Solsarix
 
             LevelIn = 5;
 
-            // The first test also catches 4 winds, because they make a total of at least 4 too, so
-            // the level 7 branch runs only when exactly 4 winds are called together with a total
-            // below 4.
-            if (P1 + S1 + N1 + H1 + h1 >= 4)
-            {
-                LevelIn = 6;
-            }
-            else if (P1 + S1 + N1 + H1 == 4)
+            // Four winds are tested first, so they get 7 and not the 6 of any four honors.
+            if (P1 + S1 + N1 + H1 == 4)
             {
                 LevelIn = 7;
+            }
+            else if (P1 + S1 + N1 + H1 + h1 >= 4)
+            {
+                LevelIn = 6;
             }
             else if (P1 + S1 + N1 + H1 == 3)
             {
