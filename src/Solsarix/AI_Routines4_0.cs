@@ -836,7 +836,7 @@ namespace Mahjong.Solsarix
                                 w_面子_R[numArray2[jj]] = (num3 << 8) + 0x40 + jj;
                                 jj += 1;
                             } while ((jj <= (num6 - 1)));
-                            // For the mirrored chain, the lowest tile is numArray2[0], and a copy
+                            // For the mirrored chain, the highest tile is numArray2[0], and a copy
                             // just above it is tagged as a pair.
                             if (AsTehai[numArray2[0]] == AsTehai[numArray2[0] + 1])
                             {
