@@ -73,6 +73,41 @@ namespace Mahjong.Tests
             Assert.Equal(new[] { 22500, 22500, 29500, 25500 }, Points());
         }
 
+        [Fact]
+        public void ARefusedSelfDrawDropsItsPairForItsOwnPlayerOnly()
+        {
+            // Seat 3 has ponned 5m and draws 1m to 234p 567s 789s 1m: a win with no yaku, refused.
+            NewHand(0);
+            AI.Tumikomi(3, new[] { 0x01, 0x12, 0x13, 0x14, 0x25, 0x26, 0x27, 0x27, 0x28, 0x29 }, new[] { (int)AI.TYPENUM.Koutu, 0x05 }, AI.pNULL, AI.pNULL);
+            AI.Menzen[3] = false;
+            Array.Sort(AI.TeHai[3]);
+            AI.Set_cPINFO(3);
+            AI.AI_SetWaitHaiList(3, false, false);
+            // Seat 1 is in riichi, seat 3 always pushes and has seven discards behind it.
+            AI.Hou[1][0].pCODE = 0x37;
+            AI.Hou[1][0].STAT = AI.PAISTAT.ReachedFLAG;
+            AI.Hou[1][1].pCODE = AI.pNULL;
+            AI.Set_Reach(1);
+            for (int i = 0; i < 7; i++) { AI.Hou[3][i].pCODE = 0x31 + i; }
+            AI.Hou[3][7].pCODE = AI.pNULL;
+            AI.pPar[3].p_勝負度 = AI.SHOUBUENUM.常に勝負;
+            AI.cPLAYER = 3;
+            AI.Yama[AI.yC] = 0x01;
+            AI.pTumo(3);
+            Assert.Equal(AI.ACTIONENUM.Sute, AI.AI_SelectSutehai(3));
+            // It pushes on by dropping a 1m of its pair.
+            Assert.Equal(0x01, AI.TenPaiKuzusi);
+            Assert.Equal(0x01, AI.cPINFO[3].pCODE);
+            AI.pSute(3);
+            // Seat 0, without a 1m, then weighs its own discard.
+            AI.Tumikomi(0, new[] { 0x02, 0x03, 0x04, 0x15, 0x16, 0x17, 0x23, 0x24, 0x25, 0x28, 0x28, 0x33, 0x36 }, null, AI.pNULL, AI.pNULL);
+            AI.Set_cPINFO(0);
+            AI.AI_SetWaitHaiList(0, false, false);
+            AI.cPLAYER = 0;
+            AI.pTumo(0);
+            Assert.Contains(AI.Consider(0).pCODE, AI.TeHai[0]);
+        }
+
         static int[] Points()
         {
             int[] r = new int[4];

@@ -12,7 +12,7 @@ namespace Mahjong.Tests
     public class StrategyTests
     {
         // Deals a hand, stacks player 1's tiles and calls, and runs the aim logic on it.
-        static void Aim(int[] tiles, int[] kui)
+        internal static void Aim(int[] tiles, int[] kui)
         {
             EngineTests.NewHand(0);
             AI.Tumikomi(1, tiles, kui, AI.pNULL, AI.pNULL);

@@ -282,10 +282,11 @@ private static Int32 Final_Step3(Int32 pID)
     tST = -1;
     for (var i = 0; i <= fResult.Length - 1; i++)
     {
-      // Dama and furiten tenpai also count as tenpai here, but they turn pushing off.
-      if (fResult[i].Type == FTYPEENUM.聴牌 || fResult[i].Type == FTYPEENUM.暗聴牌 || fResult[i].Type == FTYPEENUM.フリテン)
+      // A hell wait is tenpai like 聴牌. Dama and furiten tenpai, and dropping a refused win's pair,
+      // also count as tenpai here, but they turn pushing off.
+      if (fResult[i].Type == FTYPEENUM.地獄待 || fResult[i].Type == FTYPEENUM.聴牌 || fResult[i].Type == FTYPEENUM.暗聴牌 || fResult[i].Type == FTYPEENUM.フリテン || fResult[i].Type == FTYPEENUM.フリテン頭落し)
       {
-        if (fResult[i].Type != FTYPEENUM.聴牌)
+        if (fResult[i].Type != FTYPEENUM.聴牌 && fResult[i].Type != FTYPEENUM.地獄待)
         {
           ShoubuFlag = false;
         }

@@ -196,6 +196,9 @@ namespace Mahjong.Solsarix
             // The discard pile is terminated by pNULL the same way the hand is. The returned value
             // is the new pile length.
             Hou[pID][connum2 + 1].pCODE = pNULL;
+            // A refused self-draw's pair to drop belongs to this discard only; the next player's
+            // Consider must not read it.
+            TenPaiKuzusi = pNULL;
             Sounds.pSute();
             return (connum2 + 1);
         }
