@@ -58,6 +58,9 @@ namespace Mahjong.Tests
             // Seat 2's scattered hand is the last one loaded; seat 1's ready hand must still be judged ready.
             Assert.False(AI.Is_Agari(2, AI.pNULL));
             Assert.True(AI.Is_TenpaiHS(1));
+            // Six pairs and a single wait on seven pairs.
+            AI.Tumikomi(1, new[] { 0x01, 0x01, 0x05, 0x05, 0x09, 0x09, 0x14, 0x14, 0x18, 0x18, 0x23, 0x23, 0x37 }, null, AI.pNULL, AI.pNULL);
+            Assert.True(AI.Is_TenpaiHS(1));
         }
     }
 }

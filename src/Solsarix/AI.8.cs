@@ -318,7 +318,7 @@ namespace Mahjong.Solsarix
 				return true;
 			}
 			Search_ToituAnko();
-			if (cToitu == 7) {
+			if (cToitu == 6) {
 				return true;
 			}
 			int[] rest = new int[2];
