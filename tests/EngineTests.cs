@@ -22,18 +22,34 @@ namespace Mahjong.Tests
             mf.Step();
         }
 
-        // 234m 23m 567p 345s 88s, ron on 4m: 平和 断么九 一盃口, 30 fu 3 han.
-        static int RonOn4m(int winner, int oya)
+        /// <summary>234m 23m 567p 345s 88s: won on 4m it is 平和 断么九 一盃口, 30 fu 3 han as a ron.</summary>
+        internal static readonly int[] Hand4m = { 0x02, 0x02, 0x03, 0x03, 0x04, 0x15, 0x16, 0x17, 0x23, 0x24, 0x25, 0x28, 0x28 };
+
+        /// <summary>
+        /// With oya dealing, seat 1 holds hand (and calls) and wins on tile: by self-draw from the
+        /// wall, or by ron off seat 2. setup runs just before the win is scored; 東 is the only dora.
+        /// </summary>
+        internal static int Win(int oya, int[] hand, int[] kui, int tile, bool tumo, Action setup = null)
         {
             NewHand(oya);
-            AI.Tumikomi(winner, new[] { 0x02, 0x02, 0x03, 0x03, 0x04, 0x15, 0x16, 0x17, 0x23, 0x24, 0x25, 0x28, 0x28 }, null, AI.pNULL, AI.pNULL);
+            AI.Tumikomi(1, hand, kui, AI.pNULL, AI.pNULL);
+            if (kui != null) { AI.Menzen[1] = false; }
             for (int i = 0; i < 4; i++) { AI.Dora[i] = AI.pNULL; }
             AI.Dora[0] = 0x31;
-            AI.Set_cPINFO(winner);
-            AI.AI_SetWaitHaiList(winner, false, false);
-            AI.cPLAYER = (winner + 1) & 3;
-            AI.cPINFO[AI.cPLAYER].pCODE = 0x04;
-            return AI.Compute_Yaku(winner, 0x04, AI.FIXTUMOSTAT.Depend);
+            AI.Set_cPINFO(1);
+            AI.AI_SetWaitHaiList(1, false, false);
+            AI.cPLAYER = tumo ? 1 : 2;
+            if (tumo)
+            {
+                AI.Yama[AI.yC] = tile;
+                AI.pTumo(1);
+            }
+            else
+            {
+                AI.cPINFO[2].pCODE = tile;
+            }
+            setup?.Invoke();
+            return AI.Compute_Yaku(1, tile, AI.FIXTUMOSTAT.Depend);
         }
 
         [Fact]
@@ -41,7 +57,7 @@ namespace Mahjong.Tests
         {
             foreach (int oya in new[] { 0, 1 })
             {
-                Assert.True(RonOn4m(1, oya) > 0);
+                Assert.True(Win(oya, Hand4m, null, 0x04, false) > 0);
                 Assert.Equal(3, AI.pResult[0].Han);
                 Assert.Equal(30, AI.pResult[0].Hu);
                 Assert.Contains(AI.pResult[0].Yaku, y => y.YakuName == AI.yN.h1_一盃口);

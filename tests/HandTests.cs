@@ -8,25 +8,6 @@ namespace Mahjong.Tests
     [Collection("Engine")]
     public class HandTests
     {
-        /// <summary>
-        /// Deals the 13 tiles (and calls) to seat 1, sets its waits, then scores a win on apCODE:
-        /// a self-draw when tsumo is true (the tile joins the hand), else a ron from seat 2.
-        /// </summary>
-        static int Win(int[] tiles, int[] kui, int apCODE, bool tsumo)
-        {
-            EngineTests.NewHand(0);
-            AI.Tumikomi(1, tiles, kui, AI.pNULL, AI.pNULL);
-            if (kui != null) { AI.Menzen[1] = false; }
-            for (int i = 0; i < 4; i++) { AI.Dora[i] = AI.pNULL; }
-            AI.Dora[0] = 0x31;
-            AI.Set_cPINFO(1);
-            AI.AI_SetWaitHaiList(1, false, false);
-            AI.cPLAYER = tsumo ? 1 : 2;
-            if (tsumo) { AI.TeHai[1][tiles.Length] = apCODE; }
-            AI.cPINFO[AI.cPLAYER].pCODE = apCODE;
-            return AI.Compute_Yaku(1, apCODE, AI.FIXTUMOSTAT.Depend);
-        }
-
         static object Call(string name, params object[] args)
         {
             return typeof(AI).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
@@ -36,16 +17,16 @@ namespace Mahjong.Tests
         public void MinipointsFollowTheWaitAndTheOpenMinimum()
         {
             // 234m 567p 白白白 22s 88s, ron on 8s: a double-pair wait adds nothing, 30+8+2 = 40.
-            Assert.True(Win(new[] { 0x02, 0x03, 0x04, 0x15, 0x16, 0x17, 0x22, 0x22, 0x28, 0x28, 0x35, 0x35, 0x35 }, null, 0x28, false) > 0);
+            Assert.True(EngineTests.Win(0, new[] { 0x02, 0x03, 0x04, 0x15, 0x16, 0x17, 0x22, 0x22, 0x28, 0x28, 0x35, 0x35, 0x35 }, null, 0x28, false) > 0);
             Assert.Equal(40, AI.pResult[0].Hu);
 
             // 23m 234m 567p 345s 88s, self-draw on 4m: all sequences by self-draw is 20.
-            Assert.True(Win(new[] { 0x02, 0x02, 0x03, 0x03, 0x04, 0x15, 0x16, 0x17, 0x23, 0x24, 0x25, 0x28, 0x28 }, null, 0x04, true) > 0);
+            Assert.True(EngineTests.Win(0, EngineTests.Hand4m, null, 0x04, true) > 0);
             Assert.Contains(AI.pResult[0].Yaku, y => y.YakuName == AI.yN.h1_平和);
             Assert.Equal(20, AI.pResult[0].Hu);
 
             // Chi 234m, 55p 678p 345s 67s, ron on 8s: an open hand is raised from 20 to 30.
-            Assert.True(Win(new[] { 0x15, 0x15, 0x16, 0x17, 0x18, 0x23, 0x24, 0x25, 0x26, 0x27 }, new[] { (int)AI.TYPENUM.Shuntu, 0x02 }, 0x28, false) > 0);
+            Assert.True(EngineTests.Win(0, new[] { 0x15, 0x15, 0x16, 0x17, 0x18, 0x23, 0x24, 0x25, 0x26, 0x27 }, new[] { (int)AI.TYPENUM.Shuntu, 0x02 }, 0x28, false) > 0);
             Assert.Equal(30, AI.pResult[0].Hu);
         }
 
@@ -53,14 +34,14 @@ namespace Mahjong.Tests
         public void HandSearchesFindEveryCodeAndGroup()
         {
             // Chi 234m, 55p 678p 345s 678s: 2m lies only in the call, behind larger hand tiles.
-            Win(new[] { 0x15, 0x15, 0x16, 0x17, 0x18, 0x23, 0x24, 0x25, 0x26, 0x27 }, new[] { (int)AI.TYPENUM.Shuntu, 0x02 }, 0x28, false);
+            EngineTests.Win(0, new[] { 0x15, 0x15, 0x16, 0x17, 0x18, 0x23, 0x24, 0x25, 0x26, 0x27 }, new[] { (int)AI.TYPENUM.Shuntu, 0x02 }, 0x28, false);
             // Any group holding 2m is found in the call.
             Assert.True((bool)Call("aTExist", new[] { 0x02 }, AI.TYPENUM.pNULL, 0, true));
             // The call is a sequence by its own kind, not by the hand's first tile (a pair).
             Assert.True((bool)Call("aTExist", new[] { 0x02 }, AI.TYPENUM.Shuntu, 0, true));
 
             // 223344m 567p 345s 88s, self-draw on 4m.
-            Win(new[] { 0x02, 0x02, 0x03, 0x03, 0x04, 0x15, 0x16, 0x17, 0x23, 0x24, 0x25, 0x28, 0x28 }, null, 0x04, true);
+            EngineTests.Win(0, EngineTests.Hand4m, null, 0x04, true);
             // Two equal sequences hold two 2m and two 3m.
             Assert.Equal(4, (int)Call("aTCount", new[] { 0x02, 0x03 }, false));
             // No 1p sequence, so the pair of codes is not all found although 345s is.

@@ -7,23 +7,15 @@ namespace Mahjong.Tests
     [Collection("Engine")]
     public class WinTests
     {
-        // Deals hand (and melds) to seat 1, seat 0 dealing, and scores a ron on tile from seat 2.
+        // Seat 1, which has already discarded an East, wins by ron on tile from seat 2.
         static int Ron(int[] hand, int[] kui, int tile, bool atoduke)
         {
-            EngineTests.NewHand(0);
-            AI.Rule.Allow_Atoduke = atoduke;
-            AI.Tumikomi(1, hand, kui, AI.pNULL, AI.pNULL);
-            if (kui != null) { AI.Menzen[1] = false; }
-            for (int i = 0; i < 4; i++) { AI.Dora[i] = AI.pNULL; }
-            AI.Dora[0] = 0x31;
-            // Seat 1 has already discarded an East.
-            AI.Hou[1][0].pCODE = 0x31;
-            AI.Hou[1][1].pCODE = AI.pNULL;
-            AI.Set_cPINFO(1);
-            AI.AI_SetWaitHaiList(1, false, false);
-            AI.cPLAYER = 2;
-            AI.cPINFO[2].pCODE = tile;
-            return AI.Compute_Yaku(1, tile, AI.FIXTUMOSTAT.Depend);
+            return EngineTests.Win(0, hand, kui, tile, false, () =>
+            {
+                AI.Rule.Allow_Atoduke = atoduke;
+                AI.Hou[1][0].pCODE = 0x31;
+                AI.Hou[1][1].pCODE = AI.pNULL;
+            });
         }
 
         static bool Has(AI.yN yaku) { return Array.Exists(AI.pResult[0].Yaku, y => y.YakuName == yaku); }
@@ -32,7 +24,7 @@ namespace Mahjong.Tests
         public void RonIsScoredOnItsOwnTileWhenAtodukeIsBarred()
         {
             // 22334m 567p 345s 88s on 4m: the 1m wait also has a yaku, so the 4m win keeps its 3 han.
-            Assert.True(Ron(new[] { 0x02, 0x02, 0x03, 0x03, 0x04, 0x15, 0x16, 0x17, 0x23, 0x24, 0x25, 0x28, 0x28 }, null, 0x04, false) > 0);
+            Assert.True(Ron(EngineTests.Hand4m, null, 0x04, false) > 0);
             Assert.Equal(3, AI.pResult[0].Han);
             Assert.True(Has(AI.yN.h1_一盃口));
             // 23m 567m 456p 678s 99p on 4m: the 1m wait wins with 平和 on 1m itself, so no penalty.
