@@ -1505,11 +1505,7 @@ namespace Mahjong.Solsarix
             {
                 return 0;
             }
-            int[] a = new int[aTeHai.Length];
-            for (int i = 0; i <= aTeHai.Length - 1; i++)
-            {
-                a[i] = aTeHai[i];
-            }
+            int[] a = (int[])aTeHai.Clone();
             System.Array.Sort<int>(a);
             bool flag = false;
             for (int i = 0; i <= a.Length - 2; i++)
