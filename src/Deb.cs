@@ -15,8 +15,8 @@ namespace Mahjong
         }
 
         /// <summary>
-        /// Rows 0-14 hold the per-tile rows that _Asses fills by position, row 15 is a blank
-        /// spacer, and rows 16-38 take the 23 AI.yL names. Reordering any of them breaks _Asses.
+        /// Rows 0-14 hold the per-tile rows that Assess fills by position, row 15 is a blank
+        /// spacer, and rows 16-38 take the 23 AI.yL names. Reordering any of them breaks Assess.
         /// </summary>
         private void Deb_Load(object sender, EventArgs e)
         {
@@ -71,11 +71,11 @@ namespace Mahjong
         }
         private void But_DrawCurrent_Click(object sender, EventArgs e)
         {
-            _Asses();
+            Assess();
         }
         private void But_ReConsider_Click(object sender, EventArgs e)
         {
-            // Refresh only repaints; the grid keeps its old values until 表示更新 runs _Asses again.
+            // Refresh only repaints; the grid keeps its old values until 表示更新 runs Assess again.
             AI.fRPAI = AI.Consider(AI.cPLAYER);
             AI.Do_Reach(AI.cPLAYER);
             Refresh();
@@ -85,7 +85,7 @@ namespace Mahjong
         {
             // Redrawn right after so the Pon, Kan and Chi rows show the rebuilt lists.
             AI.AI_SetWaitHaiList(0, false, false);
-            _Asses();
+            Assess();
         }
 
 
@@ -125,7 +125,7 @@ namespace Mahjong
         /// Tile i goes to column i+1, so AsTehai can hold at most 16 tiles. Numbers are hex with a
         /// trailing space, e.g. 26 shows as "01A ".
         /// </summary>
-        public void _Asses()
+        public void Assess()
         {
             int i;
             string sTemp = "";

@@ -847,7 +847,7 @@ namespace Mahjong
 			System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
 			Deb f = new Deb();
 			f.Show(this);
-			f._Asses();
+			f.Assess();
 		}
 		#endregion
 
