@@ -315,8 +315,8 @@ namespace Mahjong.Solsarix
 
             int[] t1 = { 1, 2, 3, 4, 5, 6, 7, 8, 9};
             Olist = asFindPattern(pID, ref t1, 0, true);
-            // The threshold here is read from this player's pPar entry; the doubled-run check
-            // above reads entry 0 instead.
+            // The threshold here is read from this player's pPar entry, as in the doubled-run
+            // check above.
             if (Olist.Length * P係数 >= pPar[pID].n_一気通貫)
             {
                 bool flg = true;
