@@ -350,9 +350,7 @@ namespace Mahjong.Solsarix
                 }
             }
 
-            // The eighth entry is Size_Hou, which equals 24, so this array is the second suit's 17
-            // to 25 run.
-            int[] t2 = { 17, 18, 19, 20, 21, 22, 23, Size_Hou, 25};
+            int[] t2 = { 17, 18, 19, 20, 21, 22, 23, 24, 25};
             Olist = asFindPattern(pID, ref t2, 0, true);
             if (Olist.Length * P係数 >= pPar[pID].n_一気通貫)
             {
@@ -629,7 +627,7 @@ namespace Mahjong.Solsarix
             }
             else if (b == 0x10)      // P
             {
-                int[] t1 = { 17, 17, 17, 18, 19, 20, 21, 22, 23, Size_Hou, 25, 25, 25};
+                int[] t1 = { 17, 17, 17, 18, 19, 20, 21, 22, 23, 24, 25, 25, 25};
                 Olist = asFindPattern(pID, ref t1, 0, false);
                 if (Olist.Length * P係数 >= 30)
                 {
@@ -1015,9 +1013,9 @@ namespace Mahjong.Solsarix
                     bFlag = false;
                 }
             }
-            // The thresholds are Size_Hou (24) and then 21. For example, two triplets and a pair
+            // The thresholds are 24 and then 21. For example, two triplets and a pair
             // total 9+9+6=24.
-            if ((kazu >= Size_Hou))
+            if ((kazu >= 24))
             {
                 if ((bFlag))
                 {
