@@ -189,7 +189,7 @@ namespace Mahjong.Solsarix
                     case TYPENUM.aKan:
                         // Codes 48 and above are honors. A low nibble of 1 or 9 marks a terminal.
                         // Both earn the doubled value.
-                        if ((key) >= 48)
+                        if (key >= 48)
                         {
                             aKanHu += 32;
                         }
@@ -205,7 +205,7 @@ namespace Mahjong.Solsarix
                         break;
 
                     case TYPENUM.mKan:
-                        if ((key) >= 48)
+                        if (key >= 48)
                         {
                             mKanhu += 16;
                         }
@@ -221,7 +221,7 @@ namespace Mahjong.Solsarix
                         break;
 
                     case TYPENUM.Koutu:
-                        if ((key) >= 48)
+                        if (key >= 48)
                         {
                             KoutuHu += 4;
                         }

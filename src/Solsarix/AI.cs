@@ -331,7 +331,7 @@ namespace Mahjong.Solsarix
                     }
                 }
 
-                if ((flg))
+                if (flg)
                 {
                     int q_s = 0;
                     // The bonus grows with the number of tiles found: 6 gives 1, 7 gives 2, 8
@@ -366,7 +366,7 @@ namespace Mahjong.Solsarix
                     }
                 }
 
-                if ((flg))
+                if (flg)
                 {
                     int q_s = 0;
                     if (Olist.Length >= 9) { q_s = 4; }
@@ -397,7 +397,7 @@ namespace Mahjong.Solsarix
                     }
                 }
 
-                if ((flg))
+                if (flg)
                 {
                     int q_s = 0;
                     if (Olist.Length >= 9) { q_s = 4; }
@@ -502,14 +502,14 @@ namespace Mahjong.Solsarix
                         }
 
                         //両面
-                        if ((!flg) && Dora[i] <= 48)
+                        if (!flg && Dora[i] <= 48)
                         {
                             int i1 = -1;
                             int i2 = -1;
                             // Rank 1 has no lower neighbour and rank 9 has no upper neighbour, so
                             // those lookups are skipped.
-                            if ((Dora[i] & 15) != 1) i1 =(System.Array.IndexOf(AsTehai, Dora[i] - 1));
-                            if ((Dora[i] & 15) != 9) i2 =(System.Array.IndexOf(AsTehai, Dora[i] + 1));
+                            if ((Dora[i] & 15) != 1) i1 = System.Array.IndexOf(AsTehai, Dora[i] - 1);
+                            if ((Dora[i] & 15) != 9) i2 = System.Array.IndexOf(AsTehai, Dora[i] + 1);
                             if (i1 != -1 || i2 != -1)
                             {
                                 // When both neighbours are held, only those already counted as
@@ -611,7 +611,7 @@ namespace Mahjong.Solsarix
 
             // The suit comes from bits 4 to 7 of the row-13 flag, which N_N一色 stores as 0x100 plus
             // the suit.
-            int b = (yLOCK[13][15] & 0xF0);
+            int b = yLOCK[13][15] & 0xF0;
 
             if (b == 0x00)      // S
             {
@@ -724,14 +724,14 @@ namespace Mahjong.Solsarix
                         {
                             return 0;
                         }
-                        else if ((pos.Zan + pos.Count >= 3))
+                        else if (pos.Zan + pos.Count >= 3)
                         {
                             cc_karinari += 1;
                         }
                     }
                 }
                 // At least three winds must be triplets or able to become them.
-                if ((cc_karinari < 3))
+                if (cc_karinari < 3)
                 {
                     //仮なりがなかったら
                     return 0;
@@ -774,10 +774,10 @@ namespace Mahjong.Solsarix
                         yLOCK[17][15] = 4;
 
                     }
-                    else if (((Rule.Allow_Sanrenkou == true)))
+                    else if (Rule.Allow_Sanrenkou == true)
                     {
 
-                        if ((Olist.Length * P係数 >= pPar[pID].n_三連刻))
+                        if (Olist.Length * P係数 >= pPar[pID].n_三連刻)
                         {
                             yLOCK[17][15] = 1;
                         }
@@ -805,9 +805,9 @@ namespace Mahjong.Solsarix
                     {
                         yLOCK[17][15] = 4;
                     }
-                    else if (((Rule.Allow_Sanrenkou == true)))
+                    else if (Rule.Allow_Sanrenkou == true)
                     {
-                        if ((Olist.Length * P係数 >= pPar[pID].n_三連刻))
+                        if (Olist.Length * P係数 >= pPar[pID].n_三連刻)
                         {
                             yLOCK[17][15] = 1;
                         }
@@ -836,21 +836,21 @@ namespace Mahjong.Solsarix
                 }
                 else
                 {
-                    if (((Kui[pID][i].TYPE == TYPENUM.Shuntu)))
+                    if (Kui[pID][i].TYPE == TYPENUM.Shuntu)
                     {
                         cc_kazu_kui += 1;
                     }
-                    if (((Kui[pID][i].TYPE == TYPENUM.Koutu) || (Kui[pID][i].TYPE == TYPENUM.mKan)))
+                    if (Kui[pID][i].TYPE == TYPENUM.Koutu || Kui[pID][i].TYPE == TYPENUM.mKan)
                     {
                         cc_kazu_kui += 1;
                     }
-                    if (((Kui[pID][i].TYPE == TYPENUM.aKan)))
+                    if (Kui[pID][i].TYPE == TYPENUM.aKan)
                     {
                         cc_kazu_an += 9;
                     }
                 }
             }
-            if (((cc_kazu_kui >= 2)))
+            if (cc_kazu_kui >= 2)
             {
                 return 0;
             }
@@ -864,12 +864,12 @@ namespace Mahjong.Solsarix
                 }
                 else
                 {
-                    if (((AsTehai[i + 2] == j)))
+                    if (AsTehai[i + 2] == j)
                     {
                         cc_kazu_an += 9;
                         i += 2;
                     }
-                    else if (((AsTehai[i + 1] == j)))
+                    else if (AsTehai[i + 1] == j)
                     {
                         cc_kazu_an += 4;
                         i += 1;
@@ -884,7 +884,7 @@ namespace Mahjong.Solsarix
             }
             else
             {
-                if ((cc_kazu_an >= pPar[pID].n_N暗刻))
+                if (cc_kazu_an >= pPar[pID].n_N暗刻)
                 {
                     yLOCK[16][15] = 1;
                 }
@@ -906,23 +906,23 @@ namespace Mahjong.Solsarix
             for (i = 0; i <= Kui[pID].Length - 1; i++)
             {
                 j = Kui[pID][i].pCODE;
-                if (((j == pNULL)))
+                if (j == pNULL)
                 {
                     break;
                 }
                 else
                 {
-                    if (((j == 53)))
+                    if (j == 53)
                     {
                         haku = 3;
                         kazu += 9;
                     }
-                    if (((j == 54)))
+                    if (j == 54)
                     {
                         hatu = 3;
                         kazu += 9;
                     }
-                    if (((j == 55)))
+                    if (j == 55)
                     {
                         tyun = 3;
                         kazu += 9;
@@ -939,15 +939,15 @@ namespace Mahjong.Solsarix
                 }
                 else
                 {
-                    if (((j >= 53)))
+                    if (j >= 53)
                     {
-                        if (((AsTehai[i + 2] == j)))
+                        if (AsTehai[i + 2] == j)
                         {
                             kazu += 9;
                             i += 2;
                             ar = 3;
                         }
-                        else if (((AsTehai[i + 1] == j)))
+                        else if (AsTehai[i + 1] == j)
                         {
                             kazu += 6;
                             i += 1;
@@ -958,7 +958,7 @@ namespace Mahjong.Solsarix
                             kazu += 1;
                             ar = 1;
                         }
-                        if (((j == 53)))
+                        if (j == 53)
                         {
                             haku = ar;
                         }
@@ -1015,9 +1015,9 @@ namespace Mahjong.Solsarix
             }
             // The thresholds are 24 and then 21. For example, two triplets and a pair
             // total 9+9+6=24.
-            if ((kazu >= 24))
+            if (kazu >= 24)
             {
-                if ((bFlag))
+                if (bFlag)
                 {
                     yLOCK[11][15] = 7;
                 }
@@ -1027,9 +1027,9 @@ namespace Mahjong.Solsarix
                 }
                 return 1;
             }
-            else if ((kazu >= 21))
+            else if (kazu >= 21)
             {
-                if ((bFlag))
+                if (bFlag)
                 {
                     yLOCK[11][15] = 6;
                 }
@@ -1039,12 +1039,12 @@ namespace Mahjong.Solsarix
                 }
                 return 1;
             }
-            else if ((kazu >= 19))
+            else if (kazu >= 19)
             {
                 yLOCK[11][15] = 2;
                 return 0;
             }
-            else if ((kazu >= 13))
+            else if (kazu >= 13)
             {
                 if ((haku + hatu + tyun) == 3)
                 {
@@ -1072,11 +1072,11 @@ namespace Mahjong.Solsarix
                 }
                 else
                 {
-                    if (((Kui[pID][i].TYPE == TYPENUM.Shuntu)))
+                    if (Kui[pID][i].TYPE == TYPENUM.Shuntu)
                     {
                         return 0;
                     }
-                    if (((Kui[pID][i].pCODE < 48)))
+                    if (Kui[pID][i].pCODE < 48)
                     {
                         j = Kui[pID][i].pCODE & 15;
                         switch (j)
@@ -1120,7 +1120,7 @@ namespace Mahjong.Solsarix
                             i += 1;
                         }
                     }
-                    else if (((j & 15) == 1 || (j & 15) == 9))
+                    else if ((j & 15) == 1 || (j & 15) == 9)
                     {
                         if (AsTehai[i + 2] == j)
                         {
@@ -1157,13 +1157,13 @@ namespace Mahjong.Solsarix
             for (i = 0; i <= Kui[pID].Length - 1; i++)
             {
                 j = Kui[pID][i].pCODE;
-                if (((j == pNULL)))
+                if (j == pNULL)
                 {
                     break;
                 }
                 else
                 {
-                    if (((j >= 48)))
+                    if (j >= 48)
                     {
                         cc_honpai += 9;
                     }
@@ -1171,14 +1171,14 @@ namespace Mahjong.Solsarix
                     {
                         // The first called suited set fixes the suit; a called set from any other
                         // suit ends the aim.
-                        if (((kind == -1)))
+                        if (kind == -1)
                         {
                             kind = j & 240;
                             cc_kazu = 12;
                         }
                         else
                         {
-                            if (((kind != (j & 240))))
+                            if (kind != (j & 240))
                             {
                                 flag = false;
                             }
@@ -1187,12 +1187,12 @@ namespace Mahjong.Solsarix
                     }
                 }
             }
-            if (((flag == false)))
+            if (flag == false)
             {
                 return 0;
             }
             cc_kazu += cc_honpai;
-            if (((kind == -1)))
+            if (kind == -1)
             {
                 int cc_kind0 = 0;
                 int cc_kind1 = 0;
@@ -1200,24 +1200,24 @@ namespace Mahjong.Solsarix
                 for (i = 0; i <= 13; i++)
                 {
                     j = AsTehai[i];
-                    if (((j == pNULL)))
+                    if (j == pNULL)
                     {
                         break;
                     }
                     else
                     {
-                        if (((j < 48)))
+                        if (j < 48)
                         {
                             j &= 240;
-                            if (((j == 0)))
+                            if (j == 0)
                             {
                                 cc_kind0 += 3;
                             }
-                            else if (((j == 0x10)))
+                            else if (j == 0x10)
                             {
                                 cc_kind1 += 3;
                             }
-                            else if (((j == 0x20)))
+                            else if (j == 0x20)
                             {
                                 cc_kind2 += 3;
                             }
@@ -1225,11 +1225,11 @@ namespace Mahjong.Solsarix
                     }
                 }
                 // On a tie the lower suit code wins.
-                if (((cc_kind0 >= cc_kind1 && cc_kind0 >= cc_kind2)))
+                if (cc_kind0 >= cc_kind1 && cc_kind0 >= cc_kind2)
                 {
                     kind = 0;
                 }
-                else if (((cc_kind1 >= cc_kind0 && cc_kind1 >= cc_kind2)))
+                else if (cc_kind1 >= cc_kind0 && cc_kind1 >= cc_kind2)
                 {
                     kind = 0x10;
                 }
@@ -1241,23 +1241,23 @@ namespace Mahjong.Solsarix
             for (i = 0; i <= 13; i++)
             {
                 j = AsTehai[i];
-                if (((j == pNULL)))
+                if (j == pNULL)
                 {
                     break;
                 }
                 else
                 {
-                    if (((j >= 48)))
+                    if (j >= 48)
                     {
                         cc_kazu += 2;
                     }
                     else
                     {
-                        if (((kind == (j & 240))))
+                        if (kind == (j & 240))
                         {
                             cc_kazu += 3;
                         }
-                        else if (((kind != (j & 240))))
+                        else if (kind != (j & 240))
                         {
                             // A tile from another suit is counted against the score by how firmly
                             // it is bound into a set: 3 if its partner flag carries 0x10, 2 if it
@@ -1270,7 +1270,7 @@ namespace Mahjong.Solsarix
                             {
                                 cc_kazu -= 2;
                             }
-                            else if (((w_面子_L[i] != 0) || (w_面子_R[i] != 0)))
+                            else if (w_面子_L[i] != 0 || w_面子_R[i] != 0)
                             {
                                 cc_kazu -= 1;
                             }
@@ -1278,9 +1278,9 @@ namespace Mahjong.Solsarix
                     }
                 }
             }
-            if (((cc_kazu >= pPar[pID].n_N一色)))
+            if (cc_kazu >= pPar[pID].n_N一色)
             {
-                yLOCK[13][15] = (0x100 + kind);
+                yLOCK[13][15] = 0x100 + kind;
             }
             return 0;
         }
@@ -1330,7 +1330,7 @@ namespace Mahjong.Solsarix
                 return 1;
 
             // The pair weight is compared against the seven-pairs threshold n_七対子.
-            if (((cc_kazu2 >= pPar[pID].n_七対子)))
+            if (cc_kazu2 >= pPar[pID].n_七対子)
             {
                 yLOCK[6][15] = 1;
             }
