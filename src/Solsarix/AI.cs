@@ -241,7 +241,7 @@ namespace Mahjong.Solsarix
 
             // The second search resumes one past the slot where the first search stopped, so it
             // cannot report the same starting tile again.
-            for (i = ++i; i <= AsTehai.Length - 1; i++)
+            for (++i; i <= AsTehai.Length - 1; i++)
             {
                 if (sTile != AsTehai[i])
                 {
