@@ -6,12 +6,12 @@ namespace Mahjong.Solsarix
     {
         /// <summary>
         /// Detects a four-concealed-triplets hand waiting on a single tile. Returns 0 when the hand
-        /// is open or the first parsed group's type is 0.
+        /// is open or the first parsed group's type is TYPENUM.pNULL.
         /// </summary>
         private static int Is_y2_四暗刻単騎(int pID, int apCODE)
         {
             if (!Menzen[pID]) return 0;
-            if (aTYPE[0] == 0) return 0;
+            if (aTYPE[0] == TYPENUM.pNULL) return 0;
 
             int i, iCNT = 0;
             bool Flag = false;
@@ -65,7 +65,7 @@ namespace Mahjong.Solsarix
         /// </summary>
         private static int Is_y2_大四喜(int pID, int apCODE)
         {
-            if (aTYPE[0] == 0) return 0;
+            if (aTYPE[0] == TYPENUM.pNULL) return 0;
             int[] SearchCode = { 49, 50, 51, 52 };
 
             int iCNT = yTCount(ref SearchCode, true);
@@ -83,7 +83,7 @@ namespace Mahjong.Solsarix
         {
 
             if (!Menzen[pID]) return 0;
-            if (aTYPE[0] == 0) return 0;
+            if (aTYPE[0] == TYPENUM.pNULL) return 0;
 
             // Exactly nine distinct waiting tiles are required. Eight or ten both return 0.
             if (Get_MatiCount(pID) != 9) return 0;
@@ -92,13 +92,13 @@ namespace Mahjong.Solsarix
         }
 
         /// <summary>
-        /// Thirteen-orphans hand with a thirteen-way wait. The aTYPE[0] == 0 gate is the reverse of
-        /// the one in the other checks.
+        /// Thirteen-orphans hand with a thirteen-way wait. The aTYPE[0] == TYPENUM.pNULL gate is the
+        /// reverse of the one in the other checks.
         /// </summary>
         private static int Is_y2_国士無双十三面待ち(int pID, int apCODE)
         {
             if (!Menzen[pID]) return 0;
-            if (aTYPE[0] != 0) return 0;
+            if (aTYPE[0] != TYPENUM.pNULL) return 0;
 
             int[] SearchCode = {1, 9, 17, 25, 33, 41, 49, 50, 51, 52, 53, 54, 55};
             // With pNULL as the type filter, aTExist only checks that each terminal and honor code
@@ -124,7 +124,7 @@ namespace Mahjong.Solsarix
         /// </summary>
         private static int Is_y2_四槓子(int pID, int apCODE)
         {
-            if (aTYPE[0] == 0) return 0;
+            if (aTYPE[0] == TYPENUM.pNULL) return 0;
 
             int iCNT = 0;
             for (iCNT = 0; iCNT <= aKLength - 1; iCNT++)
@@ -263,12 +263,11 @@ namespace Mahjong.Solsarix
 
                 if (key != oldkey || TK != oldTK)
                 {
-                    // 16 and 32 are the high-nibble group kinds for a pair and a triplet.
-                    if (TK == 16)
+                    if (TK == (int)TYPENUM.Toitu)
                     {
                         ToituHu += Is_HonPai(key, pID) * 2;
                     }
-                    else if (TK == 32)
+                    else if (TK == (int)TYPENUM.Koutu)
                     {
                         int tKoutuHu = 0;
                         // Concealed triplets are worth twice an open one: 8 for a terminal or
@@ -449,8 +448,8 @@ namespace Mahjong.Solsarix
                 {
                     var key = yTehai[ii].pCODE;
                     var TK = (int)yTehai[ii].TYPE & 240;
-                    // 80 is the high nibble for a sequence group, whose pCODE is its lowest tile.
-                    if (TK == 80)
+                    // A sequence group's pCODE is its lowest tile.
+                    if (TK == (int)TYPENUM.Shuntu)
                     {
                         if (pCODES[i] == key) Ret += 1;
                         if (pCODES[i] == key + 1) Ret += 1;
@@ -458,7 +457,7 @@ namespace Mahjong.Solsarix
                     }
                     else if (pCODES[i] == key)
                     {
-                        if (TK == 16)
+                        if (TK == (int)TYPENUM.Toitu)
                         {
                             Ret += 2;
                         }
