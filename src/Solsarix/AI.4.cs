@@ -600,11 +600,11 @@ namespace Mahjong.Solsarix
         private static int aTCount(ref int[] pCODES, Boolean IncludeKui)
         {
             int i, ii;
-            int Ret = 0, Counter = 0;
+            int Ret = 0, StartIDX = 0;
             for (i = 0; i <= pCODES.Length - 1; i++)
             {
                 int yComp = pNULL;
-                for (ii = Counter; ii <= aTeHai.Length - 1; ii++)
+                for (ii = StartIDX; ii <= aTeHai.Length - 1; ii++)
                 {
                     if (aTeHai[ii] == pNULL) break;
                     {
@@ -636,7 +636,7 @@ namespace Mahjong.Solsarix
                 }
                 // Both the codes and the hand are ascending, so the next code resumes from where
                 // this scan stopped.
-                Counter = ii;
+                StartIDX = ii;
             }
 
             if (IncludeKui)
