@@ -22,7 +22,7 @@ namespace Mahjong.Solsarix
 		private static int[] asTCount(int pID, ref int[] pCODES, int StartIDX, bool IncludeKui)
 		{
 			int[] r = new int[] { };
-			int CD;
+			int j;
 			int i = 0;
 			// Each code in pCODES is looked up from StartIDX onward, and StartIDX moves past every
 			// hit, so a code repeated in pCODES matches a later position and one hand slot is
@@ -30,27 +30,27 @@ namespace Mahjong.Solsarix
 			for (; i <= (pCODES.Length - 1); i++)
 			{
 				int p = pCODES[i];
-				for (CD = StartIDX; CD <= (AsTehai.Length - 1); CD++)
+				for (j = StartIDX; j <= (AsTehai.Length - 1); j++)
 				{
-					if (AsTehai[CD] == pNULL)
+					if (AsTehai[j] == pNULL)
 						break;
 					// Only the last slot of a run of equal codes is compared, so each distinct
-					// code yields at most one position per pass. This reads AsTehai[CD + 1], so
+					// code yields at most one position per pass. This reads AsTehai[j + 1], so
 					// AsTehai must end in pNULL before its last slot.
-					if (AsTehai[CD] != AsTehai[CD + 1])
+					if (AsTehai[j] != AsTehai[j + 1])
 					{
 						// AsTehai is assumed sorted ascending, so once a code passes the target
 						// there is nothing more to find.
-						if (AsTehai[CD] > p)
+						if (AsTehai[j] > p)
 							break;
-						if (AsTehai[CD] == p)
+						if (AsTehai[j] == p)
 						{
 							int[] tmp = new int[r.Length + 1];
 							if (r.Length != 0)
 								Array.Copy(r, tmp, r.Length);
 							r = tmp;
-							r[r.Length - 1] = CD;
-							StartIDX = CD + 1;
+							r[r.Length - 1] = j;
+							StartIDX = j + 1;
 						}
 					}
 				}
@@ -62,15 +62,15 @@ namespace Mahjong.Solsarix
 			for (i = 0; i <= (pCODES.Length - 1); i++)
 			{
 				int p = pCODES[i];
-				for (CD = 0; CD <= (Kui.Length - 1); CD++)
+				for (j = 0; j <= (Kui.Length - 1); j++)
 				{
-					if (Kui[pID][CD].pCODE == pNULL)
+					if (Kui[pID][j].pCODE == pNULL)
 						return r;
-					else if (Kui[pID][CD].TYPE == TYPENUM.Shuntu)
+					else if (Kui[pID][j].TYPE == TYPENUM.Shuntu)
 					{
 						// A called sequence stored by its lowest code covers that code and the
 						// next two, so a target matching any of the three counts.
-						if ((p == Kui[pID][CD].pCODE) | (p == Kui[pID][CD].pCODE + 1) | (p == Kui[pID][CD].pCODE + 2))
+						if ((p == Kui[pID][j].pCODE) | (p == Kui[pID][j].pCODE + 1) | (p == Kui[pID][j].pCODE + 2))
 						{
 							int[] tmp = new int[r.Length + 1];
 							if (r.Length != 0)
@@ -79,18 +79,18 @@ namespace Mahjong.Solsarix
 							// Called-meld hits are tagged by adding 128 to the meld index, which
 							// keeps them apart from hand positions. For example meld 2 is reported
 							// as 130.
-							r[r.Length - 1] = 128 + CD;
+							r[r.Length - 1] = 128 + j;
 						}
 					}
 					else
 					{
-						if (p == Kui[pID][CD].pCODE)
+						if (p == Kui[pID][j].pCODE)
 						{
 							int[] tmp = new int[r.Length + 1];
 							if (r.Length != 0)
 								Array.Copy(r, tmp, r.Length);
 							r = tmp;
-							r[r.Length - 1] = 128 + CD;
+							r[r.Length - 1] = 128 + j;
 						}
 					}
 				}
@@ -391,7 +391,7 @@ namespace Mahjong.Solsarix
 			if (cPINFO[cPLAYER].pCODE == pNULL)
 				return 0;
 
-			bool kFLAG = false;
+			bool KakanFLAG = false;
 			int Idx = Array.IndexOf(Mati_Kan3[pID], cPINFO[pID].pCODE);
 			int i;
 			for (i = 0; i <= (Kui[pID].Length - 1); i++)
@@ -400,18 +400,18 @@ namespace Mahjong.Solsarix
 					break;
 				if ((Kui[pID][i].TYPE == TYPENUM.Koutu) && (Kui[pID][i].pCODE == cPINFO[cPLAYER].pCODE))
 				{
-					kFLAG = true;
+					KakanFLAG = true;
 					break;
 				}
 			}
 
 			// The tile must either complete four of a kind in the hand (Mati_Kan3) or match a
 			// called pon, which would make an added kan.
-			if ((Idx == -1) && !kFLAG)
+			if ((Idx == -1) && !KakanFLAG)
 				return 0;
 
 			int r = 1;
-			if (kFLAG)
+			if (KakanFLAG)
 				r = 2;
 			for (i = 0; i <= 3; i++)
 			{
@@ -441,7 +441,7 @@ namespace Mahjong.Solsarix
 				return r;
 			}
 
-			if (kFLAG)
+			if (KakanFLAG)
 			{
 				// 既存の刻子への加槓
 				Reasons.Kan = kR.Do_既存刻子;
@@ -981,7 +981,7 @@ namespace Mahjong.Solsarix
 			Array.Copy(TeHai[pID], AsTehai, 16);
 			Array.Sort(AsTehai);
 			int I = 0;
-			int Off = 0;
+			int ToituCnt = 0;
 			int CD;
 			for (I = 0; I <= 12; I++)
 			{
@@ -993,7 +993,7 @@ namespace Mahjong.Solsarix
 				if (AsTehai[I + 1] == CD)
 					// + 1 と同じならば 同じPAI
 				{
-					Off = Off + 1;
+					ToituCnt = ToituCnt + 1;
 				}
 				else if ((CD < 48) && (AsTehai[I + 1] <= (CD + 2)))
 				{
@@ -1004,7 +1004,7 @@ namespace Mahjong.Solsarix
 			// All 13 slots must have been checked, so a short hand fails.
 			if (I != 13)
 				return false;
-			if (Off != 1)
+			if (ToituCnt != 1)
 				return false;
 
 			pResult = new RESULTSTRUCT[1];
