@@ -253,10 +253,10 @@ namespace Mahjong.Solsarix
                 }
                 else
                 {
-                    int ii; int MaxA = 3; int MaxA2 = 5;
-                    int iS = -1;
+                    int ii; int Penalty_聴牌 = 3; int Penalty_不聴 = 5;
+                    int SometeID = -1;
                     // Seats 1 to 3 are scanned. Any danger type other than the flush hunt clears
-                    // iS, so the reduced penalty applies only when that flush hunt is the only
+                    // SometeID, so the reduced penalty applies only when that flush hunt is the only
                     // danger.
                     for (ii = 1; ii < 4; ii++)
                     {
@@ -264,36 +264,36 @@ namespace Mahjong.Solsarix
                         {
                             if (DangerousPlayer[ii] == DTYPEENUM.染め)
                             {
-                                iS = ii;
+                                SometeID = ii;
                             }
                             else
                             {
-                                iS = -1;
+                                SometeID = -1;
                                 break;
                             }
                         }
                     }
-                    if (iS != -1)
+                    if (SometeID != -1)
                     {
-                        if (Kui[iS][0].pCODE == pNULL)
+                        if (Kui[SometeID][0].pCODE == pNULL)
                         {
-                            MaxA = 0;
-                            MaxA2 = 1;
+                            Penalty_聴牌 = 0;
+                            Penalty_不聴 = 1;
                         }
-                        else if (Kui[iS][1].pCODE == pNULL)
+                        else if (Kui[SometeID][1].pCODE == pNULL)
                         {
-                            MaxA = 1;
-                            MaxA2 = 2;
+                            Penalty_聴牌 = 1;
+                            Penalty_不聴 = 2;
                         }
                     }
 
                     if (w_聴牌[i].pCODE != 0)
                     {
-                        MatigaiCounter += MaxA;
+                        MatigaiCounter += Penalty_聴牌;
                     }
                     else if (w_聴牌[i].pCODE == 0)
                     {
-                        MatigaiCounter += MaxA2;
+                        MatigaiCounter += Penalty_不聴;
                     }
                 }
             }
@@ -428,18 +428,18 @@ namespace Mahjong.Solsarix
             if (w_一向聴[15].Zan != 0)
             {//一向聴
 
-                int i; int iCNT = 0;
+                int i; int KoritsuCNT = 0;
                 for (i = 0; i < 14; i++)
                 {
                     if (w_面子_L[i] + w_面子_R[i] + w_必要度[i] == 0)
                     {
-                        iCNT += 1;
+                        KoritsuCNT += 1;
                     }
                 }
 
                 // With exactly two tiles that have no group partner and no need, both are tagged
                 // as key tiles and given a reason by kind.
-                if (iCNT == 2)
+                if (KoritsuCNT == 2)
                 {
                     for (i = 0; i < 14; i++)
                     {
@@ -516,10 +516,10 @@ namespace Mahjong.Solsarix
             Final_Step1(pID);
             Final_Step2(pID);
 
-            int iCNT = Final_Step3(pID);
+            int fIDX = Final_Step3(pID);
 
-            fPAI = fResult[iCNT].pCODE;
-            return fResult[iCNT];
+            fPAI = fResult[fIDX].pCODE;
+            return fResult[fIDX];
 
         }
 
