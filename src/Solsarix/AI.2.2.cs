@@ -34,7 +34,7 @@ namespace Mahjong.Solsarix
                 if (iRet == 1)
                 {
                     cPINFO[pID].aTYPE = ACTIONENUM.Kan;
-                    (cPINFO[pID]).pIDX = System.Array.IndexOf(TeHai[pID], cPINFO[pID].pCODE);
+                    cPINFO[pID].pIDX = System.Array.IndexOf(TeHai[pID], cPINFO[pID].pCODE);
                     Sounds.Kui();
                     // The first free called slot receives the concealed quad.
                     int iKanIDX = Array_IndexOf_Kui(pID, pNULL, 0);
@@ -59,7 +59,7 @@ namespace Mahjong.Solsarix
                 else if (iRet == 2)
                 {
                     cPINFO[pID].aTYPE = ACTIONENUM.Kan;
-                    (cPINFO[pID]).pIDX = System.Array.IndexOf(TeHai[pID], cPINFO[pID].pCODE);
+                    cPINFO[pID].pIDX = System.Array.IndexOf(TeHai[pID], cPINFO[pID].pCODE);
                     Sounds.Kui();
 
                     // An added quad upgrades an existing called triplet. The scan stops at the
@@ -103,7 +103,7 @@ namespace Mahjong.Solsarix
                             {
                                 cPINFO[pID].aTYPE = ACTIONENUM.Kan;
                                 cPINFO[pID].pCODE = key;
-                                (cPINFO[pID]).pIDX = System.Array.IndexOf(TeHai[pID], cPINFO[pID].pCODE);
+                                cPINFO[pID].pIDX = System.Array.IndexOf(TeHai[pID], cPINFO[pID].pCODE);
                                 Sounds.Kui();
                                 int iKanIDX = Array_IndexOf_Kui(pID, pNULL, 0);
                                 Kui[pID][iKanIDX].TYPE = AI.TYPENUM.aKan;

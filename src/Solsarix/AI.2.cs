@@ -426,7 +426,7 @@ namespace Mahjong.Solsarix
 			}
 
 			// Slot [12][15] marks a hand aiming at a multiple-kan pattern.
-			if ((yLOCK[12][15]) != 0)
+			if (yLOCK[12][15] != 0)
 			{
 				Reasons.Kan = kR.Do_N槓子;
 				ShouldKanFLAG = true;
@@ -1161,7 +1161,7 @@ namespace Mahjong.Solsarix
 		/// <returns></returns>
 		private static bool Is_RyanmenMati(int pID, int apCODE)
 		{
-			if ((apCODE >= 48))
+			if (apCODE >= 48)
 			{
 				return false;
 			}
@@ -1247,7 +1247,7 @@ namespace Mahjong.Solsarix
 					break;
 				}
 
-				if ((pCODE >= 48))
+				if (pCODE >= 48)
 				{
 					return 0;
 				}
