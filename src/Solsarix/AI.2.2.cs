@@ -64,7 +64,7 @@ namespace Mahjong.Solsarix
 
                     // An added quad upgrades an existing called triplet. The scan stops at the
                     // first free slot.
-                    for (int i = 0; i <= 7; i++)
+                    for (int i = 0; i <= Size_Kui - 1; i++)
                     {
                         if (Kui[pID][i].pCODE == pNULL) break;
                         if (Kui[pID][i].TYPE == TYPENUM.Koutu && Kui[pID][i].pCODE == cPINFO[pID].pCODE)
@@ -84,7 +84,7 @@ namespace Mahjong.Solsarix
                 }
                 else
                 {
-                    System.Array.Copy(TeHai[pID], AsTehai, 16);
+                    System.Array.Copy(TeHai[pID], AsTehai, Size_Te);
                     System.Array.Sort(AsTehai);
 
                     // AsTehai is a sorted copy, so four equal codes sit at i through i+3. Only

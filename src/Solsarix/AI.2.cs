@@ -417,7 +417,7 @@ namespace Mahjong.Solsarix
 			{
 				// Any other seat with a nonzero danger reason stops the kan, because a kan reveals
 				// an extra dora.
-				if (i != pID && (int)w_危険度[i][15].理由 != 0)
+				if (i != pID && w_危険度[i][15].理由 != dR.不明)
 				{
 					Reasons.Kan = kR.No_危険;
 					ShouldKanFLAG = false;
@@ -978,7 +978,7 @@ namespace Mahjong.Solsarix
 				// 既に打牌している
 				return false;
 
-			Array.Copy(TeHai[pID], AsTehai, 16);
+			Array.Copy(TeHai[pID], AsTehai, Size_Te);
 			Array.Sort(AsTehai);
 			int I = 0;
 			int ToituCnt = 0;
