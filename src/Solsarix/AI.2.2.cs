@@ -326,7 +326,8 @@ namespace Mahjong.Solsarix
         {
             FINALSTRUCT ret = new FINALSTRUCT();
 
-            // An empty hand for player 0 returns a blank result.
+            // Before player 0 is dealt a hand (slot 0 still 0, which is no tile code) a blank
+            // result is returned.
             if (TeHai[0][0] == 0) return ret;
 
             Clear_Considerwork();

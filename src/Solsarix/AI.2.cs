@@ -25,8 +25,8 @@ namespace Mahjong.Solsarix
 			int j;
 			int i = 0;
 			// Each code in pCODES is looked up from StartIDX onward, and StartIDX moves past every
-			// hit, so a code repeated in pCODES matches a later position and one hand slot is
-			// never reported twice.
+			// hit, so a code repeated in pCODES, or one lower than a code already found, finds
+			// nothing more, and one hand slot is never reported twice.
 			for (; i <= (pCODES.Length - 1); i++)
 			{
 				int p = pCODES[i];
