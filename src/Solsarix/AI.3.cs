@@ -12,7 +12,7 @@ namespace Mahjong.Solsarix
         {  //風牌、三元牌
             // With no group decomposition there are no triplets to score.
             if (AI.aTYPE[0] == TYPENUM.pNULL) { return 0; }
-            int i, j, k;
+            int i, k;
             int pc = 0;
 
             for (i = 0; i <= yTLength - 1; i++) {
@@ -170,15 +170,12 @@ namespace Mahjong.Solsarix
             }
             for (int i = 0; i<=yTLength-1; i = i + 1) {
                 int n = yTehai[i].pCODE;
-                int t = (int)yTehai[i].TYPE & 0xf0;
-                if ((t & 0xf0) == (int)TYPENUM.Shuntu)
+                if (((int)yTehai[i].TYPE & 0xf0) == (int)TYPENUM.Shuntu)
                 {
-                    int[] i2;
-                    int[] arg_B6_0 = new int[]
+                    int[] i2 = new int[]
                     {
                         n
                     };
-                    i2 = arg_B6_0;
                     // The search starts at i + 1 so a run is never matched against itself.
                     if (AI.yTExist(ref i2, TYPENUM.Shuntu, i + 1, false))
                     {
@@ -336,14 +333,12 @@ namespace Mahjong.Solsarix
                 }
                 if (aKui[i].TYPE == TYPENUM.Shuntu) {
                     n = n & 0xf;
-                    int[] arg_7E_0 = new int[]
+                    int[] i2 = new int[]
                     {
                         n,
                         n + 16,
                         n + 32
                     };
-                    int[] i2;
-                    i2 = arg_7E_0;
                     if (AI.yTExist(ref i2, TYPENUM.Shuntu, 0, true))
                     {
                         f = true;
@@ -366,11 +361,9 @@ namespace Mahjong.Solsarix
                 for (i = 0; i <= yTLength - 1; i = i + 1) {
                     if ((yTehai[i].TYPE & (TYPENUM)0xf0) == TYPENUM.Shuntu) {
                         n = yTehai[i].pCODE;
-                        int[] arg_125_0 = new int[2];
-                        arg_125_0[0] = n + 16;
-                        arg_125_0[1] = n + 32;
-                        int[] i2;
-                        i2 = arg_125_0;
+                        int[] i2 = new int[2];
+                        i2[0] = n + 16;
+                        i2[1] = n + 32;
                         if (AI.yTExist(ref i2, TYPENUM.Shuntu, i + 1, true))
                         {
                             break;
@@ -405,14 +398,11 @@ namespace Mahjong.Solsarix
             int n = 0;
             for (i = 0; i <= yTLength - 1; i++) {
                 n = yTehai[i].pCODE;
-                int t = (int)yTehai[i].TYPE & 0xf0;
-                if ((t & 0xf0) == (int)TYPENUM.Shuntu) {
-                    int[] arg_52_0 = new int[]
+                if (((int)yTehai[i].TYPE & 0xf0) == (int)TYPENUM.Shuntu) {
+                    int[] i2 = new int[]
                     {
                         n
                     };
-                    int[] i2;
-                    i2 = arg_52_0;
                     if (AI.yTExist(ref i2, TYPENUM.Shuntu, i + 1, false)) {
                         break;
                     }
@@ -430,14 +420,11 @@ namespace Mahjong.Solsarix
             }
             while (i <= yTLength - 1) {
                 n = yTehai[i].pCODE;
-                int t = (int)yTehai[i].TYPE & 0xf0;
-                if ((t & 0xf0) == (int)TYPENUM.Shuntu) {
-                    int[] arg_C4_0 = new int[]
+                if (((int)yTehai[i].TYPE & 0xf0) == (int)TYPENUM.Shuntu) {
+                    int[] i2 = new int[]
                     {
                         n
                     };
-                    int[] i2;
-                    i2 = arg_C4_0;
                     if (AI.yTExist(ref i2, TYPENUM.Shuntu, i + 1, false)) {
                         return 2;
                     }
@@ -542,8 +529,7 @@ namespace Mahjong.Solsarix
                 54,
                 55
             };
-            int n = AI.yTCount(ref i2, true);
-            if (n == 8)
+            if (AI.yTCount(ref i2, true) == 8)
             {
                 return 2;
             }
@@ -602,13 +588,10 @@ namespace Mahjong.Solsarix
                     // Honour codes (48 and above) have no neighbours, so they are skipped.
                     if (n < 48)
                     {
-                        int[] arg_28_0 = new int[2];
-                        arg_28_0[0] = n + 1;
-                        arg_28_0[1] = n + 2;
-                        int[] i2;
-                        i2 = arg_28_0;
-                        bool flag = AI.yTExist(ref i2, TYPENUM.Koutu, i + 1, true);
-                        if (flag)
+                        int[] i2 = new int[2];
+                        i2[0] = n + 1;
+                        i2[1] = n + 2;
+                        if (AI.yTExist(ref i2, TYPENUM.Koutu, i + 1, true))
                         {
                             return 2;
                         }
@@ -625,13 +608,10 @@ namespace Mahjong.Solsarix
                 if (aKui[i].TYPE != TYPENUM.Shuntu && aKui[i].pCODE < 48)
                 {
                     int n = aKui[i].pCODE;
-                    int[] arg_82_0 = new int[2];
-                    arg_82_0[0] = n + 1;
-                    arg_82_0[1] = n + 2;
-                    int[] i2;
-                    i2 = arg_82_0;
-                    bool flag = AI.yTExist(ref i2, TYPENUM.Koutu, 0, true);
-                    if (flag)
+                    int[] i2 = new int[2];
+                    i2[0] = n + 1;
+                    i2[1] = n + 2;
+                    if (AI.yTExist(ref i2, TYPENUM.Koutu, 0, true))
                     {
                         return 2;
                     }
@@ -746,16 +726,13 @@ namespace Mahjong.Solsarix
                 if ((yTehai[i].TYPE & (TYPENUM)0xf0) == TYPENUM.Koutu) {
                     int n = yTehai[i].pCODE;
                     n = n & 0xf;
-                    int[] arg_33_0 = new int[]
+                    int[] i2 = new int[]
                     {
                         n,
                         n + 16,
                         n + 32
                     };
-                    int[] i2;
-                    i2 = arg_33_0;
-                    int num = AI.yTCount(ref i2, true);
-                    if (num == 9) {
+                    if (AI.yTCount(ref i2, true) == 9) {
                         return 2;
                     }
                 }
@@ -766,16 +743,13 @@ namespace Mahjong.Solsarix
                 if (aKui[i].TYPE != TYPENUM.Shuntu) {
                     int n = aKui[i].pCODE;
                     n = n & 0xf;
-                    int[] arg_B2_0 = new int[]
+                    int[] i2 = new int[]
                     {
                         n,
                         n + 16,
                         n + 32
                     };
-                    int[] i2;
-                    i2 = arg_B2_0;
-                    int num = AI.yTCount(ref i2, true);
-                    if (num == 9) {
+                    if (AI.yTCount(ref i2, true) == 9) {
                         return 2;
                     }
                 }
@@ -1115,14 +1089,11 @@ namespace Mahjong.Solsarix
                     int n = yTehai[i].pCODE;
                     if (n < 48)
                     {
-                        int[] arg_28_0 = new int[3];
-                        arg_28_0[0] = n + 1;
-                        arg_28_0[1] = n + 2;
-                        arg_28_0[2] = n + 3;
-                        int[] i2;
-                        i2 = arg_28_0;
-                        bool flag = AI.yTExist(ref i2, TYPENUM.Koutu, i + 1, true);
-                        if (flag)
+                        int[] i2 = new int[3];
+                        i2[0] = n + 1;
+                        i2[1] = n + 2;
+                        i2[2] = n + 3;
+                        if (AI.yTExist(ref i2, TYPENUM.Koutu, i + 1, true))
                         {
                             return 13;
                         }
@@ -1136,14 +1107,11 @@ namespace Mahjong.Solsarix
                 if (aKui[i].TYPE != TYPENUM.Shuntu && aKui[i].pCODE < 48)
                 {
                     int n = aKui[i].pCODE;
-                    int[] arg_7C_0 = new int[3];
-                    arg_7C_0[0] = n + 1;
-                    arg_7C_0[1] = n + 2;
-                    arg_7C_0[2] = n + 3;
-                    int[] i2;
-                    i2 = arg_7C_0;
-                    bool flag = AI.yTExist(ref i2, TYPENUM.Koutu, 0, true);
-                    if (flag)
+                    int[] i2 = new int[3];
+                    i2[0] = n + 1;
+                    i2[1] = n + 2;
+                    i2[2] = n + 3;
+                    if (AI.yTExist(ref i2, TYPENUM.Koutu, 0, true))
                     {
                         return 13;
                     }
@@ -1164,8 +1132,7 @@ namespace Mahjong.Solsarix
                 54,
                 55
             };
-            int n = AI.yTCount(ref i2, true);
-            if (n == 9)
+            if (AI.yTCount(ref i2, true) == 9)
             {
                 return 13;
             }
@@ -1218,8 +1185,7 @@ namespace Mahjong.Solsarix
                 51,
                 52
             };
-            int n = AI.yTCount(ref i2, true);
-            if (n == 11)
+            if (AI.yTCount(ref i2, true) == 11)
             {
                 return 13;
             }
