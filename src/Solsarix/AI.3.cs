@@ -441,16 +441,16 @@ namespace Mahjong.Solsarix
         {
             if (AI.aTYPE[0] == TYPENUM.pNULL) { return 0; }
             int i;
-            bool flag = false;
-            bool flag2 = true;
+            bool JihaiFlag = false;
+            bool NoShuntuFlag = true;
             for (i = 0; i <= yTLength - 1; i++) {
                 if (yTehai[i].pCODE >= 48)
                 {
-                    flag = true;
+                    JihaiFlag = true;
                 }
                 else if ((yTehai[i].TYPE & (TYPENUM)0xf0) == TYPENUM.Shuntu)
                 {
-                    flag2 = false;
+                    NoShuntuFlag = false;
                     if ((yTehai[i].pCODE & 15) != 1 && (yTehai[i].pCODE & 15) != 7)
                     {
                         return 0;
@@ -463,9 +463,9 @@ namespace Mahjong.Solsarix
             }
             for (i = 0; i <= aKLength - 1; i++) {
                 if (aKui[i].pCODE >= 48) {
-                    flag = true;
+                    JihaiFlag = true;
                 } else if ((aKui[i].TYPE & (TYPENUM)0xf0) == TYPENUM.Shuntu) {
-                    flag2 = false;
+                    NoShuntuFlag = false;
                     if ((aKui[i].pCODE & 15) != 1 && (aKui[i].pCODE & 15) != 7) {
                         return 0;
                     }
@@ -475,11 +475,11 @@ namespace Mahjong.Solsarix
             }
             // Without any run the hand is all triplets of terminals and honours, which 混老頭 scores
             // instead.
-            if (flag2) {
+            if (NoShuntuFlag) {
                 return 0;
             }
             // At least one honour group is required; without one the hand belongs to 純全帯幺九.
-            if (!flag) {
+            if (!JihaiFlag) {
                 return 0;
             }
             if (Menzen[pID]) {
@@ -791,7 +791,7 @@ namespace Mahjong.Solsarix
         {
             if (AI.aTYPE[0] == TYPENUM.pNULL) { return 0; }
             int i;
-            bool flag = true;
+            bool NoShuntuFlag = true;
             i = 0;
             while (i <= yTLength - 1)
             {
@@ -805,7 +805,7 @@ namespace Mahjong.Solsarix
                 }
                 if ((yTehai[i].TYPE & (TYPENUM)0xf0) == TYPENUM.Shuntu)
                 {
-                    flag = false;
+                    NoShuntuFlag = false;
                     if ((yTehai[i].pCODE & 15) != 1 && (yTehai[i].pCODE & 15) != 7)
                     {
                         return 0; 
@@ -826,7 +826,7 @@ namespace Mahjong.Solsarix
                 }
                 if ((aKui[i].TYPE & (TYPENUM)0xf0) == TYPENUM.Shuntu)
                 {
-                    flag = false;
+                    NoShuntuFlag = false;
                     if ((aKui[i].pCODE & 15) != 1 && (aKui[i].pCODE & 15) != 7)
                     {
                         return 0;
@@ -838,7 +838,7 @@ namespace Mahjong.Solsarix
                 }
                 i = i + 1;
             }
-            if (flag)
+            if (NoShuntuFlag)
             {
                 return 0;
             }
@@ -1053,7 +1053,7 @@ namespace Mahjong.Solsarix
             if (AI.aTYPE[0] == TYPENUM.pNULL) { return 0; }
             int i;
             int num = 0;
-            bool flag = false;
+            bool TankiFlag = false;
             for (i = 0; i <= yTLength - 1; i = i + 1) {
                 if ((yTehai[i].TYPE & (TYPENUM)0xf0) == TYPENUM.Koutu) {
                     if (pID == cPLAYER || yTehai[i].pCODE != apCODE) {
@@ -1061,7 +1061,7 @@ namespace Mahjong.Solsarix
                     }
                 }
                 if ((yTehai[i].TYPE & (TYPENUM)0xf0) == TYPENUM.Toitu && yTehai[i].pCODE == apCODE) {
-                    flag = true;
+                    TankiFlag = true;
                 }
             }
             for (i = 0; i <= aKLength - 1; i = i + 1) {
@@ -1069,7 +1069,7 @@ namespace Mahjong.Solsarix
                     num++;
                 }
             }
-            if (num == 4 && !flag) {
+            if (num == 4 && !TankiFlag) {
                 return 13;
             }
             return 0;
