@@ -1408,7 +1408,7 @@ namespace Mahjong.Solsarix
             return 13;
         }
         /// <summary>
-        /// Needs pID to be cPLAYER, no seat to be the dealer, an empty discard pile for this
+        /// Needs pID to be cPLAYER but not the dealer, an empty discard pile for this
         /// player, and an untouched first go-around.
         /// </summary>
         private static int Is_y1_地和(int pID, int apCODE)
