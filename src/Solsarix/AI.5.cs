@@ -154,9 +154,9 @@ private static void Final_Step2(Int32 pID)
             // it.
             for (; a < fResult.Length - 1; a++) { fResult[a] = fResult[a + 1]; }             // 末尾の要素を削除する配列に縮小する
             {
-                FINALSTRUCT[] tempxxxx = new FINALSTRUCT[fResult.Length - 1];
-                Array.Copy(fResult, tempxxxx, fResult.Length - 1);
-                fResult = tempxxxx;
+                FINALSTRUCT[] w_fResult = new FINALSTRUCT[fResult.Length - 1];
+                Array.Copy(fResult, w_fResult, fResult.Length - 1);
+                fResult = w_fResult;
             }
         }
     }
@@ -511,7 +511,7 @@ private static Int32 Final_Step3(Int32 pID)
 {
   // ■一番危険度の一番少ないもの選ぶ
   Int32 IDX = 0, LEVEL = 100;
-  var ShankaaatoRe = new int[0];
+  var KikenHai = new int[0];
 
   // Each matching opponent overwrites the list, so only the last one checked, in seat order,
   // applies.
@@ -522,27 +522,27 @@ private static Int32 Final_Step3(Int32 pID)
       switch (w_危険度[tl][15].理由)
       {
         case dR.国士無双:
-          ShankaaatoRe = new int[] { 1, 9, 17, 25, 33, 41, 49, 50, 51, 52, 53, 54, 55 };
+          KikenHai = new int[] { 1, 9, 17, 25, 33, 41, 49, 50, 51, 52, 53, 54, 55 };
           break;
         case dR.大三元:
-          ShankaaatoRe = new int[] { 53, 54, 55 };
+          KikenHai = new int[] { 53, 54, 55 };
           break;
         case dR.字一色四喜:
-          ShankaaatoRe = new int[] { 49, 50, 51, 52, 53, 54, 55 };
+          KikenHai = new int[] { 49, 50, 51, 52, 53, 54, 55 };
           break;
         case dR.混老頭:
         case dR.清老頭:
-          ShankaaatoRe = new int[] { 1, 9, 17, 25, 33, 41, 49, 50, 51, 52, 53, 54, 55 };
+          KikenHai = new int[] { 1, 9, 17, 25, 33, 41, 49, 50, 51, 52, 53, 54, 55 };
           break;
         case dR.緑一色:
-          ShankaaatoRe = new int[] { 34, 35, 36, 38, 40, 54 };
+          KikenHai = new int[] { 34, 35, 36, 38, 40, 54 };
           break;
       }
     }
   }
   for (var i = 0; i <= fResult.Length - 1; i++)
   {
-    if (Array.IndexOf(ShankaaatoRe, fResult[i].pCODE) == -1)
+    if (Array.IndexOf(KikenHai, fResult[i].pCODE) == -1)
     {
       if (fResult[i].dLEVEL <= BraveMAX)
       {
@@ -566,7 +566,7 @@ private static Int32 Final_Step3(Int32 pID)
   {
     // Without a listed threat, an unsatisfied player falls back to StartIDX instead of the lowest
     // danger.
-    if (ShankaaatoRe.Length != 0)
+    if (KikenHai.Length != 0)
     {
       fRID = fR.無安牌ベタ下り;
       return IDX;
@@ -918,29 +918,29 @@ public static void Init_PersonalData()
 /// <summary>
 /// Shared defaults for every preset, applied before its own fields are set.
 /// </summary>
-private static void Set_GeneralParameta(Int32 pID)
+private static void Set_GeneralParameta(Int32 CharaIDX)
 {
-  CharaList[pID].Lvl_手作り = 0;
-  CharaList[pID].Lvl_読み = 0;
-  CharaList[pID].Lvl_対局 = 0;
+  CharaList[CharaIDX].Lvl_手作り = 0;
+  CharaList[CharaIDX].Lvl_読み = 0;
+  CharaList[CharaIDX].Lvl_対局 = 0;
 
-  CharaList[pID].n_N盃口 = 15;
-  CharaList[pID].n_七対子 = 30;
-  CharaList[pID].n_一気通貫 = 21;
-  CharaList[pID].n_三色同順 = 21;
-  CharaList[pID].n_全帯幺九 = Size_Hou;
-  CharaList[pID].n_対々和 = 30;
-  CharaList[pID].n_N一色 = 28;
-  CharaList[pID].n_N老頭 = 30;
-  CharaList[pID].n_三色同刻 = Size_Hou;
-  CharaList[pID].n_N三元 = 9;
-  CharaList[pID].n_N暗刻 = 30;
-  CharaList[pID].n_三連刻 = 18;
-  CharaList[pID].n_四連刻 = 30;
-  CharaList[pID].n_N四喜 = 27;
-  CharaList[pID].n_緑一色 = 30;
-  CharaList[pID].n_大車輪 = 18;
-  CharaList[pID].n_国士無双 = 27;
+  CharaList[CharaIDX].n_N盃口 = 15;
+  CharaList[CharaIDX].n_七対子 = 30;
+  CharaList[CharaIDX].n_一気通貫 = 21;
+  CharaList[CharaIDX].n_三色同順 = 21;
+  CharaList[CharaIDX].n_全帯幺九 = Size_Hou;
+  CharaList[CharaIDX].n_対々和 = 30;
+  CharaList[CharaIDX].n_N一色 = 28;
+  CharaList[CharaIDX].n_N老頭 = 30;
+  CharaList[CharaIDX].n_三色同刻 = Size_Hou;
+  CharaList[CharaIDX].n_N三元 = 9;
+  CharaList[CharaIDX].n_N暗刻 = 30;
+  CharaList[CharaIDX].n_三連刻 = 18;
+  CharaList[CharaIDX].n_四連刻 = 30;
+  CharaList[CharaIDX].n_N四喜 = 27;
+  CharaList[CharaIDX].n_緑一色 = 30;
+  CharaList[CharaIDX].n_大車輪 = 18;
+  CharaList[CharaIDX].n_国士無双 = 27;
 }
     }
 }
