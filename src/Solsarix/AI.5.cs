@@ -597,7 +597,7 @@ public static void Init_Game()
   Int32 i, ii;
   for (i = 0; i < 4; i++)
     {
-      TeHai[i] = new Int32[16];
+      TeHai[i] = new Int32[Size_Te];
       Hou[i] = new PAISTRUCT[Size_Hou];
       Mati_Agari[i] = new Int32[16];
       Mati_Pon[i] = new Int32[8];
@@ -611,8 +611,8 @@ public static void Init_Game()
           Reach[i].HouCount = new Int32[4];
         }
 
-        Kui[i] = new KUISTRUCT[8];
-        for (ii = 0; ii < 8; ii++)
+        Kui[i] = new KUISTRUCT[Size_Kui];
+        for (ii = 0; ii < Size_Kui; ii++)
         {
           Kui[i][ii].pCODE = pNULL;
           Kui[i][ii].TYPE = TYPENUM.pNULL;
@@ -724,9 +724,9 @@ public static void Init_Kyoku()
 
     for (i = 0; i < 4; i++)
     {
-      Array.Clear(TeHai[i], 0, 16);
+      Array.Clear(TeHai[i], 0, Size_Te);
       Array.Clear(Hou[i], 0, Size_Hou);
-      Array.Clear(Kui[i], 0, 8);
+      Array.Clear(Kui[i], 0, Size_Kui);
       Reach[i].FLAG = false;
       Reach[i].DOUBLEREACH = false;
       Reach[i].IPPATU = false;
