@@ -274,7 +274,7 @@ private static Int32 Final_Step3(Int32 pID)
   if (!pPar[pID].p_Satisfied && SutehaiCount <= 6 && fResult[0].dLEVEL <= 5)
   {
       fRID = fR.早すぎ無視;
-      ShoubuStat = ShoubuStat | pNULL;
+      ShoubuStat = ShoubuStat | 64;
   }
   else if (tCNT != 0)
   {
@@ -928,11 +928,11 @@ private static void Set_GeneralParameta(Int32 CharaIDX)
   CharaList[CharaIDX].n_七対子 = 30;
   CharaList[CharaIDX].n_一気通貫 = 21;
   CharaList[CharaIDX].n_三色同順 = 21;
-  CharaList[CharaIDX].n_全帯幺九 = Size_Hou;
+  CharaList[CharaIDX].n_全帯幺九 = 24;
   CharaList[CharaIDX].n_対々和 = 30;
   CharaList[CharaIDX].n_N一色 = 28;
   CharaList[CharaIDX].n_N老頭 = 30;
-  CharaList[CharaIDX].n_三色同刻 = Size_Hou;
+  CharaList[CharaIDX].n_三色同刻 = 24;
   CharaList[CharaIDX].n_N三元 = 9;
   CharaList[CharaIDX].n_N暗刻 = 30;
   CharaList[CharaIDX].n_三連刻 = 18;
