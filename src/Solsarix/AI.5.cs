@@ -492,8 +492,8 @@ private static Int32 Final_Step3(Int32 pID)
       }
   }
 
-  // A -1 index comes only from Array_IndexOf_fResult-style helpers. The beep is the only signal,
-  // and -1 is still returned.
+  // tIDX is -1 only when tST or iST stayed -1 because no entry of that type was found. The beep is
+  // the only signal, and -1 is still returned.
   if (tIDX == -1)
   {
       Sounds.Beep();
