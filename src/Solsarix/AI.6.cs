@@ -633,7 +633,7 @@ namespace Mahjong.Solsarix
                 c++;
             }
 
-            int v = 0;
+            int cJihai = 0;
             int t = 0;
             int p = 0;
             int m = 0;
@@ -656,7 +656,7 @@ namespace Mahjong.Solsarix
 
                 if (j >= 0x30)//字牌
                 {
-                    v++;
+                    cJihai++;
                 }
 
                 //チェック
@@ -694,7 +694,7 @@ namespace Mahjong.Solsarix
                 return 0;
             }
 
-            if (v >= 2)//6巡目までに字牌が2枚以上なら別種類の混一である可能性が高いので戻る
+            if (cJihai >= 2)//6巡目までに字牌が2枚以上なら別種類の混一である可能性が高いので戻る
             {
                 return 0;
             }
@@ -874,23 +874,23 @@ namespace Mahjong.Solsarix
             int i;
 
             // The index of the first pNULL in the melds is the meld count.
-            int v = Array_IndexOf_Kui(eID, pNULL, 0);
-            if (v < 3)//二副露以下なら終了
+            int cKui = Array_IndexOf_Kui(eID, pNULL, 0);
+            if (cKui < 3)//二副露以下なら終了
             {
                 return 0;
             }
 
             int LevelIn = 0;
-            if (v == 4)
+            if (cKui == 4)
             {
                 LevelIn = 4;
             }
 
 
             int j = 0;
-            int c6 = 0;//槓子
-            int g = 0;//数牌1、9
-            int c9 = 0;//字牌
+            int cKan = 0;//槓子
+            int cRoutou = 0;//数牌1、9
+            int cJihai = 0;//字牌
 
             for (i = 0; i <= Kui[eID].Length - 1; i++)
             {
@@ -903,13 +903,13 @@ namespace Mahjong.Solsarix
 
                 if (j >= 0x30)
                 {
-                    c9++;
+                    cJihai++;
                 }
                 else
                 {
                     if ((j & 0xF) == 1 || (j & 0xF) == 9)
                     {
-                        g++;
+                        cRoutou++;
                     }
                 }
 
@@ -924,7 +924,7 @@ namespace Mahjong.Solsarix
                 }
                 else if (Kui[eID][i].TYPE == TYPENUM.mKan || Kui[eID][i].TYPE == TYPENUM.aKan)
                 {
-                    c6++;
+                    cKan++;
                     if (Array.IndexOf<int>(Dora, j) != -1)
                     {
                         LevelIn += 4;
@@ -952,13 +952,13 @@ namespace Mahjong.Solsarix
             dR Reason = dR.不明;
 
             // Four kongs set the level to 7, which also skips the terminal checks below.
-            if (c6 == 4)
+            if (cKan == 4)
             {
                 DangerousPlayer[eID] = DTYPEENUM.四槓子;
                 LevelIn = 7;
                 Reason = dR.四槓子;
             }
-            else if (c6 >= 3)
+            else if (cKan >= 3)
             {
                 DangerousPlayer[eID] = DTYPEENUM.三槓子;
                 Reason = dR.三槓子;
@@ -969,25 +969,25 @@ namespace Mahjong.Solsarix
             {
                 // Terminals are counted only from suited 1 and 9 meld codes. Chows are stored by
                 // their lowest tile, so a chow starting at 1 also counts here.
-                if (g == 3)
+                if (cRoutou == 3)
                 {
                     DangerousPlayer[eID] = DTYPEENUM.清老頭;
                     LevelIn = 4;
                     Reason = dR.清老頭;
                 }
-                else if (g == 4)
+                else if (cRoutou == 4)
                 {
                     DangerousPlayer[eID] = DTYPEENUM.清老頭;
                     LevelIn = 6;
                     Reason = dR.清老頭;
                 }
-                else if (g + c9 == 3)
+                else if (cRoutou + cJihai == 3)
                 {
                     DangerousPlayer[eID] = DTYPEENUM.混老頭;
                     LevelIn = 4;
                     Reason = dR.混老頭;
                 }
-                else if (g + c9 == 4)
+                else if (cRoutou + cJihai == 4)
                 {
                     DangerousPlayer[eID] = DTYPEENUM.混老頭;
                     LevelIn = 5;
@@ -1040,10 +1040,10 @@ namespace Mahjong.Solsarix
 
             int i;
             int j;
-            int g0 = 0;
+            int cYaochu = 0;
 
-            int gLast = Array_IndexOf_Hou(eID, pNULL, 0, Size_Hou);
-            if (gLast < 8)
+            int jCount = Array_IndexOf_Hou(eID, pNULL, 0, Size_Hou);
+            if (jCount < 8)
             {
                 return 0;
             }
@@ -1060,14 +1060,14 @@ namespace Mahjong.Solsarix
 
                 if (j >= 0x30)
                 {
-                    g0++;
+                    cYaochu++;
                 }
                 else if ((j & 0xF) == 1 || (j & 0xF) == 9)
                 {
-                    g0++;
+                    cYaochu++;
                 }
 
-                if (g0 >= 2)
+                if (cYaochu >= 2)
                 {
                     break;
                 }
@@ -1081,7 +1081,7 @@ namespace Mahjong.Solsarix
             }
 
             //9巡目以降
-            g0 = 0;
+            cYaochu = 0;
             for (i = Size_Hou / 3; i <= Hou[eID].Length - 1; i++)
             {
                 j = Hou[eID][i].pCODE;
@@ -1093,15 +1093,15 @@ namespace Mahjong.Solsarix
 
                 if (j >= 0x30)
                 {
-                    g0++;
+                    cYaochu++;
                 }
                 else if ((j & 0xF) == 1 || (j & 0xF) == 9)
                 {
-                    g0++;
+                    cYaochu++;
                 }
             }
 
-            if (g0 <= 2)
+            if (cYaochu <= 2)
             {
                 return 0;
             }
@@ -1213,9 +1213,9 @@ namespace Mahjong.Solsarix
 
             int i;
             int j = 0;
-            int c = 0;
-            int h = 0;
-            int r = 0;
+            int cHaku = 0;
+            int cHatu = 0;
+            int cChun = 0;
             int LevelIn = 0;
 
             for (i = 0; i <= Kui[eID].Length - 1; i++)
@@ -1229,39 +1229,39 @@ namespace Mahjong.Solsarix
 
                 if (j == 0x35)
                 {
-                    c = 1;
+                    cHaku = 1;
                 }
                 if (j == 0x36)
                 {
-                    h = 1;
+                    cHatu = 1;
                 }
                 if (j == 0x37)
                 {
-                    r = 1;
+                    cChun = 1;
                 }
             }
 
-            if (c + h + r < 2)//2種類以上鳴いていないとチェック終了
+            if (cHaku + cHatu + cChun < 2)//2種類以上鳴いていないとチェック終了
             {
                 return 0;
             }
 
-            if (c + h + r == 3)
+            if (cHaku + cHatu + cChun == 3)
             {
                 LevelIn = 7;
             }
 
-            if (c + h + r == 2)
+            if (cHaku + cHatu + cChun == 2)
             {
-                if (c == 0)
+                if (cHaku == 0)
                 {
                     j = 0x35;
                 }
-                if (h == 0)
+                if (cHatu == 0)
                 {
                     j = 0x36;
                 }
-                if (r == 0)
+                if (cChun == 0)
                 {
                     j = 0x37;
                 }
@@ -1330,11 +1330,11 @@ namespace Mahjong.Solsarix
             int i;
             int j = 0;
 
-            int P1 = 0;
-            int S1 = 0;
-            int N1 = 0;
-            int H1 = 0;
-            int h1 = 0;
+            int cTon = 0;
+            int cNan = 0;
+            int cSha = 0;
+            int cPe = 0;
+            int cSangen = 0;
             int LevelIn = 0;
 
             for (i = 0; i <= Kui[eID].Length - 1; i++)
@@ -1348,27 +1348,27 @@ namespace Mahjong.Solsarix
 
                 if (j == 0x31)
                 {
-                    P1++;
+                    cTon++;
                 }
                 else if (j == 0x32)
                 {
-                    S1++;
+                    cNan++;
                 }
                 else if (j == 0x33)
                 {
-                    N1++;
+                    cSha++;
                 }
                 else if (j == 0x34)
                 {
-                    H1++;
+                    cPe++;
                 }
                 else if (j >= 0x35)
                 {
-                    h1++;
+                    cSangen++;
                 }
             }
 
-            if (P1 + S1 + N1 + H1 + h1 < 3)
+            if (cTon + cNan + cSha + cPe + cSangen < 3)
             {
                 return 0;
             }
@@ -1376,15 +1376,15 @@ namespace Mahjong.Solsarix
             LevelIn = 5;
 
             // Four winds are tested first, so they get 7 and not the 6 of any four honors.
-            if (P1 + S1 + N1 + H1 == 4)
+            if (cTon + cNan + cSha + cPe == 4)
             {
                 LevelIn = 7;
             }
-            else if (P1 + S1 + N1 + H1 + h1 >= 4)
+            else if (cTon + cNan + cSha + cPe + cSangen >= 4)
             {
                 LevelIn = 6;
             }
-            else if (P1 + S1 + N1 + H1 == 3)
+            else if (cTon + cNan + cSha + cPe == 3)
             {
                 LevelIn = 6;
             }
