@@ -552,8 +552,7 @@ namespace Mahjong.Solsarix
                     {
                         // Five or more discards of ranks 6 to 9 in this tile's suit lower the
                         // rating of its 7 to 9. Ranks 1 to 4 do the same for the 1 to 3.
-                        int[] aa15 = Find_GreaterThan6(eID, tPAI & 0xF0);
-                        if (aa15.Length >= 5)
+                        if (Find_GreaterThan6(eID, tPAI & 0xF0).Length >= 5)
                         {
                             Set_dCODE(eID, j, ADJ + 3, dR.特定エリア牌多数, Limit);
                             continue;
@@ -561,8 +560,7 @@ namespace Mahjong.Solsarix
                     }
                     else if ((tPAI & 15) <= 3)
                     {
-                        int[] aa1 = Find_LessThan4(eID, tPAI & 0xF0);
-                        if (aa1.Length >= 5)
+                        if (Find_LessThan4(eID, tPAI & 0xF0).Length >= 5)
                         {
                             Set_dCODE(eID, j, ADJ + 3, dR.特定エリア牌多数, Limit);
                             continue;
