@@ -552,7 +552,7 @@ namespace Mahjong.Solsarix
                     {
                         // Five or more discards of ranks 6 to 9 in this tile's suit lower the
                         // rating of its 7 to 9. Ranks 1 to 4 do the same for the 1 to 3.
-                        if (Find_GreaterThan6(eID, tPAI & 0xF0).Length >= 5)
+                        if (Find_AtLeast6(eID, tPAI & 0xF0).Length >= 5)
                         {
                             Set_dCODE(eID, j, ADJ + 3, dR.特定エリア牌多数, Limit);
                             continue;
@@ -560,7 +560,7 @@ namespace Mahjong.Solsarix
                     }
                     else if ((tPAI & 15) <= 3)
                     {
-                        if (Find_LessThan4(eID, tPAI & 0xF0).Length >= 5)
+                        if (Find_AtMost4(eID, tPAI & 0xF0).Length >= 5)
                         {
                             Set_dCODE(eID, j, ADJ + 3, dR.特定エリア牌多数, Limit);
                             continue;
@@ -1413,7 +1413,7 @@ namespace Mahjong.Solsarix
         /// Returns the discard positions, not the codes, of eID's tiles in suit pTYPE with rank 6
         /// or more. The result array grows by one on each hit.
         /// </summary>
-        private static int[] Find_GreaterThan6(int eID, int pTYPE)
+        private static int[] Find_AtLeast6(int eID, int pTYPE)
         {
             int[] T = new int[0];
             int j = 0;
@@ -1448,7 +1448,7 @@ namespace Mahjong.Solsarix
         /// <summary>
         /// Returns the discard positions of eID's tiles in suit pTYPE with rank 4 or less.
         /// </summary>
-        private static int[] Find_LessThan4(int eID, int pTYPE)
+        private static int[] Find_AtMost4(int eID, int pTYPE)
         {
             int[] T = new int[0];
             int j = 0;
