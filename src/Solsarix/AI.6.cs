@@ -240,7 +240,7 @@ namespace Mahjong.Solsarix
             for (i = 0; i <= (tKui.Length / 2) - 1; i++)
             {
                 Kui[pID][k].TYPE = (TYPENUM)tKui[i * 2];
-                Kui[pID][k].pCODE = tKui[((i * 2) + 1)];
+                Kui[pID][k].pCODE = tKui[(i * 2) + 1];
                 k += 1;
             }
 
