@@ -155,8 +155,8 @@ namespace Mahjong.Solsarix
                     if (Yama[j] == tPai)
                     {
                         // The tile leaves the wall and the hand tile at slot i takes its place.
-                        // The new tile is written at slot k, and k trails i because tiles that are
-                        // not found are also appended at k.
+                        // The new tile is written at slot k, and k keeps step with i because tiles
+                        // that are not found are also appended at k.
                         Yama[j] = TeHai[pID][i];
                         TeHai[pID][k] = tPai;
                         k++;
@@ -293,8 +293,8 @@ namespace Mahjong.Solsarix
                 {
                     Generate_gLIST(p);
 
-                    // An empty safe-tile list means no discards have been made yet, so that
-                    // opponent is skipped and their previous ratings are kept.
+                    // An empty safe-tile list means that opponent has made no discards yet, so
+                    // they are skipped and their previous ratings are kept.
                     if (gLIST.Length == 0)
                     {
                         continue;
@@ -351,7 +351,7 @@ namespace Mahjong.Solsarix
                 for (p = 0; p <= 3; p++)
                 {
                     // The comparison is strict, so on a tie the lowest-numbered opponent is kept.
-                    // A level of 0 leaves the reason taken from player 0.
+                    // A level of 0 leaves the reason taken from player 0's slot 0.
                     if (pLevelMax < w_危険度[p][tIDX].dLEVEL)
                     {
                         pLevelMax = w_危険度[p][tIDX].dLEVEL;
@@ -1621,7 +1621,7 @@ namespace Mahjong.Solsarix
         /// <summary>
         /// Builds gLIST, the set of tiles treated as safe against eID: every tile eID has
         /// discarded, without repeats. When eID is in riichi, it also includes each other player's
-        /// discards from HouCount[j] onward, since a riichi player may not call those.
+        /// discards from HouCount[j] onward, which the riichi player let pass and so cannot win on.
         /// </summary>
         private static void Generate_gLIST(int eID)
         {
