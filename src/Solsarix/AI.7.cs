@@ -17,8 +17,8 @@ namespace Mahjong.Solsarix {
 
                 // A value of 255 in AsKouho marks a slot out of play. Codes under 48 with a low
                 // nibble of 3 to 7 are the middle tiles of a suit.
-                if (((int)AI.AsKouho[j] != 255) && (pCODE < 48) && ((pCODE & 15) > 2 & (pCODE & 15) < 8)) {
-                    if (((int)AI.AsKouho[j]) == 0) {
+                if ((AI.AsKouho[j] != 255) && (pCODE < 48) && ((pCODE & 15) > 2 & (pCODE & 15) < 8)) {
+                    if (AI.AsKouho[j] == 0) {
                         AI.AsKouho[j] = PRIORITY;
                     }
                     kCOUNT++;
@@ -45,7 +45,7 @@ namespace Mahjong.Solsarix {
                 if ((AI.w_面子_L[i] != 0) && (AI.w_面子_R[i] == 0)) {
                     if ((i < 10) && (AI.w_面子_L[i + 3] == 0) && (AI.w_面子_R[i + 3] != 0)
                         && (AI.AsTehai[i + 3] == pCODE + 3)) {
-                        if ((int)AI.AsKouho[i] == 255) {
+                        if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
                         kCOUNT++;
@@ -53,7 +53,7 @@ namespace Mahjong.Solsarix {
 
                     if ((i < 7) && (AI.w_面子_L[i + 6] == 0) && (AI.w_面子_R[i + 6] != 0)
                         && (AI.AsTehai[i + 6] == pCODE + 6)) {
-                        if ((int)AI.AsKouho[i] == 255) {
+                        if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
                         kCOUNT++;
@@ -62,7 +62,7 @@ namespace Mahjong.Solsarix {
                 } else if ((AI.w_面子_L[i] == 0) && (AI.w_面子_R[i] != 0)) {
                     if ((i > 3) && (AI.w_面子_L[i - 3] != 0) && (AI.w_面子_R[i - 3] == 0) &&
                         (AI.AsTehai[i - 3] == pCODE - 3)) {
-                        if ((int)AI.AsKouho[i] == 255) {
+                        if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
                         kCOUNT++;
@@ -70,7 +70,7 @@ namespace Mahjong.Solsarix {
 
                     if ((i > 6) && (AI.w_面子_L[i - 6] != 0) && (AI.w_面子_R[i - 6] == 0) &&
                         (AI.AsTehai[i - 6] == pCODE - 6)) {
-                        if ((int)AI.AsKouho[i] == 255) {
+                        if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
                         kCOUNT++;
@@ -96,12 +96,12 @@ namespace Mahjong.Solsarix {
                 {
                     if ((i != 0) && ((AI.w_面子_L[i - 1] & 240) == 16) &&
                        ((AI.w_面子_L[i - 1] & 3840) == (AI.w_面子_L[i] & 3840))) {
-                        if ((int)AI.AsKouho[i] == 255) {
+                        if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
                         kCOUNT++;
                     } else if (((AI.w_面子_L[i + 1] & 240) == 16) && ((AI.w_面子_L[i + 1] & 3840) == (AI.w_面子_L[i] & 3840))) {
-                        if ((int)AI.AsKouho[i] == 255) {
+                        if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
                         kCOUNT++;
@@ -126,12 +126,12 @@ namespace Mahjong.Solsarix {
                 if ((AI.w_面子_L[i] & 255) == AI.pNULL) {
                     if ((i != 0) && ((AI.w_面子_L[i - 1] & 240) == 16)
                         && ((AI.w_面子_L[i - 1] & 3840) == (AI.w_面子_L[i] & 3840))) {
-                        if ((int)AI.AsKouho[i] == 255) {
+                        if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
                         kCOUNT++;
                     } else if (((AI.w_面子_L[i + 1] & 240) == 16) && ((AI.w_面子_L[i + 1] & 3840) == (AI.w_面子_L[i] & 3840))) {
-                        if ((int)AI.AsKouho[i] == 255) {
+                        if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
                         kCOUNT++;
@@ -153,7 +153,7 @@ namespace Mahjong.Solsarix {
             }
 
             for (j = 0; j <= Atama.一九.Length - 1; j++) {
-                if ((int)AI.AsKouho[Atama.一九[j].pIDX] == 255) {
+                if (AI.AsKouho[Atama.一九[j].pIDX] == 255) {
                     AI.AsKouho[Atama.一九[j].pIDX] = PRIORITY;
                 }
                 kCOUNT++;
@@ -172,7 +172,7 @@ namespace Mahjong.Solsarix {
             }
 
             for (i = 0; i <= Atama.字牌.Length - 1; i++) {
-                if ((int)AI.AsKouho[Atama.字牌[i].pIDX] == 255) {
+                if (AI.AsKouho[Atama.字牌[i].pIDX] == 255) {
                     AI.AsKouho[Atama.字牌[i].pIDX] = PRIORITY;
                 }
                 kCOUNT++;
@@ -198,7 +198,7 @@ namespace Mahjong.Solsarix {
                 if (AI.AsTehai[i + 1] != pCODE && (i == 0 || AI.AsTehai[i - 1] != pCODE)) {
 
                     if ((AI.w_面子_L[i] & 240) == 80 || (AI.w_面子_R[i] & 240) == 80) {
-                        if ((int)AI.AsKouho[i] == 255) {
+                        if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
                         kCOUNT++;
@@ -223,7 +223,7 @@ namespace Mahjong.Solsarix {
                     // Flag 0 on both sides of a single tile is the shape marked as the closed wait
                     // here.
                     if ((AI.w_面子_L[i] & 240) == AI.pNULL && (AI.w_面子_R[i] & 240) == AI.pNULL) {
-                        if ((int)AI.AsKouho[i] == 255) {
+                        if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
                         kCOUNT++;
@@ -247,12 +247,12 @@ namespace Mahjong.Solsarix {
                 if ((AI.w_面子_L[i] & 255) == 48) {
                     if ((i != 0) && ((AI.w_面子_L[i - 1] & 240) == 16) &&
                        ((AI.w_面子_L[i - 1] & 3840) == (AI.w_面子_L[i] & 3840))) {
-                        if ((int)AI.AsKouho[i] == 255) {
+                        if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
                         kCOUNT++;
                     } else if (((AI.w_面子_L[i + 1] & 240) == 16) && ((AI.w_面子_L[i + 1] & 3840) == (AI.w_面子_L[i] & 3840))) {
-                        if ((int)AI.AsKouho[i] == 255) {
+                        if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
                         kCOUNT++;
@@ -272,7 +272,7 @@ namespace Mahjong.Solsarix {
             }
 
             for (i = 0; i <= Atama.中張.Length - 1; i++) {
-                if ((int)AI.AsKouho[Atama.中張[i].pIDX] == 255) {
+                if (AI.AsKouho[Atama.中張[i].pIDX] == 255) {
                     AI.AsKouho[Atama.中張[i].pIDX] = PRIORITY;
                 }
                 kCOUNT++;
@@ -290,7 +290,7 @@ namespace Mahjong.Solsarix {
             }
 
             for (i = 0; i <= Atama.飜牌.Length - 1; i++) {
-                if ((int)AI.AsKouho[Atama.飜牌[i].pIDX] == 255) {
+                if (AI.AsKouho[Atama.飜牌[i].pIDX] == 255) {
                     AI.AsKouho[Atama.飜牌[i].pIDX] = PRIORITY;
                 }
                 kCOUNT++;
@@ -312,7 +312,7 @@ namespace Mahjong.Solsarix {
 
                 if (AI.AsTehai[j + 1] != pCODE && (j == 0 || AI.AsTehai[j - 1] != pCODE)) {
                     if ((AI.w_面子_L[j] & 255) == 48 || (AI.w_面子_R[j] & 255) == 48) {
-                        if ((int)AI.AsKouho[j] == 255) {
+                        if (AI.AsKouho[j] == 255) {
                             AI.AsKouho[j] = PRIORITY;
                         }
                         kCOUNT++;
@@ -320,7 +320,7 @@ namespace Mahjong.Solsarix {
 
                     if ((AI.w_面子_L[j] & 255) == 36) {
                         if ((pCODE & 15) == 9 || (pCODE & 15) == 1) {
-                            if ((int)AI.AsKouho[j] == 255) {
+                            if (AI.AsKouho[j] == 255) {
                                 AI.AsKouho[j] = PRIORITY;
                             }
                             kCOUNT++;
@@ -349,7 +349,7 @@ namespace Mahjong.Solsarix {
                     // mark a slot other than i.
                     j = Array.IndexOf<int>(AI.w_面子_L, barai + AI.pNULL);
                     if (j != -1) {
-                        if ((int)AI.AsKouho[i] == 255) {
+                        if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[j] = PRIORITY;
                         }
                         kCOUNT++;
@@ -364,11 +364,11 @@ namespace Mahjong.Solsarix {
                 }
                 wardata = AI.w_面子_R[i];
                 if ((wardata & 255) == 32) {
-                    barai = (wardata & 3840);
+                    barai = wardata & 3840;
                     j = Array.IndexOf<int>(AI.w_面子_R, barai + AI.pNULL);
 
                     if (j != -1) {
-                        if ((int)AI.AsKouho[i] == 255) {
+                        if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[j] = PRIORITY;
                         }
                         kCOUNT++;
@@ -394,13 +394,13 @@ namespace Mahjong.Solsarix {
                     // sequence of flags 32, 33 and 34; the extra copy is the one marked.
                     if (((AI.w_面子_L[i] & 255) == 32) && ((AI.w_面子_L[i + 1] & 255) == 33) &&
                        ((AI.w_面子_L[i + 2] & 255) == 34) && ((AI.w_面子_L[i + 3] & 255) == 96)) {
-                        if ((int)AI.AsKouho[i + 3] == 255) {
+                        if (AI.AsKouho[i + 3] == 255) {
                             AI.AsKouho[i + 3] = PRIORITY;
                         }
                         kCOUNT++;
                     } else if (((AI.w_面子_L[i] & 255) == 32) && ((AI.w_面子_L[i + 1] & 255) == 33) &&
                               ((AI.w_面子_L[i + 2] & 255) == 96) && ((AI.w_面子_L[i + 3] & 255) == 34)) {
-                        if ((int)AI.AsKouho[i + 2] == 255) {
+                        if (AI.AsKouho[i + 2] == 255) {
                             AI.AsKouho[i + 2] = PRIORITY;
                         }
 
@@ -409,7 +409,7 @@ namespace Mahjong.Solsarix {
                               ((AI.w_面子_L[i + 2] & 255) == 33) && ((AI.w_面子_L[i + 3] & 255) == 34) &&
                               ((AI.w_面子_L[i] & 3840) == (AI.w_面子_L[i + 3] & 3840)) &&
                               ((AI.w_面子_R[i] & 3840) == (AI.w_面子_L[i + 3] & 3840))) {
-                        if ((int)AI.AsKouho[i] == 255) {
+                        if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
 
