@@ -332,8 +332,8 @@ namespace Mahjong.Solsarix {
         }
 
         private static int 順子付属嵌張(int pID) {
-            int PRIORITY, i, barai;
-            int j, pCODE, wardata;
+            int PRIORITY, i, group;
+            int j, pCODE, shape;
 
             PRIORITY = ++rPRIO;
 
@@ -342,12 +342,12 @@ namespace Mahjong.Solsarix {
                 if (pCODE > 48) {
                     break;
                 }
-                wardata = AI.w_面子_L[i];
-                if ((wardata & 255) == 32) {
-                    barai = wardata & 3840;
+                shape = AI.w_面子_L[i];
+                if ((shape & 255) == 32) {
+                    group = shape & 3840;
                     // The matching pNULL-flag entry of the same group is marked, so a rule can
                     // mark a slot other than i.
-                    j = Array.IndexOf<int>(AI.w_面子_L, barai + AI.pNULL);
+                    j = Array.IndexOf<int>(AI.w_面子_L, group + AI.pNULL);
                     if (j != -1) {
                         if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[j] = PRIORITY;
@@ -362,10 +362,10 @@ namespace Mahjong.Solsarix {
                 if (pCODE > 48) {
                     continue;
                 }
-                wardata = AI.w_面子_R[i];
-                if ((wardata & 255) == 32) {
-                    barai = wardata & 3840;
-                    j = Array.IndexOf<int>(AI.w_面子_R, barai + AI.pNULL);
+                shape = AI.w_面子_R[i];
+                if ((shape & 255) == 32) {
+                    group = shape & 3840;
+                    j = Array.IndexOf<int>(AI.w_面子_R, group + AI.pNULL);
 
                     if (j != -1) {
                         if (AI.AsKouho[i] == 255) {
@@ -731,12 +731,12 @@ namespace Mahjong.Solsarix {
                     }
                     Limit:
                     if (flg) {
-                        int[] ToKang;
-                        ToKang = new int[PonCount + 1];
+                        int[] w_PonList;
+                        w_PonList = new int[PonCount + 1];
                         // PonList and PonReason grow in step, so entry n of each always describes
                         // the same tile.
-                        Array.Copy(PonList[pID], ToKang, PonCount);
-                        PonList[pID] = ToKang;
+                        Array.Copy(PonList[pID], w_PonList, PonCount);
+                        PonList[pID] = w_PonList;
                         PonList[pID][PonCount] = j;
 
                         KUIREASON[] Reasn;
@@ -781,7 +781,7 @@ namespace Mahjong.Solsarix {
             return 0;
         }
 
-        private static void Chi_Do_Or_No(int pID, int pCODE, int cCODE0, int cCODE1, ref int cC) {
+        private static void Chi_Do_Or_No(int pID, int pCODE, int cCODE0, int cCODE1, ref int ChiCount) {
             // Honours (48 and up) cannot form sequences, and code 0 marks no tile.
             if (pCODE >= 48) {
                 return;
@@ -934,22 +934,22 @@ namespace Mahjong.Solsarix {
 
             Make:
             CHILISTSTRUCT[] w_Chi;
-            w_Chi = new CHILISTSTRUCT[cC + 1];
-            if (cC != 0) {
-                Array.Copy(ChiList[pID], w_Chi, cC);
+            w_Chi = new CHILISTSTRUCT[ChiCount + 1];
+            if (ChiCount != 0) {
+                Array.Copy(ChiList[pID], w_Chi, ChiCount);
             }
             ChiList[pID] = w_Chi;
-            ChiList[pID][cC].pCODE = pCODE;
-            ChiList[pID][cC].cCODE0 = cCODE0;
-            ChiList[pID][cC].cCODE1 = cCODE1;
+            ChiList[pID][ChiCount].pCODE = pCODE;
+            ChiList[pID][ChiCount].cCODE0 = cCODE0;
+            ChiList[pID][ChiCount].cCODE1 = cCODE1;
             KUIREASON[] wRea;
-            wRea = new KUIREASON[cC + 1];
-            if (cC != 0) {
-                Array.Copy(ChiReason[pID], wRea, cC);
+            wRea = new KUIREASON[ChiCount + 1];
+            if (ChiCount != 0) {
+                Array.Copy(ChiReason[pID], wRea, ChiCount);
             }
             ChiReason[pID] = wRea;
-            ChiReason[pID][cC] = Reason;
-            cC++;
+            ChiReason[pID][ChiCount] = Reason;
+            ChiCount++;
         }
 
         /// <summary>

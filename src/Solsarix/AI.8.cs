@@ -126,7 +126,7 @@ namespace Mahjong.Solsarix
 			return w_一向聴[15].Zan != 0;
 		}
 
-		public static bool Is_IishantenHS(int pID, int AvoidCODE) {
+		public static bool Is_IishantenHS(int pID, int drawnCODE) {
 			Mati_Agari[pID][0] = pNULL;
 			int i;
 			for (i = 0; i <= aTeHai.Length - 1; i++) {
