@@ -744,8 +744,7 @@ namespace Mahjong.Solsarix
 				if (Menzen[pID]) {
 					han++;
 				}
-				int hu = pResultList[i].kRESULT[0].Hu;
-				pResultList[i].MaxPoint = Compute_Point(pID, hu, han).Total;
+				pResultList[i].MaxPoint = Compute_Point(pID, pResultList[i].kRESULT[0].Hu, han).Total;
 			}
 		}
 
