@@ -584,7 +584,7 @@ namespace Mahjong.Solsarix {
                 i = 0;
                 // Every Kui slot must be filled until a non-aKan meld is met. An empty slot first
                 // returns, and that non-aKan meld must be a value honour.
-                for (; i < 8; i++) {
+                for (; i < Size_Kui; i++) {
                     if (Kui[pID][i].pCODE == pNULL) {
                         return 0;
                     } else if (Kui[pID][i].TYPE != TYPENUM.aKan) {
@@ -812,7 +812,7 @@ namespace Mahjong.Solsarix {
                 Reason = KUIREASON.混一;
                 if (Kui[pID][0].pCODE != pNULL) {
                     int m = 0;
-                    for (; m < 8; m++) {
+                    for (; m < Size_Kui; m++) {
                         // m stops at the first suited meld or at the first empty slot. If it stops
                         // on an empty slot, every meld so far is an honour.
                         if (Kui[pID][m].pCODE < 48 || Kui[pID][m].pCODE == pNULL) {
@@ -849,7 +849,7 @@ namespace Mahjong.Solsarix {
                     Reason = KUIREASON.全帯;
                     bool flg = true;
                     int k;
-                    for (k = 0; k < 8; k++) {
+                    for (k = 0; k < Size_Kui; k++) {
                         if (Kui[pID][k].pCODE == pNULL) {
                             break;
                         }
@@ -878,7 +878,7 @@ namespace Mahjong.Solsarix {
                 Reason = KUIREASON.断么;
                 bool flg = true;
                 int m;
-                for (m = 0; m < 8; m++) {
+                for (m = 0; m < Size_Kui; m++) {
                     if (Kui[pID][m].pCODE == pNULL) {
                         break;
                     }

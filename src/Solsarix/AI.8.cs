@@ -18,8 +18,7 @@ namespace Mahjong.Solsarix
 			Array.Clear(iKouho, 0, iKouho.Length);
 
 			// 么九牌の種類を数える
-			int[] yaochu = { 1, 9, 17, 25, 33, 41, 49, 50, 51, 52, 53, 54, 55 };
-			foreach (int code in yaochu) {
+			foreach (int code in YaochuCodes) {
 				if (Array.IndexOf<int>(sorted, code) != -1) {
 					count++;
 				}
@@ -28,7 +27,7 @@ namespace Mahjong.Solsarix
 			// With 11 or more of these codes held, the candidates are those 13 codes only. From 8
 			// to 10 no candidates are built, and iKouho stays cleared.
 			if (count >= 11) {
-				Array.Copy(yaochu, iKouho, yaochu.Length);
+				Array.Copy(YaochuCodes, iKouho, YaochuCodes.Length);
 			} else if (count <= 7) {
 				count = 0;
 				for (int i = 0; i <= 13; i++) {
