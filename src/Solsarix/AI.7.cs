@@ -92,15 +92,15 @@ namespace Mahjong.Solsarix {
                     break;
                 }
 
-                if ((AI.w_面子_L[i] & 255) == 80)
+                if ((AI.w_面子_L[i] & 255) == (int)MENTUTYPE.辺張)
                 {
-                    if ((i != 0) && ((AI.w_面子_L[i - 1] & 240) == 16) &&
+                    if ((i != 0) && ((AI.w_面子_L[i - 1] & 240) == (int)MENTUTYPE.暗刻) &&
                        ((AI.w_面子_L[i - 1] & 3840) == (AI.w_面子_L[i] & 3840))) {
                         if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
                         kCOUNT++;
-                    } else if (((AI.w_面子_L[i + 1] & 240) == 16) && ((AI.w_面子_L[i + 1] & 3840) == (AI.w_面子_L[i] & 3840))) {
+                    } else if (((AI.w_面子_L[i + 1] & 240) == (int)MENTUTYPE.暗刻) && ((AI.w_面子_L[i + 1] & 3840) == (AI.w_面子_L[i] & 3840))) {
                         if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
@@ -123,14 +123,14 @@ namespace Mahjong.Solsarix {
                     break;
                 }
 
-                if ((AI.w_面子_L[i] & 255) == AI.pNULL) {
-                    if ((i != 0) && ((AI.w_面子_L[i - 1] & 240) == 16)
+                if ((AI.w_面子_L[i] & 255) == (int)MENTUTYPE.嵌張) {
+                    if ((i != 0) && ((AI.w_面子_L[i - 1] & 240) == (int)MENTUTYPE.暗刻)
                         && ((AI.w_面子_L[i - 1] & 3840) == (AI.w_面子_L[i] & 3840))) {
                         if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
                         kCOUNT++;
-                    } else if (((AI.w_面子_L[i + 1] & 240) == 16) && ((AI.w_面子_L[i + 1] & 3840) == (AI.w_面子_L[i] & 3840))) {
+                    } else if (((AI.w_面子_L[i + 1] & 240) == (int)MENTUTYPE.暗刻) && ((AI.w_面子_L[i + 1] & 3840) == (AI.w_面子_L[i] & 3840))) {
                         if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
@@ -197,7 +197,7 @@ namespace Mahjong.Solsarix {
                 // to a pair or a triplet.
                 if (AI.AsTehai[i + 1] != pCODE && (i == 0 || AI.AsTehai[i - 1] != pCODE)) {
 
-                    if ((AI.w_面子_L[i] & 240) == 80 || (AI.w_面子_R[i] & 240) == 80) {
+                    if ((AI.w_面子_L[i] & 240) == (int)MENTUTYPE.辺張 || (AI.w_面子_R[i] & 240) == (int)MENTUTYPE.辺張) {
                         if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
@@ -220,9 +220,8 @@ namespace Mahjong.Solsarix {
                 }
 
                 if (AI.AsTehai[i + 1] != pCODE && (i == 0 || AI.AsTehai[i - 1] != pCODE)) {
-                    // Flag 0 on both sides of a single tile is the shape marked as the closed wait
-                    // here.
-                    if ((AI.w_面子_L[i] & 240) == AI.pNULL && (AI.w_面子_R[i] & 240) == AI.pNULL) {
+                    // A single tile is marked when both splits flag it as part of a closed wait.
+                    if ((AI.w_面子_L[i] & 240) == (int)MENTUTYPE.嵌張 && (AI.w_面子_R[i] & 240) == (int)MENTUTYPE.嵌張) {
                         if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
@@ -244,14 +243,14 @@ namespace Mahjong.Solsarix {
                     break;
                 }
 
-                if ((AI.w_面子_L[i] & 255) == 48) {
-                    if ((i != 0) && ((AI.w_面子_L[i - 1] & 240) == 16) &&
+                if ((AI.w_面子_L[i] & 255) == (int)MENTUTYPE.両面) {
+                    if ((i != 0) && ((AI.w_面子_L[i - 1] & 240) == (int)MENTUTYPE.暗刻) &&
                        ((AI.w_面子_L[i - 1] & 3840) == (AI.w_面子_L[i] & 3840))) {
                         if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
                         kCOUNT++;
-                    } else if (((AI.w_面子_L[i + 1] & 240) == 16) && ((AI.w_面子_L[i + 1] & 3840) == (AI.w_面子_L[i] & 3840))) {
+                    } else if (((AI.w_面子_L[i + 1] & 240) == (int)MENTUTYPE.暗刻) && ((AI.w_面子_L[i + 1] & 3840) == (AI.w_面子_L[i] & 3840))) {
                         if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[i] = PRIORITY;
                         }
@@ -311,7 +310,7 @@ namespace Mahjong.Solsarix {
                 }
 
                 if (AI.AsTehai[j + 1] != pCODE && (j == 0 || AI.AsTehai[j - 1] != pCODE)) {
-                    if ((AI.w_面子_L[j] & 255) == 48 || (AI.w_面子_R[j] & 255) == 48) {
+                    if ((AI.w_面子_L[j] & 255) == (int)MENTUTYPE.両面 || (AI.w_面子_R[j] & 255) == (int)MENTUTYPE.両面) {
                         if (AI.AsKouho[j] == 255) {
                             AI.AsKouho[j] = PRIORITY;
                         }
@@ -343,11 +342,11 @@ namespace Mahjong.Solsarix {
                     break;
                 }
                 shape = AI.w_面子_L[i];
-                if ((shape & 255) == 32) {
+                if ((shape & 255) == (int)MENTUTYPE.順子) {
                     group = shape & 3840;
-                    // The matching pNULL-flag entry of the same group is marked, so a rule can
+                    // The matching 嵌張 entry of the same group is marked, so a rule can
                     // mark a slot other than i.
-                    j = Array.IndexOf<int>(AI.w_面子_L, group + AI.pNULL);
+                    j = Array.IndexOf<int>(AI.w_面子_L, group + (int)MENTUTYPE.嵌張);
                     if (j != -1) {
                         if (AI.AsKouho[i] == 255) {
                             AI.AsKouho[j] = PRIORITY;
@@ -363,9 +362,9 @@ namespace Mahjong.Solsarix {
                     continue;
                 }
                 shape = AI.w_面子_R[i];
-                if ((shape & 255) == 32) {
+                if ((shape & 255) == (int)MENTUTYPE.順子) {
                     group = shape & 3840;
-                    j = Array.IndexOf<int>(AI.w_面子_R, group + AI.pNULL);
+                    j = Array.IndexOf<int>(AI.w_面子_R, group + (int)MENTUTYPE.嵌張);
 
                     if (j != -1) {
                         if (AI.AsKouho[i] == 255) {
@@ -662,13 +661,13 @@ namespace Mahjong.Solsarix {
                         // Honours always fit a one-suit aim. A suited tile must share the locked
                         // suit, and neither the pair's left nor right tile may be part of a
                         // sequence (flag 32).
-                        if (j >= 48 || ((j & 240) == (yLOCK[13][15] & 240)) && ((w_面子_L[self] & 240) != 32) && ((w_面子_L[self + 1] & 240) != 32)) {
+                        if (j >= 48 || ((j & 240) == (yLOCK[13][15] & 240)) && ((w_面子_L[self] & 240) != (int)MENTUTYPE.順子) && ((w_面子_L[self + 1] & 240) != (int)MENTUTYPE.順子)) {
                             goto Limit;
                         }
                     }
                     if ((int)pPar[pID].p_高目狙い度 <= -1) {
                         Reason = KUIREASON.役確定;
-                        if (Ryansi == 0 && Is_HonPai(j, pID) != 0 || (HonpaiAnko && Atama.Count >= 2 && ((w_面子_L[self] & 240) != 32) && ((w_面子_L[self + 1] & 240) != 32))) {
+                        if (Ryansi == 0 && Is_HonPai(j, pID) != 0 || (HonpaiAnko && Atama.Count >= 2 && ((w_面子_L[self] & 240) != (int)MENTUTYPE.順子) && ((w_面子_L[self + 1] & 240) != (int)MENTUTYPE.順子))) {
                             goto Limit;
                         }
                         if (w_一向聴[15].Zan != 0 && yLOCK[9][15] != 0) {
@@ -689,7 +688,7 @@ namespace Mahjong.Solsarix {
                     // further test fires is the reason kept if flg stays true.
                     if (yLOCK[11][15] == 0 || j < 53) {
                         Reason = KUIREASON.混一;
-                        if (yLOCK[19][15] == 0 || Mati_Agari[pID][0] != pNULL || ((w_面子_L[self] & 240) == 32) || ((w_面子_L[self + 1] & 240) == 32) || (j != 34 && j != 35 && j != 36 && j != 38 && j != 40)) {
+                        if (yLOCK[19][15] == 0 || Mati_Agari[pID][0] != pNULL || ((w_面子_L[self] & 240) == (int)MENTUTYPE.順子) || ((w_面子_L[self + 1] & 240) == (int)MENTUTYPE.順子) || (j != 34 && j != 35 && j != 36 && j != 38 && j != 40)) {
                             Reason = KUIREASON.対々;
                             if (yLOCK[10][15] == 0) {
                                 if (yLOCK[18][15] == 0 || j < 49 || j >= 52) {
@@ -711,7 +710,7 @@ namespace Mahjong.Solsarix {
                                                 } else if (Reason == KUIREASON.混一 && (Kui[pID][0].pCODE & 240) != (j & 15)) {
                                                     flg2 = false;
                                                 }
-                                                if (flg2 && ((w_面子_L[self] & 240) != 32) && ((w_面子_L[self + 1] & 240) != 32)) {
+                                                if (flg2 && ((w_面子_L[self] & 240) != (int)MENTUTYPE.順子) && ((w_面子_L[self + 1] & 240) != (int)MENTUTYPE.順子)) {
                                                     goto Limit;
                                                 }
                                             }
@@ -973,20 +972,20 @@ namespace Mahjong.Solsarix {
 
             int j = 0;
             for (; j < cCOUNT0; j++) {
-                if ((w_面子_L[basetop0 + j] & 240) == 32) {
+                if ((w_面子_L[basetop0 + j] & 240) == (int)MENTUTYPE.順子) {
                     return true;
                 }
-                if ((w_面子_R[basetop0 + j] & 240) == 32) {
+                if ((w_面子_R[basetop0 + j] & 240) == (int)MENTUTYPE.順子) {
                     return true;
                 }
             }
 
             j = 0;
             for (; j < cCOUNT1; j++) {
-                if ((w_面子_L[basetop1 + j] & 240) == 32) {
+                if ((w_面子_L[basetop1 + j] & 240) == (int)MENTUTYPE.順子) {
                     return true;
                 }
-                if ((w_面子_R[basetop1 + j] & 240) == 32) {
+                if ((w_面子_R[basetop1 + j] & 240) == (int)MENTUTYPE.順子) {
                     return true;
                 }
             }
