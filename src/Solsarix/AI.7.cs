@@ -502,7 +502,7 @@ namespace Mahjong.Solsarix {
             }
 
             Make_RonList(pID);
-            // When yLOCK[21][15] is set, no pon, chi or concealed kan lists are built; only ron is
+            // When yLOCK[21][15] is set, no pon, chi or open kan lists are built; only ron is
             // considered.
             if (yLOCK[21][15] == 0) {
                 Make_PonList(pID);
@@ -560,7 +560,7 @@ namespace Mahjong.Solsarix {
         }
 
         private static int Make_mKanList(int pID) {
-            // Once four quads are out, no concealed kan is offered.
+            // Once four quads are out, no open kan is offered.
             if (KanCount >= 4) {
                 return 0;
             }

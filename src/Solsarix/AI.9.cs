@@ -515,9 +515,9 @@ namespace Mahjong.Solsarix
                 if (c != 0) { return c; }
                 //対象牌の比較
                 int aP = ((RECOSTRUCT)obj).pCODE;
-                // Honor tiles (code 48 and up) score a fixed 5, so a tile nearer the middle of its
-                // suit ranks before honors. For a 5 the value is 0 and for a 1 it is 4; with equal
-                // reasons, the argument order returns the more central tile first.
+                // Honor tiles (code 48 and up) score a fixed 5, so they sort before every suited
+                // tile. For a 5 the value is 0 and for a 1 it is 4; with equal reasons, the tile
+                // farther from the middle of its suit sorts first.
                 int aZ = (this.pCODE >= 48) ? 5 : System.Math.Abs((this.pCODE & 0x0F) - 5);
                 int aC = (aP >= 48) ? 5 : System.Math.Abs((aP & 0x0F) - 5);
                 return aC.CompareTo(aZ);
@@ -562,7 +562,7 @@ namespace Mahjong.Solsarix
                 if (c6 != 0) { return c6; }
                 //対象牌の比較
                 int aP = ((FINALSTRUCT)obj).pCODE;
-                // Among honors, ordering falls back to SelfZan alone. Any honor sorts after every
+                // Among honors, ordering falls back to SelfZan alone. Any honor sorts before every
                 // suited tile, and suited tiles are ranked by their distance from 5 within the low
                 // four bits.
                 if(this.pCODE >= 48 && aP >= 48) { return SelfZan.CompareTo(((FINALSTRUCT)obj).SelfZan); }
@@ -1008,7 +1008,7 @@ namespace Mahjong.Solsarix
                 if (Array.IndexOf(TeHai[pID], code) != -1) { count++; }
                 else { missing = code; }
             }
-            // Fewer than 12 of the 13 terminals and honors cannot be one tile from ready.
+            // Fewer than 12 of the 13 terminals and honors cannot be one tile from a win.
             if (count < 12) { return 0; }
             // With all 13 kinds held, the hand waits on every one of them, the thirteen-sided
             // wait. KokusiTenpai stays false in this case.
