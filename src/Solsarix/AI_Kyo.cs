@@ -13,8 +13,8 @@ namespace Mahjong.Solsarix
         {
             int i = 0;
             int pCODE = 0;
-            int[] asTCODES;
-            int[] dummy;
+            int[] aIDX;
+            int[] aHAVE;
 
             // 手牌にある最初の刻子コードを取得
             pCODE = 0;
@@ -28,7 +28,7 @@ namespace Mahjong.Solsarix
                     // same number in the next two suits. For example 0x13 & 15 = 3, giving the
                     // pattern 3,3,3,19,19,19,35,35,35.
                     pCODE = Kui[pID][i].pCODE & 15;
-                    dummy = new int[9] {
+                    aHAVE = new int[9] {
     pCODE,
     pCODE,
     pCODE,
@@ -39,10 +39,10 @@ namespace Mahjong.Solsarix
     pCODE + 32,
     pCODE + 32
 };
-                    asTCODES = asFindPattern(pID, ref dummy);
+                    aIDX = asFindPattern(pID, ref aHAVE);
                     // Each matched tile is worth 3 points toward the threshold, so six held tiles
                     // of the nine give 18.
-                    if (asTCODES.Length * 3 >= pPar[pID].n_三色同刻)
+                    if (aIDX.Length * 3 >= pPar[pID].n_三色同刻)
                     {
                         // The value 256 plus the number marks the pattern as chosen and carries
                         // its number; L_三刻 reads it back with & 255.
@@ -64,7 +64,7 @@ namespace Mahjong.Solsarix
                     if (pCODE == pNULL || pCODE >= 48) { break; }
 
                     pCODE = pCODE & 15;
-                    dummy = new int[9] {
+                    aHAVE = new int[9] {
     pCODE,
     pCODE,
     pCODE,
@@ -75,8 +75,8 @@ namespace Mahjong.Solsarix
     pCODE + 32,
     pCODE + 32
 };
-                    asTCODES = asFindPattern(pID, ref dummy);
-                    if (asTCODES.Length * 3 >= pPar[pID].n_三色同刻)
+                    aIDX = asFindPattern(pID, ref aHAVE);
+                    if (aIDX.Length * 3 >= pPar[pID].n_三色同刻)
                     {
                         yLOCK[15][15] = 256 + pCODE;
                     }
@@ -217,16 +217,16 @@ namespace Mahjong.Solsarix
                     pCODE = AsTehai[i];
                     if (pCODE == pNULL) { break; }
                     // For honours the & 15 value is not used, because the honour test comes first.
-                    int tPAIR = pCODE & 15;
+                    int tNUM = pCODE & 15;
                     //'モノ
 
                     if (pCODE >= 48) { tCNT += 1; }
                     //'完成された字牌対子
-                    else if (tPAIR == 1 | tPAIR == 9) { tCNT += 3; }
+                    else if (tNUM == 1 | tNUM == 9) { tCNT += 3; }
                     //'完成された幺九対子
-                    else if (tPAIR == 2 | tPAIR == 8) { tCNT += 1; }
+                    else if (tNUM == 2 | tNUM == 8) { tCNT += 1; }
                     //'リャンメン、ペンチャン
-                    else if (tPAIR == 3 | tPAIR == 7) { tCNT += 1; }
+                    else if (tNUM == 3 | tNUM == 7) { tCNT += 1; }
                     //'カンチャン、両嵌張
                     else { tCNT -= 2; }
                     // 愚形のペナルティ
@@ -1261,9 +1261,9 @@ namespace Mahjong.Solsarix
             {
                 return aIDX;
             }
-            int ICount = 0;
+            int ShunCount = 0;
             Array.Clear(Shun, 0, 3);
-            int JCount = 0;
+            int KouCount = 0;
             Array.Clear(Kou, 0, 4);
             // The pattern is read in groups of three; a group whose first two codes differ is
             // treated as a run, otherwise as a set of equal tiles. The pattern length must be a
@@ -1272,11 +1272,11 @@ namespace Mahjong.Solsarix
             {
                 if (pCODES[i] != pCODES[i + 1])
                 {
-                    Shun[ICount++] = pCODES[i];
+                    Shun[ShunCount++] = pCODES[i];
                 }
                 else
                 {
-                    Kou[JCount++] = pCODES[i];
+                    Kou[KouCount++] = pCODES[i];
                 }
             }
             // This loop is bounded by the outer length of Kui, not by the number of slots for this
