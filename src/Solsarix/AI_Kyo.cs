@@ -266,13 +266,13 @@ namespace Mahjong.Solsarix
                             if ((w_面子_L[i] & 240) == 96) { tLOCK = 0; break; }
                             if ((w_面子_L[i] & 240) == 32) { tLOCK = 0; break; }
                             if ((w_面子_L[i] & 240) == 48 + 32) { tLOCK = 0; break; }
-                            if ((w_面子_L[i] & 240) == pNULL) { tLOCK = 0; break; }
+                            if ((w_面子_L[i] & 240) == 64) { tLOCK = 0; break; }
 
                             if ((w_面子_R[i] & 240) == 16) { tLOCK = 0; break; }
                             if ((w_面子_R[i] & 240) == 96) { tLOCK = 0; break; }
                             if ((w_面子_R[i] & 240) == 32) { tLOCK = 0; break; }
                             if ((w_面子_R[i] & 240) == 48 + 32) { tLOCK = 0; break; }
-                            if ((w_面子_R[i] & 240) == pNULL) { tLOCK = 0; break; }
+                            if ((w_面子_R[i] & 240) == 64) { tLOCK = 0; break; }
 
                             tCNT += 1;
                         }
@@ -466,7 +466,7 @@ namespace Mahjong.Solsarix
                         else if ((pCODE & 15) == 2 | (pCODE & 15) == 8)
                         {
                             w_不要度[i].pCODE = pCODE;
-                            w_不要度[i].理由 = Size_Hou;
+                            w_不要度[i].理由 = 24;
                             // ２,８ライン上の牌
                         }
                     }
