@@ -146,8 +146,8 @@ namespace Mahjong.Solsarix
             int i = 0;
             int pCODE = 0;
 
-            // Yao stays true only while no called set rules out the mixed version; Chun stays true
-            // only while no called set uses middle tiles.
+            // Yao stays true only while no called set holds a terminal or honour, as 断Y needs;
+            // Chun stays true only while no called set uses middle tiles.
             Boolean Yao = true;
             //'幺九牌はありえない
             Boolean Chun = true;
@@ -255,8 +255,8 @@ namespace Mahjong.Solsarix
                         if (pCODE >= 48)
                         {
                             // The upper four bits of w_面子_L and w_面子_R code how the tile joins its
-                            // neighbours; any of the listed shapes, or an empty value, cancels the
-                            // lock.
+                            // neighbours; any of the listed shapes (triplet, pair, run, edge or gap
+                            // wait) cancels the lock.
                             if ((w_面子_L[i] & 240) == 16) { tLOCK = 0; break; }
                             tCNT += 1;
                         }
@@ -913,7 +913,7 @@ namespace Mahjong.Solsarix
                 {
                     if (AsTehai[i + 2] == pCODE)
                     {
-                        // Terminals score one above honours at each group size: single LVALUE,
+                        // Terminal pairs and triplets score one above honour ones: single LVALUE,
                         // pair +3, triplet +4.
                         yLOCK[14][i] = LVALUE + 4;
                         yLOCK[14][i + 1] = LVALUE + 4;
