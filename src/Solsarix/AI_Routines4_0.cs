@@ -273,7 +273,7 @@ namespace Mahjong.Solsarix
                             {
                                 break;
                             }
-                            if ((AsTehai[num4] == c))
+                            if (AsTehai[num4] == c)
                             {
                                 numArray[num5] = num4;
                                 num5 += 1;
@@ -288,7 +288,7 @@ namespace Mahjong.Solsarix
                             {
                                 w_面子_L[numArray[num4]] = (num3 << 8) + 0x10 + num4;
                                 num4 += 1;
-                            } while ((num4 <= (num5 - 1)));
+                            } while (num4 <= (num5 - 1));
                             num3 += 1;
                         }
                     }
@@ -343,7 +343,7 @@ namespace Mahjong.Solsarix
                                                     break;
                                                 }
                                                 num3 -= 1;
-                                                kk = (w_面子_L[kk_] & 0xF00);
+                                                kk = w_面子_L[kk_] & 0xF00;
                                                 w_面子_L[ai] = kk + 0x20 + 3;
                                                 w_面子_L[aj] = kk + 0x20 + 4;
                                                 break;
@@ -383,7 +383,7 @@ namespace Mahjong.Solsarix
                             {
                                 break;
                             }
-                            if ((w_面子_L[aj] == 0 && AsTehai[aj] == (AsTehai[numArray2[num6 - 1]] + 2)))
+                            if (w_面子_L[aj] == 0 && AsTehai[aj] == (AsTehai[numArray2[num6 - 1]] + 2))
                             {
                                 numArray2[num6] = aj;
                                 num6 += 1;
@@ -397,10 +397,10 @@ namespace Mahjong.Solsarix
                             {
                                 w_面子_L[numArray2[jj]] = (num3 << 8) + 0x40 + jj;
                                 jj += 1;
-                            } while ((jj <= (num6 - 1)));
+                            } while (jj <= (num6 - 1));
                             // If the last tile of the chain also has a copy next to it, that copy
                             // is tagged as a pair in the same set.
-                            if (AsTehai[numArray2[num6 - 1]] == AsTehai[numArray2[(num6 - 1)] + 1])
+                            if (AsTehai[numArray2[num6 - 1]] == AsTehai[numArray2[num6 - 1] + 1])
                             {
                                 w_面子_L[numArray2[num6 - 1] + 1] = (num3 << 8) + 0x60;
                             }
@@ -429,13 +429,13 @@ namespace Mahjong.Solsarix
                     {
                         if (AsTehai[aj] != c)
                         {
-                            if ((AsTehai[aj] == (c - 1) || AsTehai[aj] < (c - 2)))
+                            if (AsTehai[aj] == (c - 1) || AsTehai[aj] < (c - 2))
                             {
                                 break;
                             }
                             if (AsTehai[aj] == (c - 2) && (w_面子_L[aj] & 255) == 0x22)
                             {
-                                kk = (w_面子_L[aj] & 0xf00);
+                                kk = w_面子_L[aj] & 0xf00;
                                 w_面子_L[ai] = kk + 0x40 + 1;
                                 num3 += 1;
                                 break;
@@ -486,7 +486,7 @@ namespace Mahjong.Solsarix
                                     // joins that chain as an edge tile.
                                     if ((w_面子_L[aj] & 0xf0) == 64)
                                     {
-                                        kk = (w_面子_L[aj] & 0xf00);
+                                        kk = w_面子_L[aj] & 0xf00;
                                         w_面子_L[ai] = kk + 80 + 1;
                                         num3 += 1;
                                         break;
@@ -500,7 +500,7 @@ namespace Mahjong.Solsarix
                     {
                         if ((c & 15) == 1 && AsTehai[ai + 1] == (c + 1))
                         {
-                            if (w_面子_L[(ai + 1)] == 0)
+                            if (w_面子_L[ai + 1] == 0)
                             {
                                 w_面子_L[ai] = (num3 << 8) + 80;
                                 w_面子_L[ai + 1] = (num3 << 8) + 80 + 1;
@@ -543,7 +543,7 @@ namespace Mahjong.Solsarix
                         }
                         else
                         {
-                            if (AsTehai[(ai - 1)] == (c - 2))
+                            if (AsTehai[ai - 1] == (c - 2))
                             {
                                 w_面子_L[ai] = (w_面子_L[ai - 1] & 0xf00) + 0x40;
                             }
@@ -555,7 +555,7 @@ namespace Mahjong.Solsarix
                         {
                             if (AsTehai[ai + 1] == (c + 1))
                             {
-                                if ((AsTehai[(ai + 1)] & 15) == 9)
+                                if ((AsTehai[ai + 1] & 15) == 9)
                                 {
                                     w_面子_L[ai] = (w_面子_L[ai + 1] & 0xf00) + 80;
                                 }
@@ -566,7 +566,7 @@ namespace Mahjong.Solsarix
                             }
                             else
                             {
-                                if (AsTehai[(ai + 1)] == (c + 2))
+                                if (AsTehai[ai + 1] == (c + 2))
                                 {
                                     w_面子_L[ai] = (w_面子_L[ai + 1] & 0xf00) + 0x40;
                                 }
@@ -743,7 +743,7 @@ namespace Mahjong.Solsarix
                                 // to the left split for the same triplet.
                                 w_面子_R[numArray[num7]] = (num3 << 8) + 0x10 + (num5 - 1 - num7);
                                 num7 += 1;
-                            } while ((num7 <= (num5 - 1)));
+                            } while (num7 <= (num5 - 1));
                             num3 += 1;
                         }
                     }
@@ -788,7 +788,7 @@ namespace Mahjong.Solsarix
                                                     break;
                                                 }
                                                 num3 -= 1;
-                                                kk = (w_面子_R[kk_] & 0xf00);
+                                                kk = w_面子_R[kk_] & 0xf00;
                                                 w_面子_R[ai] = kk + 0x20 + 3;
                                                 w_面子_R[aj] = kk + 0x20 + 4;
                                                 break;
@@ -835,7 +835,7 @@ namespace Mahjong.Solsarix
                             {
                                 w_面子_R[numArray2[jj]] = (num3 << 8) + 0x40 + jj;
                                 jj += 1;
-                            } while ((jj <= (num6 - 1)));
+                            } while (jj <= (num6 - 1));
                             // For the mirrored chain, the highest tile is numArray2[0], and a copy
                             // just above it is tagged as a pair.
                             if (AsTehai[numArray2[0]] == AsTehai[numArray2[0] + 1])
@@ -860,7 +860,7 @@ namespace Mahjong.Solsarix
                     {
                         if (AsTehai[aj] != c)
                         {
-                            if ((AsTehai[aj] == (c + 1)  | AsTehai[aj] > (c + 2)))
+                            if (AsTehai[aj] == (c + 1)  | AsTehai[aj] > (c + 2))
                             {
                                 break;
                             }
@@ -932,7 +932,7 @@ namespace Mahjong.Solsarix
                             }
                             else
                             {
-                                kk = (w_面子_R[ai - 1] & 0xF00);
+                                kk = w_面子_R[ai - 1] & 0xF00;
                                 w_面子_R[ai] = kk + 80;
                             }
                         }
@@ -960,7 +960,7 @@ namespace Mahjong.Solsarix
                         }
                         else
                         {
-                            if (AsTehai[(ai + 1)] == (c + 2))
+                            if (AsTehai[ai + 1] == (c + 2))
                             {
                                 w_面子_R[ai] = (w_面子_R[ai + 1] & 0xf00) + 0x40;
                             }
@@ -1040,13 +1040,13 @@ namespace Mahjong.Solsarix
         static bool Select_TenpaiHai(int pID)
         {
             int[] AsTehaiTmp = new int[TeHai[pID].Length];
-            System.Array.Copy((System.Array)TeHai[pID], (System.Array)AsTehaiTmp, TeHai[pID].Length);
+            System.Array.Copy(TeHai[pID], AsTehaiTmp, TeHai[pID].Length);
 
             int[] AsTehai = new int[TeHai[pID].Length];
-            System.Array.Copy((System.Array)TeHai[pID], (System.Array)AsTehai, TeHai[pID].Length);
+            System.Array.Copy(TeHai[pID], AsTehai, TeHai[pID].Length);
             System.Array.Sort(AsTehai);
             int[] tmpMatiAgari = new int[Mati_Agari[pID].Length];
-            System.Array.Copy((System.Array)Mati_Agari[pID], (System.Array)tmpMatiAgari, Mati_Agari[pID].Length);
+            System.Array.Copy(Mati_Agari[pID], tmpMatiAgari, Mati_Agari[pID].Length);
 
             int pCODE = AI.pNULL, i, j, k;
             bool flag = false;
@@ -1070,7 +1070,7 @@ namespace Mahjong.Solsarix
 
                     // Each trial starts from the full sorted hand. The pick is blanked to pNULL
                     // and the hand is sorted again, so Is_Tenpai sees a packed hand.
-                    System.Array.Copy((System.Array)AsTehai, (System.Array)TeHai[pID], TeHai[pID].Length);
+                    System.Array.Copy(AsTehai, TeHai[pID], TeHai[pID].Length);
                     TeHai[pID][i] = pNULL;
                     System.Array.Sort(TeHai[pID]);
 
@@ -1099,7 +1099,7 @@ namespace Mahjong.Solsarix
                         pCODE = 0;
                         for (j = 0; j <= w_聴牌[i].Mati.Length - 1; j++)
                         {
-                            k = Count_Zan(pID, (w_聴牌[i].Mati[j]));
+                            k = Count_Zan(pID, w_聴牌[i].Mati[j]);
                             pCODE += k;
                         }
                         w_聴牌[i].Zan = pCODE;
@@ -1113,7 +1113,7 @@ namespace Mahjong.Solsarix
                 // every candidate is cleared and the method reports false.
                 C1 = !Human[pID];
                 C2 = k_Point < pPar[pID].p_最低必要点;
-                if ((C1 && C2))
+                if (C1 && C2)
                 {
                     System.Array.Clear(w_聴牌, 0, 16);
                     flag = false;
