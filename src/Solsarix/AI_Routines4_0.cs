@@ -145,10 +145,10 @@ namespace Mahjong.Solsarix
             // block below it.
             bool flag = true;
             int ai, aj, jj;
-            // num3 is the set number stored in bits 8 and up. It goes up once for each new group.
-            int num3 = 1;
+            // MentuNo is the set number stored in bits 8 and up. It goes up once for each new group.
+            int MentuNo = 1;
             int kk;
-            bool flag2 = false;
+            bool found = false;
             int c = 0;
             if (!flag)
             {
@@ -164,10 +164,10 @@ namespace Mahjong.Solsarix
                         }
                         if (c == AsTehai[ai + 2])
                         { /* Set From Pair Sequence */
-                            w_面子_L[ai] = (num3 << 8) + 0x10;
-                            w_面子_L[ai + 1] = (num3 << 8) + 0x10 + 1;
-                            w_面子_L[ai + 2] = (num3 << 8) + 0x10 + 2;
-                            num3 += 1;
+                            w_面子_L[ai] = (MentuNo << 8) + 0x10;
+                            w_面子_L[ai + 1] = (MentuNo << 8) + 0x10 + 1;
+                            w_面子_L[ai + 2] = (MentuNo << 8) + 0x10 + 2;
+                            MentuNo += 1;
                         }
                     }
                     ai += 1;
@@ -192,7 +192,7 @@ namespace Mahjong.Solsarix
                     {
                         do
                         {
-                            flag2 = false;
+                            found = false;
                             aj = ai + 1;
                             while (aj <= 13)
                             {
@@ -206,15 +206,15 @@ namespace Mahjong.Solsarix
                                     }
                                     if (AsTehai[aj] == (c + 1))
                                     {
-                                        flag2 = true;
+                                        found = true;
                                         break;
                                     }
                                 }
                                 aj += 1;
                             }
-                            if (flag2)
+                            if (found)
                             {
-                                flag2 = false;
+                                found = false;
                                 int kk_ = aj + 1;
                                 while (kk_ <= 13)
                                 {
@@ -226,20 +226,20 @@ namespace Mahjong.Solsarix
                                         }
                                         if (AsTehai[kk_] == (c + 2))
                                         {
-                                            flag2 = true;
+                                            found = true;
                                             break;
                                         }
                                     }
                                     kk_ += 1;
                                 }
-                                if (flag2)
+                                if (found)
                                 {
                                     // The three tiles get positions 0, 1 and 2 under one set
                                     // number. Tiles between them that match nothing stay untagged.
-                                    w_面子_L[ai] = (num3 << 8) + 0x20;
-                                    w_面子_L[aj] = (num3 << 8) + 0x20 + 1;
-                                    w_面子_L[kk_] = (num3 << 8) + 0x20 + 2;
-                                    num3 += 1;
+                                    w_面子_L[ai] = (MentuNo << 8) + 0x20;
+                                    w_面子_L[aj] = (MentuNo << 8) + 0x20 + 1;
+                                    w_面子_L[kk_] = (MentuNo << 8) + 0x20 + 2;
+                                    MentuNo += 1;
                                 }
                             }
                         }
@@ -252,8 +252,8 @@ namespace Mahjong.Solsarix
             if (flag)
             {
                 // num4 is a byte index. That is enough because indices never go past 13.
-                byte num4, num5 = 0;
-                int[] numArray = new int[6];
+                byte num4, sameCount = 0;
+                int[] aSameIDX = new int[6];
                 for (jj = 0; jj <= 13; jj++)
                 {
                     c = AsTehai[jj];
@@ -263,8 +263,8 @@ namespace Mahjong.Solsarix
                     }
                     if (w_面子_L[jj] == 0)
                     {
-                        numArray[0] = jj;
-                        num5 = 1;
+                        aSameIDX[0] = jj;
+                        sameCount = 1;
                         for (num4 = (byte)(jj + 1); num4 <= 13; num4 += 1)
                         {
                             // The non-short-circuit | evaluates both sides, so w_面子_L[num4] is
@@ -275,21 +275,21 @@ namespace Mahjong.Solsarix
                             }
                             if (AsTehai[num4] == c)
                             {
-                                numArray[num5] = num4;
-                                num5 += 1;
+                                aSameIDX[sameCount] = num4;
+                                sameCount += 1;
                             }
                         }
                         // Three or more identical untagged tiles make a triplet. A fourth copy
                         // gets position 3 in the same set.
-                        if (num5 >= 3)
+                        if (sameCount >= 3)
                         {
                             num4 = 0;
                             do
                             {
-                                w_面子_L[numArray[num4]] = (num3 << 8) + 0x10 + num4;
+                                w_面子_L[aSameIDX[num4]] = (MentuNo << 8) + 0x10 + num4;
                                 num4 += 1;
-                            } while (num4 <= (num5 - 1));
-                            num3 += 1;
+                            } while (num4 <= (sameCount - 1));
+                            MentuNo += 1;
                         }
                     }
                 }
@@ -322,11 +322,11 @@ namespace Mahjong.Solsarix
                                     }
                                     if (AsTehai[aj] == (c + 1))
                                     {
-                                        w_面子_L[ai] = (num3 << 8) + 0x30;
-                                        w_面子_L[aj] = (num3 << 8) + 0x30 + 1;
-                                        num3 += 1;
+                                        w_面子_L[ai] = (MentuNo << 8) + 0x30;
+                                        w_面子_L[aj] = (MentuNo << 8) + 0x30 + 1;
+                                        MentuNo += 1;
                                         // If c-1 is the last tile of a run, the new pair is merged
-                                        // into that run's set with positions 3 and 4, and num3 is
+                                        // into that run's set with positions 3 and 4, and MentuNo is
                                         // given back. For example, 3-4-5 followed by 6-7 becomes
                                         // one five-tile run.
                                         int kk_ = ai - 1;
@@ -342,7 +342,7 @@ namespace Mahjong.Solsarix
                                                 {
                                                     break;
                                                 }
-                                                num3 -= 1;
+                                                MentuNo -= 1;
                                                 kk = w_面子_L[kk_] & 0xF00;
                                                 w_面子_L[ai] = kk + 0x20 + 3;
                                                 w_面子_L[aj] = kk + 0x20 + 4;
@@ -361,9 +361,9 @@ namespace Mahjong.Solsarix
             }
 
             // Gap waits: tiles spaced by 2 (for example 3-5-7) are chained under one set number,
-            // positions 0, 1, 2 and so on. numArray2 holds up to six indices.
-            int[] numArray2 = new int[6];
-            int num6 = 0;
+            // positions 0, 1, 2 and so on. aChainIDX holds up to six indices.
+            int[] aChainIDX = new int[6];
+            int chainCount = 0;
             for (ai = 0; ai <= 13; ai++)
             {
                 c = AsTehai[ai];
@@ -375,36 +375,36 @@ namespace Mahjong.Solsarix
                 {
                     if (AsTehai[ai + 1] != c || w_面子_L[ai + 1] != 0)
                     {
-                        numArray2[0] = ai;
-                        num6 = 1;
+                        aChainIDX[0] = ai;
+                        chainCount = 1;
                         for (aj = ai + 1; aj <= 13; aj += 1)
                         {
-                            if (AsTehai[aj] > (AsTehai[numArray2[num6 - 1]] + 2))
+                            if (AsTehai[aj] > (AsTehai[aChainIDX[chainCount - 1]] + 2))
                             {
                                 break;
                             }
-                            if (w_面子_L[aj] == 0 && AsTehai[aj] == (AsTehai[numArray2[num6 - 1]] + 2))
+                            if (w_面子_L[aj] == 0 && AsTehai[aj] == (AsTehai[aChainIDX[chainCount - 1]] + 2))
                             {
-                                numArray2[num6] = aj;
-                                num6 += 1;
+                                aChainIDX[chainCount] = aj;
+                                chainCount += 1;
                             }
                         }
 
-                        if (num6 > 1)
+                        if (chainCount > 1)
                         {
                             jj = 0;
                             do
                             {
-                                w_面子_L[numArray2[jj]] = (num3 << 8) + 0x40 + jj;
+                                w_面子_L[aChainIDX[jj]] = (MentuNo << 8) + 0x40 + jj;
                                 jj += 1;
-                            } while (jj <= (num6 - 1));
+                            } while (jj <= (chainCount - 1));
                             // If the last tile of the chain also has a copy next to it, that copy
                             // is tagged as a pair in the same set.
-                            if (AsTehai[numArray2[num6 - 1]] == AsTehai[numArray2[num6 - 1] + 1])
+                            if (AsTehai[aChainIDX[chainCount - 1]] == AsTehai[aChainIDX[chainCount - 1] + 1])
                             {
-                                w_面子_L[numArray2[num6 - 1] + 1] = (num3 << 8) + 0x60;
+                                w_面子_L[aChainIDX[chainCount - 1] + 1] = (MentuNo << 8) + 0x60;
                             }
-                            num3 += 1;
+                            MentuNo += 1;
                         }
                     }
                 }
@@ -437,7 +437,7 @@ namespace Mahjong.Solsarix
                             {
                                 kk = w_面子_L[aj] & 0xf00;
                                 w_面子_L[ai] = kk + 0x40 + 1;
-                                num3 += 1;
+                                MentuNo += 1;
                                 break;
                             }
                         }
@@ -475,9 +475,9 @@ namespace Mahjong.Solsarix
                                     }
                                     else
                                     {
-                                        w_面子_L[aj] = (num3 << 8) + 80;
-                                        w_面子_L[ai] = (num3 << 8) + 80 + 1;
-                                        num3 += 1;
+                                        w_面子_L[aj] = (MentuNo << 8) + 80;
+                                        w_面子_L[ai] = (MentuNo << 8) + 80 + 1;
+                                        MentuNo += 1;
                                     }
                                 }
                                 else
@@ -488,7 +488,7 @@ namespace Mahjong.Solsarix
                                     {
                                         kk = w_面子_L[aj] & 0xf00;
                                         w_面子_L[ai] = kk + 80 + 1;
-                                        num3 += 1;
+                                        MentuNo += 1;
                                         break;
                                     }
                                 }
@@ -502,9 +502,9 @@ namespace Mahjong.Solsarix
                         {
                             if (w_面子_L[ai + 1] == 0)
                             {
-                                w_面子_L[ai] = (num3 << 8) + 80;
-                                w_面子_L[ai + 1] = (num3 << 8) + 80 + 1;
-                                num3 += 1;
+                                w_面子_L[ai] = (MentuNo << 8) + 80;
+                                w_面子_L[ai + 1] = (MentuNo << 8) + 80 + 1;
+                                MentuNo += 1;
                             }
                             else
                             {
@@ -591,9 +591,9 @@ namespace Mahjong.Solsarix
                     {
                         if (w_面子_L[ai + 1] == 0)
                         {
-                            w_面子_L[ai] = (num3 << 8) + 0x60;
-                            w_面子_L[ai + 1] = (num3 << 8) + 0x60 + 1;
-                            num3 += 1;
+                            w_面子_L[ai] = (MentuNo << 8) + 0x60;
+                            w_面子_L[ai + 1] = (MentuNo << 8) + 0x60 + 1;
+                            MentuNo += 1;
                         }
                         else
                         {
@@ -606,9 +606,9 @@ namespace Mahjong.Solsarix
                         {
                             if (w_面子_L[ai - 1] == 0)
                             {
-                                w_面子_L[ai] = (num3 << 8) + 0x60;
-                                w_面子_L[ai + 1] = (num3 << 8) + 0x60 + 1;
-                                num3 += 1;
+                                w_面子_L[ai] = (MentuNo << 8) + 0x60;
+                                w_面子_L[ai + 1] = (MentuNo << 8) + 0x60 + 1;
+                                MentuNo += 1;
                             }
                             else
                             {
@@ -620,7 +620,7 @@ namespace Mahjong.Solsarix
             }
             // The set numbers restart for the right split, so the same number in the two arrays
             // does not mean the same group.
-            num3 = 1;
+            MentuNo = 1;
             if (!flag)
             {
                 c = 0;
@@ -632,10 +632,10 @@ namespace Mahjong.Solsarix
                         c = AsTehai[ai];
                         if (c == AsTehai[ai - 2])
                         {
-                            w_面子_R[ai] = (num3 << 8) + 0x10;
-                            w_面子_R[ai - 1] = (num3 << 8) + 0x10 + 1;
-                            w_面子_R[ai - 2] = (num3 << 8) + 0x10 + 2;
-                            num3 += 1;
+                            w_面子_R[ai] = (MentuNo << 8) + 0x10;
+                            w_面子_R[ai - 1] = (MentuNo << 8) + 0x10 + 1;
+                            w_面子_R[ai - 2] = (MentuNo << 8) + 0x10 + 2;
+                            MentuNo += 1;
                         }
                     }
                     ai -= 1;
@@ -654,7 +654,7 @@ namespace Mahjong.Solsarix
                     {
                         do
                         {
-                            flag2 = false;
+                            found = false;
                             aj = ai - 1;
                             while (aj >= 1)
                             {
@@ -666,15 +666,15 @@ namespace Mahjong.Solsarix
                                     }
                                     if (AsTehai[aj] == (c - 1))
                                     {
-                                        flag2 = true;
+                                        found = true;
                                         break;
                                     }
                                 }
                                 aj -= 1;
                             }
-                            if (flag2)
+                            if (found)
                             {
-                                flag2 = false;
+                                found = false;
                                 int kk_ = aj - 1;
                                 while (kk_ >= 0)
                                 {
@@ -686,18 +686,18 @@ namespace Mahjong.Solsarix
                                         }
                                         if (AsTehai[kk_] == (c - 2))
                                         {
-                                            flag2 = true;
+                                            found = true;
                                             break;
                                         }
                                     }
                                     kk_ -= 1;
                                 }
-                                if (flag2)
+                                if (found)
                                 {
-                                    w_面子_R[ai] = (num3 << 8) + 0x20;
-                                    w_面子_R[aj] = (num3 << 8) + 0x20 + 1;
-                                    w_面子_R[kk_] = (num3 << 8) + 0x20 + 2;
-                                    num3 += 1;
+                                    w_面子_R[ai] = (MentuNo << 8) + 0x20;
+                                    w_面子_R[aj] = (MentuNo << 8) + 0x20 + 1;
+                                    w_面子_R[kk_] = (MentuNo << 8) + 0x20 + 2;
+                                    MentuNo += 1;
                                 }
                             }
                         } while (false);
@@ -706,11 +706,11 @@ namespace Mahjong.Solsarix
                 ai -= 1;
             }
 
-            numArray2 = new int[6];
+            aChainIDX = new int[6];
             if (flag)
             {
-                int num5 = 0;
-                int[] numArray = new int[6];
+                int sameCount = 0;
+                int[] aSameIDX = new int[6];
                 for (jj = 0; jj <= 13; jj++)
                 {
                     c = AsTehai[jj];
@@ -720,8 +720,8 @@ namespace Mahjong.Solsarix
                     }
                     if (w_面子_R[jj] == 0)
                     {
-                        numArray[0] = jj;
-                        num5 = 1;
+                        aSameIDX[0] = jj;
+                        sameCount = 1;
                         for (byte num4 = (byte)(jj + 1); num4 <= 13; num4 += 1)
                         {
                             if (AsTehai[num4] == pNULL| w_面子_R[num4] != 0)
@@ -730,21 +730,21 @@ namespace Mahjong.Solsarix
                             }
                             if (AsTehai[num4] == c)
                             {
-                                numArray[num5] = num4;
-                                num5 += 1;
+                                aSameIDX[sameCount] = num4;
+                                sameCount += 1;
                             }
                         }
-                        if (num5 >= 3)
+                        if (sameCount >= 3)
                         {
                             int num7 = 0;
                             do
                             {
                                 // Positions are assigned in reverse, so index order runs opposite
                                 // to the left split for the same triplet.
-                                w_面子_R[numArray[num7]] = (num3 << 8) + 0x10 + (num5 - 1 - num7);
+                                w_面子_R[aSameIDX[num7]] = (MentuNo << 8) + 0x10 + (sameCount - 1 - num7);
                                 num7 += 1;
-                            } while (num7 <= (num5 - 1));
-                            num3 += 1;
+                            } while (num7 <= (sameCount - 1));
+                            MentuNo += 1;
                         }
                     }
                 }
@@ -772,9 +772,9 @@ namespace Mahjong.Solsarix
                                     }
                                     if (AsTehai[aj] == (c - 1))
                                     {
-                                        w_面子_R[ai] = (num3 << 8) + 0x30;
-                                        w_面子_R[aj] = (num3 << 8) + 0x30 + 1;
-                                        num3 += 1;
+                                        w_面子_R[ai] = (MentuNo << 8) + 0x30;
+                                        w_面子_R[aj] = (MentuNo << 8) + 0x30 + 1;
+                                        MentuNo += 1;
                                         for (int kk_ = ai + 1; kk_ <= 13; kk_++)
                                         {
                                             if (AsTehai[kk_] > (c + 1))
@@ -787,7 +787,7 @@ namespace Mahjong.Solsarix
                                                 {
                                                     break;
                                                 }
-                                                num3 -= 1;
+                                                MentuNo -= 1;
                                                 kk = w_面子_R[kk_] & 0xf00;
                                                 w_面子_R[ai] = kk + 0x20 + 3;
                                                 w_面子_R[aj] = kk + 0x20 + 4;
@@ -804,8 +804,8 @@ namespace Mahjong.Solsarix
                 }
             }
 
-            numArray2 = new int[6];
-            num6 = 0;
+            aChainIDX = new int[6];
+            chainCount = 0;
             for (ai = 13; ai >= 1; ai--)
             {
                 c = AsTehai[ai];
@@ -813,36 +813,36 @@ namespace Mahjong.Solsarix
                 {
                     if (AsTehai[ai - 1] != c || w_面子_R[ai - 1] != 0)
                     {
-                        numArray2[0] = ai;
-                        num6 = 1;
+                        aChainIDX[0] = ai;
+                        chainCount = 1;
                         for (aj = ai - 1; aj >= 0; aj--)
                         {
-                            if (AsTehai[aj] < (AsTehai[numArray2[num6 - 1]] - 2))
+                            if (AsTehai[aj] < (AsTehai[aChainIDX[chainCount - 1]] - 2))
                             {
                                 break;
                             }
-                            if (w_面子_R[aj] == 0 && AsTehai[aj] == (AsTehai[numArray2[num6 - 1]] - 2))
+                            if (w_面子_R[aj] == 0 && AsTehai[aj] == (AsTehai[aChainIDX[chainCount - 1]] - 2))
                             {
-                                numArray2[num6] = aj;
-                                num6 += 1;
+                                aChainIDX[chainCount] = aj;
+                                chainCount += 1;
                             }
                         }
 
-                        if (num6 > 1)
+                        if (chainCount > 1)
                         {
                             jj = 0;
                             do
                             {
-                                w_面子_R[numArray2[jj]] = (num3 << 8) + 0x40 + jj;
+                                w_面子_R[aChainIDX[jj]] = (MentuNo << 8) + 0x40 + jj;
                                 jj += 1;
-                            } while (jj <= (num6 - 1));
-                            // For the mirrored chain, the highest tile is numArray2[0], and a copy
+                            } while (jj <= (chainCount - 1));
+                            // For the mirrored chain, the highest tile is aChainIDX[0], and a copy
                             // just above it is tagged as a pair.
-                            if (AsTehai[numArray2[0]] == AsTehai[numArray2[0] + 1])
+                            if (AsTehai[aChainIDX[0]] == AsTehai[aChainIDX[0] + 1])
                             {
-                                w_面子_R[numArray2[0] + 1] = (num3 << 8) + 0x60;
+                                w_面子_R[aChainIDX[0] + 1] = (MentuNo << 8) + 0x60;
                             }
-                            num3 += 1;
+                            MentuNo += 1;
                         }
                     }
                 }
@@ -868,7 +868,7 @@ namespace Mahjong.Solsarix
                             {
                                 kk = w_面子_R[aj] & 0xf00;
                                 w_面子_R[ai] = kk + 0x40 + 1;
-                                num3 += 1;
+                                MentuNo += 1;
                                 break;
                             }
                         }
@@ -901,9 +901,9 @@ namespace Mahjong.Solsarix
                                     }
                                     else
                                     {
-                                        w_面子_R[aj] = (num3 << 8) + 80;
-                                        w_面子_R[ai] = (num3 << 8) + 80 + 1;
-                                        num3 += 1;
+                                        w_面子_R[aj] = (MentuNo << 8) + 80;
+                                        w_面子_R[ai] = (MentuNo << 8) + 80 + 1;
+                                        MentuNo += 1;
                                     }
                                 }
                                 else
@@ -912,7 +912,7 @@ namespace Mahjong.Solsarix
                                     {
                                         kk = w_面子_R[aj] & 0xf00;
                                         w_面子_R[ai] = kk + 80 + 1;
-                                        num3 += 1;
+                                        MentuNo += 1;
                                         break;
                                     }
                                 }
@@ -926,9 +926,9 @@ namespace Mahjong.Solsarix
                         {
                             if (w_面子_R[ai - 1] == 0)
                             {
-                                w_面子_R[ai] = (num3 << 8) + 80;
-                                w_面子_R[ai - 1] = (num3 << 8) + 80 + 1;
-                                num3 += 1;
+                                w_面子_R[ai] = (MentuNo << 8) + 80;
+                                w_面子_R[ai - 1] = (MentuNo << 8) + 80 + 1;
+                                MentuNo += 1;
                             }
                             else
                             {
@@ -1003,9 +1003,9 @@ namespace Mahjong.Solsarix
                         {
                             if (w_面子_R[ai - 1] == 0)
                             {
-                                w_面子_R[ai] = (num3 << 8) + 0x60;
-                                w_面子_R[ai - 1] = (num3 << 8) + 0x60 + 1;
-                                num3 += 1;
+                                w_面子_R[ai] = (MentuNo << 8) + 0x60;
+                                w_面子_R[ai - 1] = (MentuNo << 8) + 0x60 + 1;
+                                MentuNo += 1;
                             }
                             else
                             {
@@ -1018,9 +1018,9 @@ namespace Mahjong.Solsarix
                             {
                                 if (w_面子_R[ai + 1] == 0)
                                 {
-                                    w_面子_R[ai] = (num3 << 8) + 0x60;
-                                    w_面子_R[ai - 1] = (num3 << 8) + 0x60 + 1;
-                                    num3 += 1;
+                                    w_面子_R[ai] = (MentuNo << 8) + 0x60;
+                                    w_面子_R[ai - 1] = (MentuNo << 8) + 0x60 + 1;
+                                    MentuNo += 1;
                                 }
                                 else
                                 {
@@ -1042,9 +1042,9 @@ namespace Mahjong.Solsarix
             int[] AsTehaiTmp = new int[TeHai[pID].Length];
             System.Array.Copy(TeHai[pID], AsTehaiTmp, TeHai[pID].Length);
 
-            int[] AsTehai = new int[TeHai[pID].Length];
-            System.Array.Copy(TeHai[pID], AsTehai, TeHai[pID].Length);
-            System.Array.Sort(AsTehai);
+            int[] SortedTehai = new int[TeHai[pID].Length];
+            System.Array.Copy(TeHai[pID], SortedTehai, TeHai[pID].Length);
+            System.Array.Sort(SortedTehai);
             int[] tmpMatiAgari = new int[Mati_Agari[pID].Length];
             System.Array.Copy(Mati_Agari[pID], tmpMatiAgari, Mati_Agari[pID].Length);
 
@@ -1055,7 +1055,7 @@ namespace Mahjong.Solsarix
             // result, because removing either copy leaves the same hand.
             for (i = 0; i <= cPINFO[pID].pCOUNT - 1; i++)
             {
-                if (pCODE == AsTehai[i])
+                if (pCODE == SortedTehai[i])
                 {
                     if (w_聴牌[i - 1].Mati != null)
                     {
@@ -1066,11 +1066,11 @@ namespace Mahjong.Solsarix
                 }
                 else
                 {
-                    pCODE = AsTehai[i];
+                    pCODE = SortedTehai[i];
 
                     // Each trial starts from the full sorted hand. The pick is blanked to pNULL
                     // and the hand is sorted again, so Is_Tenpai sees a packed hand.
-                    System.Array.Copy(AsTehai, TeHai[pID], TeHai[pID].Length);
+                    System.Array.Copy(SortedTehai, TeHai[pID], TeHai[pID].Length);
                     TeHai[pID][i] = pNULL;
                     System.Array.Sort(TeHai[pID]);
 
@@ -1169,19 +1169,19 @@ namespace Mahjong.Solsarix
                 int k = 0;
                 for (i = 0; i <= 13; i++)
                 {
-                    int tmp = AsTehai[i];
-                    if (tmp == pNULL)
+                    int pCODE = AsTehai[i];
+                    if (pCODE == pNULL)
                     {
                         break;
                     }
-                    if (tmp >= 0x30)
+                    if (pCODE >= 0x30)
                     {
                         AsKouho[i] = rPRIO;
                         k += 1;
                     }
                     else
                     {
-                        if ((tmp & 15) == 1 || (tmp & 15) == 9)
+                        if ((pCODE & 15) == 1 || (pCODE & 15) == 9)
                         {
                             AsKouho[i] = rPRIO;
                             k += 1;
@@ -1196,8 +1196,8 @@ namespace Mahjong.Solsarix
                 {
                     for (i = 0; i <= 12; i++)
                     {
-                        int tmp = AsTehai[i];
-                        if (tmp == AsTehai[i + 1])
+                        int pCODE = AsTehai[i];
+                        if (pCODE == AsTehai[i + 1])
                         {
                             AsKouho[i] = 252;
                         }
@@ -1242,21 +1242,21 @@ namespace Mahjong.Solsarix
             rPRIO += 1;
             for (int i = 0; i <= 13; i++)
             {
-                int tmp = AsTehai[i];
-                if (tmp == pNULL)
+                int pCODE = AsTehai[i];
+                if (pCODE == pNULL)
                 {
                     break;
                 }
                 else if (AsKouho[i] != 255)
                 {
-                    if (tmp < 0x30)
+                    if (pCODE < 0x30)
                     {
-                        if ((tmp & 15) != 1 && (tmp & 15) != 9)
+                        if ((pCODE & 15) != 1 && (pCODE & 15) != 9)
                         {
                             continue;
                         }
                     }
-                    else if (Is_HonPai(tmp, pID) != 0)
+                    else if (Is_HonPai(pCODE, pID) != 0)
                     {
                         continue;
                     }
@@ -1281,21 +1281,21 @@ namespace Mahjong.Solsarix
         private static int 一捨一二四(int pID)
         {
             int i;
-            int tmp = 0;
+            int pCODE = 0;
             rPRIO += 1;
             // Starts at 1 because AsTehai[i - 1] is read.
             for (i = 1; i <= 13; i++)
             {
-                tmp = AsTehai[i];
-                if (tmp >= 0x30)
+                pCODE = AsTehai[i];
+                if (pCODE >= 0x30)
                 {
                     break;
                 }
                 // The tile is a gap-wait tile whose next index carries the next set number. The
                 // code two below is at i-1 but not also at i-2, and i+1 and i+2 are not a pair. In
                 // that case the tile at i+1 is the candidate.
-                if ((w_面子_L[i] & 0xF0) == 0x40 && (w_面子_L[i] & 0xFF0) == (w_面子_L[i + 1] & 0xFF0) - 0x10 && AsTehai[i - 1] == tmp - 2
-                    && (i < 2 || AsTehai[i - 2] != tmp - 2)
+                if ((w_面子_L[i] & 0xF0) == 0x40 && (w_面子_L[i] & 0xFF0) == (w_面子_L[i + 1] & 0xFF0) - 0x10 && AsTehai[i - 1] == pCODE - 2
+                    && (i < 2 || AsTehai[i - 2] != pCODE - 2)
                     && AsTehai[i + 2] != AsTehai[i + 1]
                     )
                 {
@@ -1307,10 +1307,10 @@ namespace Mahjong.Solsarix
             // Mirror check on the right split, where the candidate is the tile at i-1.
             for (i = 13; i >= 1; i--)
             {
-                tmp = AsTehai[i];
-                if (tmp < 0x30
-                    && (w_面子_R[i] & 0xF0) == 0x40 && (w_面子_R[i] & 0xFF0) == (w_面子_R[i - 1] & 0xFF0) - 0x10 && AsTehai[i + 1] == tmp + 2
-                    && AsTehai[i + 2] != tmp + 2
+                pCODE = AsTehai[i];
+                if (pCODE < 0x30
+                    && (w_面子_R[i] & 0xF0) == 0x40 && (w_面子_R[i] & 0xFF0) == (w_面子_R[i - 1] & 0xFF0) - 0x10 && AsTehai[i + 1] == pCODE + 2
+                    && AsTehai[i + 2] != pCODE + 2
                     && i != 1
                     && AsTehai[i - 2] != AsTehai[i - 1]
                     )
@@ -1330,12 +1330,12 @@ namespace Mahjong.Solsarix
             rPRIO += 1;
             for (int i = 0; i <= 13; i++)
             {
-                int tmp = AsTehai[i];
-                if (tmp == pNULL)
+                int pCODE = AsTehai[i];
+                if (pCODE == pNULL)
                 {
                     break;
                 }
-                else if (AsKouho[i] != 255 && tmp < 0x30 && ((tmp & 15) == 2 || (tmp & 15) == 8))
+                else if (AsKouho[i] != 255 && pCODE < 0x30 && ((pCODE & 15) == 2 || (pCODE & 15) == 8))
                 {
                     if (AsKouho[i] == 0)
                     {
@@ -1355,14 +1355,14 @@ namespace Mahjong.Solsarix
             rPRIO += 1;
             for (int i = 0; i <= 13; i++)
             {
-                int tmp = AsTehai[i];
-                if (tmp == pNULL)
+                int pCODE = AsTehai[i];
+                if (pCODE == pNULL)
                 {
                     break;
                 }
                 else
                 {
-                    if (AsKouho[i] != 255 && Is_HonPai(tmp, pID) != 0)
+                    if (AsKouho[i] != 255 && Is_HonPai(pCODE, pID) != 0)
                     {
                         if (AsKouho[i] == 0)
                         {
