@@ -1108,12 +1108,9 @@ namespace Mahjong.Solsarix
                 }
                 w_聴牌[15].Zan = uCount;
                 int k_Point = AI.Calc_ExpectedPoint(pID, cPINFO[pID].pCODE, ref Mati_Agari[pID]);
-                bool C1, C2;
                 // Only computer players are affected. If the expected score is below p_最低必要点,
                 // every candidate is cleared and the method reports false.
-                C1 = !Human[pID];
-                C2 = k_Point < pPar[pID].p_最低必要点;
-                if (C1 && C2)
+                if (!Human[pID] && k_Point < pPar[pID].p_最低必要点)
                 {
                     System.Array.Clear(w_聴牌, 0, 16);
                     flag = false;
@@ -1218,8 +1215,7 @@ namespace Mahjong.Solsarix
                 }
                 rPRIO = 0;
                 // Length - 2 runs entries 0 through 18.
-                var l = Tedukuri_Addr.Length - 2;
-                for (int k = 0; k <= l; k++)
+                for (int k = 0; k <= Tedukuri_Addr.Length - 2; k++)
                 {
                     Tedukuri_Addr[k](pID);
                 }
