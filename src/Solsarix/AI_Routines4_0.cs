@@ -1126,8 +1126,8 @@ namespace Mahjong.Solsarix
         {
             // The order of this table is the order of discard rules. Tedukuri runs the entries in
             // sequence, and each one raises rPRIO, so the index sets each rule's priority value.
-            // Entry 19 is reached only through the yLOCK branch in Tedukuri, which the loop there
-            // leaves out.
+            // Entry 19 is never called: the loop in Tedukuri stops at entry 18, and its yLOCK[21]
+            // branch handles that hand by itself.
             TdFunc[] work = new TdFunc[20];
             work[ 0] = 孤立一九字牌;
             work[ 1] = 一捨一二四;
@@ -1206,8 +1206,9 @@ namespace Mahjong.Solsarix
             {
                 for (i = 0; i <= 15; i++)
                 {
-                    // Empty slots and tiles tagged in either split start at 255. Rules write only
-                    // to slots that hold 0 (or 255, for 一捨一二四).
+                    // Empty slots and tiles tagged in either split start at 255. Some rules write
+                    // only to slots that hold 0, others (such as 一捨一二四) only to slots that
+                    // hold 255.
                     if (AsTehai[i] == pNULL || w_面子_L[i] != 0 || w_面子_R[i] != 0)
                     {
                         AsKouho[i] = 255;
@@ -1287,15 +1288,15 @@ namespace Mahjong.Solsarix
                 {
                     break;
                 }
-                // The tile is a gap-wait tile whose next index carries the next set number. The
-                // code two below is at i-1 but not also at i-2, and i+1 and i+2 are not a pair. In
-                // that case the tile at i+1 is the candidate.
+                // The tile is a gap-wait tile and the tile at i+1 is an edge-wait tile (0x50) of
+                // the same set. The code two below is at i-1 but not also at i-2, and i+1 and i+2
+                // are not a pair. In that case the tile at i+1 is the candidate.
                 if ((w_面子_L[i] & 0xF0) == 0x40 && (w_面子_L[i] & 0xFF0) == (w_面子_L[i + 1] & 0xFF0) - 0x10 && AsTehai[i - 1] == pCODE - 2
                     && (i < 2 || AsTehai[i - 2] != pCODE - 2)
                     && AsTehai[i + 2] != AsTehai[i + 1]
                     )
                 {
-                    // Unlike the other rules, this one writes only over slots marked 255.
+                    // This rule writes only over slots marked 255.
                     if (AsKouho[i + 1] == 255) AsKouho[i + 1] = rPRIO;
                     kCOUNT += 1;
                 }
