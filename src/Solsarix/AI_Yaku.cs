@@ -9,12 +9,12 @@ namespace Mahjong.Solsarix
     {
         public static int Set_TaikyokuParameta()
         {
-            // Every rank test below compares against ass[0], the first entry after Array.Sort on
+            // Every rank test below compares against ranked[0], the first entry after Array.Sort on
             // the copy, so the comparison defined by RPOINTSTRUCT decides who counts as the
             // leader. Sorting a copy leaves PW in seat order.
-            AI.RPOINTSTRUCT[] ass = new RPOINTSTRUCT[4];
-            Array.Copy(PW, ass, PW.Length);
-            Array.Sort(ass);
+            AI.RPOINTSTRUCT[] ranked = new RPOINTSTRUCT[4];
+            Array.Copy(PW, ranked, PW.Length);
+            Array.Sort(ranked);
             for (int i = 0; i <= 3; i++)
             {
                 pPar[i].p_最低必要点 = 50;
@@ -47,7 +47,7 @@ namespace Mahjong.Solsarix
                                 pPar[i].p_Taikyoku = tR.南戦目標不達成;
                             }
                         }
-                        else if (PW[i].cPoint >= ass[0].cPoint)
+                        else if (PW[i].cPoint >= ranked[0].cPoint)
                         {
                             pPar[i].p_Taikyoku = tR.南戦一位目標達成;
                             pPar[i].p_Satisfied = true;
@@ -81,7 +81,7 @@ namespace Mahjong.Solsarix
                             pPar[i].p_最低必要点 = num2;
                         }
                     }
-                    else if (PW[i].cPoint >= ass[0].cPoint)
+                    else if (PW[i].cPoint >= ranked[0].cPoint)
                     {
                         pPar[i].p_高目狙い度 = MOODENUM.安目;
                         pPar[i].p_Satisfied = true;
@@ -93,7 +93,7 @@ namespace Mahjong.Solsarix
                         pPar[i].p_高目狙い度 = MOODENUM.通常;
                         // The same spread as above, but measured against the leader's score
                         // instead of 30000.
-                        int num3 = (ass[0].cPoint - PW[i].cPoint) / (4 - (Kyoku % 4));
+                        int num3 = (ranked[0].cPoint - PW[i].cPoint) / (4 - (Kyoku % 4));
                         if (num3 >= 0xf3c)
                         {
                             num3 = 0xf3c;
@@ -121,7 +121,7 @@ namespace Mahjong.Solsarix
                     }
                     else if (pPar[i].p_目標結果 == TARGETRESULT.一位)
                     {
-                        if (PW[i].cPoint >= ass[0].cPoint)
+                        if (PW[i].cPoint >= ranked[0].cPoint)
                         {
                             pPar[i].p_高目狙い度 = MOODENUM.安目;
                             pPar[i].p_Taikyoku = tR.オーラス一位目標達成;
@@ -130,7 +130,7 @@ namespace Mahjong.Solsarix
                         {
                             pPar[i].p_高目狙い度 = MOODENUM.通常;
                             pPar[i].p_Taikyoku = tR.オーラス目標不達成;
-                            pPar[i].p_最低必要点 = ass[0].cPoint - PW[i].cPoint;
+                            pPar[i].p_最低必要点 = ranked[0].cPoint - PW[i].cPoint;
                         }
                     }
                     // The one-shot target in the last hand is capped at 7708.
@@ -187,20 +187,20 @@ namespace Mahjong.Solsarix
             // keeps the hand contiguous, which Set_cPINFO and pTumo depend on when they find the
             // end with IndexOf(pNULL).
             Array.Sort(TeHai[pID]);
-            int connum2 = Array_IndexOf_Hou(pID, pNULL, 0, Size_Hou);
-            Hou[pID][connum2].pCODE = cPINFO[pID].pCODE;
+            int SutehaiCount = Array_IndexOf_Hou(pID, pNULL, 0, Size_Hou);
+            Hou[pID][SutehaiCount].pCODE = cPINFO[pID].pCODE;
             if (cPINFO[pID].aTYPE == ACTIONENUM.Reach)
             {
-                Hou[pID][connum2].STAT = PAISTAT.ReachedFLAG;
+                Hou[pID][SutehaiCount].STAT = PAISTAT.ReachedFLAG;
             }
             // The discard pile is terminated by pNULL the same way the hand is. The returned value
             // is the new pile length.
-            Hou[pID][connum2 + 1].pCODE = pNULL;
+            Hou[pID][SutehaiCount + 1].pCODE = pNULL;
             // A refused self-draw's pair to drop belongs to this discard only; the next player's
             // Consider must not read it.
             TenPaiKuzusi = pNULL;
             Sounds.pSute();
-            return (connum2 + 1);
+            return (SutehaiCount + 1);
         }
 
         /// <summary>
@@ -269,13 +269,13 @@ namespace Mahjong.Solsarix
         public static int Calc_ChanResult(KYOKUENUM KyokuEndStat)
         {
             Renew_PW();
-            AI.RPOINTSTRUCT[] ass = new RPOINTSTRUCT[4];
-            Array.Copy(PW, ass, 4);
-            Array.Sort(ass);
+            AI.RPOINTSTRUCT[] ranked = new RPOINTSTRUCT[4];
+            Array.Copy(PW, ranked, 4);
+            Array.Sort(ranked);
             // Sorted copy so ranks can be read directly. PW itself stays in seat order.
-            int cPoint = ass[0].cPoint;
+            int cPoint = ranked[0].cPoint;
             int num3 = 0;
-            int num5 = 0;
+            int topID = 0;
             // Table settlement below runs only for presets with PointEnabled off. Otherwise scores
             // are left as they are.
             if (!AI.Rule.PointEnabled)
@@ -284,14 +284,14 @@ namespace Mahjong.Solsarix
                 // On tied scores the leader is the first seat in order starting from Chicha.
                 while (num3 <= 3)
                 {
-                    num5 = (Chicha + num3) & 3;
-                    if (PW[num5].cPoint == cPoint)
+                    topID = (Chicha + num3) & 3;
+                    if (PW[topID].cPoint == cPoint)
                     {
                         break;
                     }
                     num3++;
                 }
-                int num4 = 0;
+                int topBonus = 0;
                 num3 = 0;
                 while (num3 <= 3)
                 {
@@ -300,15 +300,15 @@ namespace Mahjong.Solsarix
                     // 40000/30000/20000/10000 the sum is 20000. A negative distance lowers the
                     // bonus. Points still in the pot are missing from the scores, so they are in
                     // the sum too.
-                    num4 += 0x7530 - PW[num3].cPoint;
+                    topBonus += 0x7530 - PW[num3].cPoint;
                     num3++;
                 }
-                PW[num5].Top += num4;
+                PW[topID].Top += topBonus;
                 // When the hand ends in an exhaustive draw, the pot goes to the leader unless the
                 // preset lets it lapse, and then it is taken back out of the top bonus.
                 if ((KyokuEndStat == KYOKUENUM.流局) && Rule.AllLas_ReachbouNagare)
                 {
-                    PW[num5].Top -= ReachBou;
+                    PW[topID].Top -= ReachBou;
                 }
                 if (Rule.Uma0 != 0)
                 {
@@ -318,7 +318,7 @@ namespace Mahjong.Solsarix
                     // is 0 leaves that player still unmarked for the next loop.
                     while (num3 <= 3)
                     {
-                        if (PW[(Chicha + num3) & 3].cPoint == ass[0].cPoint)
+                        if (PW[(Chicha + num3) & 3].cPoint == ranked[0].cPoint)
                         {
                             PW[(Chicha + num3) & 3].Uma = Rule.Uma0;
                             break;
@@ -328,7 +328,7 @@ namespace Mahjong.Solsarix
                     num3 = 0;
                     while (num3 <= 3)
                     {
-                        if ((PW[(Chicha + num3) & 3].Uma == 0) && (PW[(Chicha + num3) & 3].cPoint == ass[1].cPoint))
+                        if ((PW[(Chicha + num3) & 3].Uma == 0) && (PW[(Chicha + num3) & 3].cPoint == ranked[1].cPoint))
                         {
                             PW[(Chicha + num3) & 3].Uma = Rule.Uma1;
                             break;
@@ -338,7 +338,7 @@ namespace Mahjong.Solsarix
                     num3 = 0;
                     while (num3 <= 3)
                     {
-                        if ((PW[(Chicha + num3) & 3].Uma == 0) && (PW[(Chicha + num3) & 3].cPoint == ass[2].cPoint))
+                        if ((PW[(Chicha + num3) & 3].Uma == 0) && (PW[(Chicha + num3) & 3].cPoint == ranked[2].cPoint))
                         {
                             PW[(Chicha + num3) & 3].Uma = -Rule.Uma1;
                             break;
@@ -348,7 +348,7 @@ namespace Mahjong.Solsarix
                     num3 = 0;
                     while (num3 <= 3)
                     {
-                        if ((PW[(Chicha + num3) & 3].Uma == 0) && (PW[(Chicha + num3) & 3].cPoint == ass[3].cPoint))
+                        if ((PW[(Chicha + num3) & 3].Uma == 0) && (PW[(Chicha + num3) & 3].cPoint == ranked[3].cPoint))
                         {
                             PW[(Chicha + num3) & 3].Uma = -Rule.Uma0;
                             break;
@@ -425,15 +425,15 @@ namespace Mahjong.Solsarix
                 {
                     int hu = pResult[0].Hu;
                     int han = pResult[0].Han;
-                    AI.APOINTSTRUCT ass3 = Compute_Point(pID, hu, han);
+                    AI.APOINTSTRUCT point = Compute_Point(pID, hu, han);
                     // eID is the player who dealt in. -1 means a self-draw.
                     if (eID != -1)
                     {
-                        PW[pID].bPoint = ass3.Agari;
+                        PW[pID].bPoint = point.Agari;
                         PW[pID].Reach = ReachBou;
                         // Ron: the discarder alone pays the honba, at 300 each.
                         PW[pID].Honba = Honba * 300;
-                        PW[eID].bPoint = -ass3.Agari;
+                        PW[eID].bPoint = -point.Agari;
                         PW[eID].Honba = -(Honba * 300);
                     }
                     else
@@ -450,12 +450,12 @@ namespace Mahjong.Solsarix
                                 {
                                     if (num5 == Oya)
                                     {
-                                        PW[num5].bPoint = -ass3.Tumo0;
+                                        PW[num5].bPoint = -point.Tumo0;
                                         PW[num5].Honba = -(Honba * 100);
                                     }
                                     else
                                     {
-                                        PW[num5].bPoint = -ass3.Tumo1;
+                                        PW[num5].bPoint = -point.Tumo1;
                                         PW[num5].Honba = -(Honba * 100);
                                     }
                                 }
@@ -467,12 +467,12 @@ namespace Mahjong.Solsarix
                             {
                                 if (num5 != pID)
                                 {
-                                    PW[num5].bPoint = -ass3.Tumo0;
+                                    PW[num5].bPoint = -point.Tumo0;
                                     PW[num5].Honba = -(Honba * 100);
                                 }
                             }
                         }
-                        PW[pID].bPoint = ass3.Total;
+                        PW[pID].bPoint = point.Total;
                         PW[pID].Reach = ReachBou;
                         PW[pID].Honba = Honba * 300;
                     }
@@ -482,17 +482,17 @@ namespace Mahjong.Solsarix
                     // pID == -1 is an exhaustive draw. A seat counts as tenpai when its Mati_Agari
                     // list is not empty.
                     int num6;
-                    int num7 = 0;
+                    int tenpaiCount = 0;
                     for (num6 = 0; num6 <= 3; num6++)
                     {
                         if (Mati_Agari[num6][0] != pNULL)
                         {
-                            num7++;
+                            tenpaiCount++;
                         }
                     }
-                    int index = 0;
-                    int num10 = 0;
-                    switch (num7)
+                    int tenpaiPay = 0;
+                    int notenPay = 0;
+                    switch (tenpaiCount)
                     {
                         // With no one or everyone tenpai nothing changes hands. The return also
                         // skips the cPoint update, so scores stay as they were.
@@ -504,32 +504,32 @@ namespace Mahjong.Solsarix
                         // tenpai: +1500 twice against -1500 twice. 3 tenpai: +1000 three times
                         // against -3000.
                         case 1:
-                            index = 0xbb8;
-                            num10 = -1000;
+                            tenpaiPay = 0xbb8;
+                            notenPay = -1000;
                             break;
 
                         case 2:
-                            index = 1500;
-                            num10 = -1500;
+                            tenpaiPay = 1500;
+                            notenPay = -1500;
                             break;
 
                         case 3:
-                            index = 1000;
-                            num10 = -3000;
+                            tenpaiPay = 1000;
+                            notenPay = -3000;
                             break;
                     }
                     for (num6 = 0; num6 <= 3; num6++)
                     {
                         if (Mati_Agari[num6][0] != pNULL)
                         {
-                            PW[num6].bPoint = index;
+                            PW[num6].bPoint = tenpaiPay;
                         }
                     }
                     for (num6 = 0; num6 <= 3; num6++)
                     {
                         if (Mati_Agari[num6][0] == pNULL)
                         {
-                            PW[num6].bPoint = num10;
+                            PW[num6].bPoint = notenPay;
                         }
                     }
                 }
@@ -546,27 +546,27 @@ namespace Mahjong.Solsarix
                 {
                     num12 = pResult[0].Hu;
                     int num13 = pResult[0].Han;
-                    AI.APOINTSTRUCT ass4 = Compute_Point(pID, num12, num13);
+                    AI.APOINTSTRUCT point = Compute_Point(pID, num12, num13);
                     if (eID != -1)
                     {
-                        PW[pID].bPoint = ass4.Agari;
+                        PW[pID].bPoint = point.Agari;
                         PW[pID].Reach = ReachBou;
                         PW[pID].Honba = Honba * 300;
                         // Liable ron: the discarder and the liable player each pay half. Only the
                         // discarder pays the honba. With an odd Agari the integer halves can total
                         // one point less than the winner receives.
-                        PW[eID].bPoint = -ass4.Agari / 2;
+                        PW[eID].bPoint = -point.Agari / 2;
                         PW[eID].Honba = -(Honba * 300);
-                        PW[ssku.Loser].bPoint = -ass4.Agari / 2;
+                        PW[ssku.Loser].bPoint = -point.Agari / 2;
                     }
                     else
                     {
                         // Liable self-draw: the liable player pays the full total and the honba.
                         // The other players pay nothing.
-                        PW[pID].bPoint = ass4.Total;
+                        PW[pID].bPoint = point.Total;
                         PW[pID].Reach = ReachBou;
                         PW[pID].Honba = Honba * 300;
-                        PW[ssku.Loser].bPoint = -ass4.Total;
+                        PW[ssku.Loser].bPoint = -point.Total;
                         PW[ssku.Loser].Honba = -(Honba * 300);
                     }
                 }
@@ -664,8 +664,8 @@ namespace Mahjong.Solsarix
             // The wall has 136 slots. 0 marks a free slot during filling, so tile codes must never
             // be 0.
             Array.Clear(Yama, 0, 0x88);
-            int index = 1;
-            while (index <= 9)
+            int pCODE = 1;
+            while (pCODE <= 9)
             {
                 int num = 0;
                 while (num < 4)
@@ -679,15 +679,15 @@ namespace Mahjong.Solsarix
                         num2 = Rnd.Next(0x88);
                     }
                     while (Yama[num2] != 0);
-                    Yama[num2] = index;
+                    Yama[num2] = pCODE;
                     num++;
                 }
-                index++;
+                pCODE++;
             }
             // Suit codes skip the 0x0A to 0x10 gap, so the low nibble is always the rank 1 to 9.
             // Set_Dora and Set_Mati rely on this.
-            index = 0x11;
-            while (index <= 0x19)
+            pCODE = 0x11;
+            while (pCODE <= 0x19)
             {
                 int num3 = 0;
                 while (num3 < 4)
@@ -698,13 +698,13 @@ namespace Mahjong.Solsarix
                         num4 = Rnd.Next(0x88);
                     }
                     while (Yama[num4] != 0);
-                    Yama[num4] = index;
+                    Yama[num4] = pCODE;
                     num3++;
                 }
-                index++;
+                pCODE++;
             }
-            index = 0x21;
-            while (index <= 0x29)
+            pCODE = 0x21;
+            while (pCODE <= 0x29)
             {
                 int num5 = 0;
                 while (num5 < 4)
@@ -715,13 +715,13 @@ namespace Mahjong.Solsarix
                         num6 = Rnd.Next(0x88);
                     }
                     while (Yama[num6] != 0);
-                    Yama[num6] = index;
+                    Yama[num6] = pCODE;
                     num5++;
                 }
-                index++;
+                pCODE++;
             }
-            index = 0x31;
-            while (index <= 0x36)
+            pCODE = 0x31;
+            while (pCODE <= 0x36)
             {
                 int num7 = 0;
                 while (num7 < 4)
@@ -732,10 +732,10 @@ namespace Mahjong.Solsarix
                         num8 = Rnd.Next(0x88);
                     }
                     while (Yama[num8] != 0);
-                    Yama[num8] = index;
+                    Yama[num8] = pCODE;
                     num7++;
                 }
-                index++;
+                pCODE++;
             }
             // The 4 slots left over become the 34th code, 0x37, giving it four copies like every
             // other code.
@@ -791,27 +791,27 @@ namespace Mahjong.Solsarix
 
         public static void Set_KazeHai()
         {
-            int[] numArray = new int[0];
+            int[] baKazeList = new int[0];
             switch (Rule.ChanStyle)
             {
                 case CHANSTYLEENUM.TonNan:
-                    numArray = new int[] { 0x31, 50 };
+                    baKazeList = new int[] { 0x31, 50 };
                     break;
 
                 case CHANSTYLEENUM.TonNanShaPe:
-                    numArray = new int[] { 0x31, 50, 0x33, 0x34 };
+                    baKazeList = new int[] { 0x31, 50, 0x33, 0x34 };
                     break;
 
                 case CHANSTYLEENUM.TonPu:
-                    numArray = new int[] { 0x31 };
+                    baKazeList = new int[] { 0x31 };
                     break;
             }
             // Kyoku / 4 is the round index. It picks from the preset's wind list and falls back to
             // 0x31 + round while the round is below 7.
             int num = Kyoku / 4;
-            if (num < numArray.Length)
+            if (num < baKazeList.Length)
             {
-                BaKaze = numArray[num];
+                BaKaze = baKazeList[num];
             }
             else if (num < 7)
             {
