@@ -209,8 +209,7 @@ namespace Mahjong.Solsarix
         /// </summary>
         public static void Set_cPINFO(int pID)
         {
-            int num2 = Array.IndexOf<int>(TeHai[pID], pNULL);
-            cPINFO[pID].pCOUNT = num2;
+            cPINFO[pID].pCOUNT = Array.IndexOf<int>(TeHai[pID], pNULL);
         }
 
         public static bool Set_Reach(int pID)
@@ -544,9 +543,7 @@ namespace Mahjong.Solsarix
                 int num12;
                 if (pID != -1)
                 {
-                    num12 = pResult[0].Hu;
-                    int num13 = pResult[0].Han;
-                    AI.APOINTSTRUCT point = Compute_Point(pID, num12, num13);
+                    AI.APOINTSTRUCT point = Compute_Point(pID, pResult[0].Hu, pResult[0].Han);
                     if (eID != -1)
                     {
                         PW[pID].bPoint = point.Agari;
@@ -949,8 +946,7 @@ namespace Mahjong.Solsarix
                     int num2 = (cPLAYER + index) & 3;
                     if (num2 != cPLAYER)
                     {
-                        ACTIONFLAG flag = Set_PossibleKui(num2);
-                        if (flag == ACTIONFLAG.Ron)
+                        if (Set_PossibleKui(num2) == ACTIONFLAG.Ron)
                         {
                             ChankanFlag = true;
                             return num2;
@@ -976,8 +972,7 @@ namespace Mahjong.Solsarix
                 int num4 = (cPLAYER + num3) & 3;
                 if ((num4 != cPLAYER) && KokusiTenpai[num4])
                 {
-                    ACTIONFLAG actionflag = Set_PossibleKui(num4);
-                    if (actionflag == ACTIONFLAG.Ron)
+                    if (Set_PossibleKui(num4) == ACTIONFLAG.Ron)
                     {
                         ChankanFlag = true;
                         return num4;
