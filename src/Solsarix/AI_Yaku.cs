@@ -1251,9 +1251,9 @@ namespace Mahjong.Solsarix
                                         num4++;
                                         continue;
                                     }
-                                    aTYPE[num4++] = (AI.TYPENUM)(0x20 + num6);
-                                    aTYPE[num4++] = (AI.TYPENUM)(0x20 + num6);
-                                    aTYPE[num4++] = (AI.TYPENUM)(0x20 + num6);
+                                    aTYPE[num4++] = TYPENUM.Koutu + num6;
+                                    aTYPE[num4++] = TYPENUM.Koutu + num6;
+                                    aTYPE[num4++] = TYPENUM.Koutu + num6;
                                     num6++;
                                 }
                                 break;
@@ -1298,9 +1298,9 @@ namespace Mahjong.Solsarix
                                     {
                                         break;
                                     }
-                                    aTYPE[j] = (AI.TYPENUM)(0x50 + num);
-                                    aTYPE[k] = (AI.TYPENUM)(0x50 + num);
-                                    aTYPE[m] = (AI.TYPENUM)(0x50 + num);
+                                    aTYPE[j] = TYPENUM.Shuntu + num;
+                                    aTYPE[k] = TYPENUM.Shuntu + num;
+                                    aTYPE[m] = TYPENUM.Shuntu + num;
                                     num++;
                                     flag = true;
                                     break;
