@@ -713,24 +713,24 @@ namespace Mahjong
 			// Only Uma0 selects the button. Any value other than 0, 10000 or 12000 shows the 20000
 			// button. Uma1 is not read, because each button implies its own pair, for example
 			// 12000 goes with 4000.
-			if ((AI.Rule.Uma0 == 0)) {
+			if (AI.Rule.Uma0 == 0) {
 				RBut_Uma0.Checked = true;
-			} else if ((AI.Rule.Uma0 == 10000)) {
+			} else if (AI.Rule.Uma0 == 10000) {
 				RBut_Uma10000.Checked = true;
-			} else if ((AI.Rule.Uma0 == 12000)) {
+			} else if (AI.Rule.Uma0 == 12000) {
 				RBut_Uma12000.Checked = true;
 			} else {
 				RBut_Uma20000.Checked = true;
 			}
 
 			// Any InitialPoint other than 25000 shows as 30000.
-			if ((AI.Rule.InitialPoint == 25000)) {
+			if (AI.Rule.InitialPoint == 25000) {
 				RBut_25000.Checked = true;
 			} else {
 				RBut_30000.Checked = true;
 			}
 
-			if ((AI.Rule.ChanStyle == AI.CHANSTYLEENUM.TonPu)) {
+			if (AI.Rule.ChanStyle == AI.CHANSTYLEENUM.TonPu) {
 				RBut_TonPuSen.Checked = true;
 			} else {
 				RBut_TonNanSen.Checked = true;
