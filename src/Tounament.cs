@@ -544,7 +544,7 @@ namespace Mahjong {
 			// The code below treats seats 0 and 1 after sorting as first and second place, so the
 			// sort order of the element type decides who advances.
 			Array.Sort(MF.TnmPlayers[Index]);
-			// pID 7 is the seat this file treats as the player; i ends at 4 when the player did
+			// pID 7 is the player's character (MF.Set_CharaInfo); i ends at 4 when the player did
 			// not sit at this table.
 			for(i=0;i<4;i++) {
 				if(MF.TnmPlayers[Index][i].pID == 7) break;
