@@ -119,14 +119,14 @@ namespace Mahjong.Solsarix
         }
 
         #region Nerai処理
-        delegate int MyFunc(int pID);
-        static MyFunc[] Nerai_Addr;
-        static MyFunc[] Lock_Addr;
-        static MyFunc[] uLock_Addr;
+        delegate int NeraiFunc(int pID);
+        static NeraiFunc[] Nerai_Addr;
+        static NeraiFunc[] Lock_Addr;
+        static NeraiFunc[] uLock_Addr;
 
         static void Init_NeraiAddr()
         {
-            Nerai_Addr = new MyFunc[]{
+            Nerai_Addr = new NeraiFunc[]{
                 N_国士無双, N_N一色, N_九蓮宝燈, N_緑一色, N_大車輪, N_N四喜, N_N連刻,
                 N_N暗刻, N_N老頭, N_N三元, N_七対, N_三色同刻, N_対々,
                 NL_飜牌, N_断Y全帯, NL_盃口, NL_一通, NL_三色, NL_ドラ

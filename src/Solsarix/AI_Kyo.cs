@@ -294,7 +294,7 @@ namespace Mahjong.Solsarix
         {
             // The order of entries decides the order the keep logic runs in; a spare slot needs
             // L_Nothing so that no entry is null.
-            Lock_Addr = new MyFunc[] {
+            Lock_Addr = new NeraiFunc[] {
     L_国士,
     L_断Y,
     L_全帯,
@@ -313,7 +313,7 @@ namespace Mahjong.Solsarix
     L_九蓮,
     L_Nothing
 };
-            uLock_Addr = new MyFunc[] {
+            uLock_Addr = new NeraiFunc[] {
     U_字牌,
     U_一九,
     U_一色,
