@@ -486,7 +486,7 @@ namespace Mahjong
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
 			this.Name = "Rule";
 			this.Text = "ルール設定";
-			this.Load += new System.EventHandler(this.RuleF_Load);
+			this.Load += new System.EventHandler(this.Rule_Load);
 			this.GroupBox1.ResumeLayout(false);
 			this.GroupBox1.PerformLayout();
 			this.GroupBox4.ResumeLayout(false);
@@ -503,7 +503,7 @@ namespace Mahjong
 			InitializeComponent();
 		}
 		//フォームがロードされるときの処理
-		private void RuleF_Load(Object sender, System.EventArgs e)
+		private void Rule_Load(Object sender, System.EventArgs e)
 		{
 			// Runs on Load, not in the constructor, so the controls show the rule as it is when
 			// the dialog opens and replace the designer defaults.
