@@ -97,7 +97,7 @@ namespace Mahjong.Solsarix
         //積み込みフラグ
         public static bool TumikomiFLAG = false;
         //本場供託得点管理
-        public static RPOINTSTRUCT[] PW = new RPOINTSTRUCT[1 << 2];
+        public static RPOINTSTRUCT[] PW = new RPOINTSTRUCT[4];
         /////////////////////////////
         //カン判定基本情報
         public static bool kFLAG = false;
@@ -393,9 +393,9 @@ namespace Mahjong.Solsarix
 
 
         public static int fC = 0;
-        public static int[] aTeHai = new int[1 + 14 + 1];
+        public static int[] aTeHai = new int[Size_aTeHai];
         //手牌用牌種別
-        public static TYPENUM[] aTYPE = new TYPENUM[1 + 14 + 1];
+        public static TYPENUM[] aTYPE = new TYPENUM[Size_aTeHai];
         public struct KUISTRUCT
         {
             public TYPENUM TYPE;
@@ -432,7 +432,7 @@ namespace Mahjong.Solsarix
             public int pCODE;
             public int CompareTo(object obj) { return this.pCODE.CompareTo(((aTESTRUCT)obj).pCODE); }
         }
-        public static KUISTRUCT[] aKui = new KUISTRUCT[4 - 1 + 1];
+        public static KUISTRUCT[] aKui = new KUISTRUCT[4];
         public static aTESTRUCT[] yTehai = new aTESTRUCT[7];
         public static int[] aToitu = new int[7 + 1];
         public static int[] aAnko = new int[8];
@@ -455,8 +455,8 @@ namespace Mahjong.Solsarix
         public static int[][] Mati_Chi_1_23 = new int[4][];
         public static int[][] Mati_Chi_9_87 = new int[4][];
         public static int[][] Mati_Chi_2_13 = new int[4][];
-        public static int[][] TeHai = new int[1 << 2][];
-        public static KUISTRUCT[][] Kui = new KUISTRUCT[1 << 2][];
+        public static int[][] TeHai = new int[4][];
+        public static KUISTRUCT[][] Kui = new KUISTRUCT[4][];
         public struct PAISTRUCT : System.IComparable
         {
             public int pCODE;
@@ -473,7 +473,7 @@ namespace Mahjong.Solsarix
             public bool IPPATU;
             public int[] HouCount;
         }
-        public static REACHSTRUCT[] Reach = new REACHSTRUCT[1 << 2];
+        public static REACHSTRUCT[] Reach = new REACHSTRUCT[4];
         public enum PAISTAT
         {
             pNULL,
@@ -486,7 +486,7 @@ namespace Mahjong.Solsarix
             ReachedFLAG = 0x100,
         }
         //国士テンパイ情報
-        public static bool[] KokusiTenpai = new bool[(1 << 2)];
+        public static bool[] KokusiTenpai = new bool[4];
         //国士テンパイ牌種別
         public static int TenPaiKuzusi = pNULL;
 
@@ -621,13 +621,13 @@ namespace Mahjong.Solsarix
             public override bool Equals(object obj) { return this.pCODE == (int)obj; }
             public override int GetHashCode() { return this.pCODE.GetHashCode(); }
         }
-        public static TENPAISTRUCT[] w_一向聴 = new TENPAISTRUCT[(1 << 4)];
-        public static TENPAISTRUCT[] w_聴牌 = new TENPAISTRUCT[(1 << 4)];
+        public static TENPAISTRUCT[] w_一向聴 = new TENPAISTRUCT[16];
+        public static TENPAISTRUCT[] w_聴牌 = new TENPAISTRUCT[16];
         //面子判定用
         public static int[] w_面子_L = new int[16];
         public static int[] w_面子_R = new int[16];
         ///////////////////////////////////////////////////////
-        public static DTYPEENUM[] DangerousPlayer = new DTYPEENUM[1 << 2];
+        public static DTYPEENUM[] DangerousPlayer = new DTYPEENUM[4];
         public enum DTYPEENUM { 安全, 立直, 染め, 三個以上喰い, 三槓子, 国士無双, 大三元, 字一色, 四槓子, 混老頭, 清老頭 }
 
         //和了優先順
@@ -670,7 +670,7 @@ namespace Mahjong.Solsarix
             public bool p_Satisfied;
         }
         public static PERSONALITYSTRUCT[] CharaList = new PERSONALITYSTRUCT[16];
-        public static PERSONALITYSTRUCT[] pPar = new PERSONALITYSTRUCT[1 << 2];
+        public static PERSONALITYSTRUCT[] pPar = new PERSONALITYSTRUCT[4];
 
         public enum MOODENUM { 激安 = -2, 安目 = -1, 通常 = 0, 高目 = 1, 劇高 = 2 }
         //立直条件
