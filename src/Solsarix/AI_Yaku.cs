@@ -74,9 +74,9 @@ namespace Mahjong.Solsarix
                             // 2666 per hand.
                             int num2 = (30000 - PW[i].cPoint) / (4 - (Kyoku % 4));
                             // The per-hand target is capped at 3900.
-                            if (num2 >= 0xf3c)
+                            if (num2 >= 3900)
                             {
-                                num2 = 0xf3c;
+                                num2 = 3900;
                             }
                             pPar[i].p_最低必要点 = num2;
                         }
@@ -94,9 +94,9 @@ namespace Mahjong.Solsarix
                         // The same spread as above, but measured against the leader's score
                         // instead of 30000.
                         int num3 = (ranked[0].cPoint - PW[i].cPoint) / (4 - (Kyoku % 4));
-                        if (num3 >= 0xf3c)
+                        if (num3 >= 3900)
                         {
-                            num3 = 0xf3c;
+                            num3 = 3900;
                         }
                         pPar[i].p_最低必要点 = num3;
                     }
@@ -107,7 +107,7 @@ namespace Mahjong.Solsarix
                     {
                         // In the last hand of a group the target is 29000 and the whole gap must
                         // be won at once, so it is not divided.
-                        if (PW[i].cPoint >= 0x7148)
+                        if (PW[i].cPoint >= 29000)
                         {
                             pPar[i].p_高目狙い度 = MOODENUM.安目;
                             pPar[i].p_Taikyoku = tR.オーラス原点目標達成;
@@ -116,7 +116,7 @@ namespace Mahjong.Solsarix
                         {
                             pPar[i].p_高目狙い度 = MOODENUM.通常;
                             pPar[i].p_Taikyoku = tR.オーラス目標不達成;
-                            pPar[i].p_最低必要点 = 0x7148 - PW[i].cPoint;
+                            pPar[i].p_最低必要点 = 29000 - PW[i].cPoint;
                         }
                     }
                     else if (pPar[i].p_目標結果 == TARGETRESULT.一位)
@@ -134,9 +134,9 @@ namespace Mahjong.Solsarix
                         }
                     }
                     // The one-shot target in the last hand is capped at 7708.
-                    if (pPar[i].p_最低必要点 >= 0x1e1c)
+                    if (pPar[i].p_最低必要点 >= 7708)
                     {
-                        pPar[i].p_最低必要点 = 0x1e1c;
+                        pPar[i].p_最低必要点 = 7708;
                     }
                 }
                 // These overrides run after the situational choice, so Ryansi and the fixed
@@ -230,8 +230,8 @@ namespace Mahjong.Solsarix
             Reach[pID].FLAG = true;
             Reach[pID].IPPATU = true;
             // The 1000 riichi deposit moves from the player to the table pot.
-            ReachBou += 0x3e8;
-            PW[pID].cPoint -= 0x3e8;
+            ReachBou += 1000;
+            PW[pID].cPoint -= 1000;
             int num2 = 0;
             // Double riichi needs no meld by any player (every Kui[n][0] is empty) and no more
             // than one tile in the declarer's own pile. The loop exits early on the first failure,
@@ -299,7 +299,7 @@ namespace Mahjong.Solsarix
                     // 40000/30000/20000/10000 the sum is 20000. A negative distance lowers the
                     // bonus. Points still in the pot are missing from the scores, so they are in
                     // the sum too.
-                    topBonus += 0x7530 - PW[num3].cPoint;
+                    topBonus += 30000 - PW[num3].cPoint;
                     num3++;
                 }
                 PW[topID].Top += topBonus;
@@ -503,7 +503,7 @@ namespace Mahjong.Solsarix
                         // tenpai: +1500 twice against -1500 twice. 3 tenpai: +1000 three times
                         // against -3000.
                         case 1:
-                            tenpaiPay = 0xbb8;
+                            tenpaiPay = 3000;
                             notenPay = -1000;
                             break;
 
@@ -618,10 +618,10 @@ namespace Mahjong.Solsarix
                 Rule.Allow_TochuRyukyoku = true;
                 Rule.AllLas_ReachbouNagare = false;
                 // Starting points 25000 with uma 10000/5000.
-                Rule.InitialPoint = 0x61a8;
+                Rule.InitialPoint = 25000;
                 Rule.PointEnabled = false;
-                Rule.Uma0 = 0x2710;
-                Rule.Uma1 = 0x1388;
+                Rule.Uma0 = 10000;
+                Rule.Uma1 = 5000;
             }
             else if (rID == 0)
             {
@@ -633,10 +633,10 @@ namespace Mahjong.Solsarix
                 Rule.Allow_TochuRyukyoku = false;
                 Rule.AllLas_ReachbouNagare = false;
                 // Starting points 25000 with uma 12000/4000.
-                Rule.InitialPoint = 0x61a8;
+                Rule.InitialPoint = 25000;
                 Rule.PointEnabled = false;
-                Rule.Uma0 = 0x2ee0;
-                Rule.Uma1 = 0xfa0;
+                Rule.Uma0 = 12000;
+                Rule.Uma1 = 4000;
             }
             else
             {
@@ -649,7 +649,7 @@ namespace Mahjong.Solsarix
                 Rule.AllLas_ReachbouNagare = true;
                 // Starting points 30000 with no uma. Only this preset has PointEnabled set, which
                 // skips the table settlement in Calc_ChanResult.
-                Rule.InitialPoint = 0x7530;
+                Rule.InitialPoint = 30000;
                 Rule.PointEnabled = true;
                 Rule.Uma0 = 0;
                 Rule.Uma1 = 0;
@@ -660,7 +660,7 @@ namespace Mahjong.Solsarix
         {
             // The wall has 136 slots. 0 marks a free slot during filling, so tile codes must never
             // be 0.
-            Array.Clear(Yama, 0, 0x88);
+            Array.Clear(Yama, 0, 136);
             int pCODE = 1;
             while (pCODE <= 9)
             {
@@ -673,7 +673,7 @@ namespace Mahjong.Solsarix
                         // Rejection sampling: a random slot is drawn until a free one turns up.
                         // This always ends, because 33 codes × 4 = 132 tiles leave at least 4 free
                         // slots.
-                        num2 = Rnd.Next(0x88);
+                        num2 = Rnd.Next(136);
                     }
                     while (Yama[num2] != 0);
                     Yama[num2] = pCODE;
@@ -692,7 +692,7 @@ namespace Mahjong.Solsarix
                     int num4;
                     do
                     {
-                        num4 = Rnd.Next(0x88);
+                        num4 = Rnd.Next(136);
                     }
                     while (Yama[num4] != 0);
                     Yama[num4] = pCODE;
@@ -709,7 +709,7 @@ namespace Mahjong.Solsarix
                     int num6;
                     do
                     {
-                        num6 = Rnd.Next(0x88);
+                        num6 = Rnd.Next(136);
                     }
                     while (Yama[num6] != 0);
                     Yama[num6] = pCODE;
@@ -726,7 +726,7 @@ namespace Mahjong.Solsarix
                     int num8;
                     do
                     {
-                        num8 = Rnd.Next(0x88);
+                        num8 = Rnd.Next(136);
                     }
                     while (Yama[num8] != 0);
                     Yama[num8] = pCODE;
