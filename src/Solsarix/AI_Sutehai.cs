@@ -207,9 +207,9 @@ namespace Mahjong.Solsarix
             }
 
             // The score never drops below 0. It marks the player as aggressive once it reaches
-            // Size_Hou.
+            // 24.
             if (BulLevel < 0) { BulLevel = 0; }
-            if (BulLevel >= Size_Hou)
+            if (BulLevel >= 24)
             {
                 PlayerIsBull = true;
             }
