@@ -10,7 +10,7 @@ namespace Mahjong.Solsarix
 	{
 
 		/// <summary>
-		/// あたはあたはで pCODES要素がいくつあるかを数え上げる
+		/// AsTehai で pCODES要素がいくつあるかを数え上げる
 		///    AIにおける局面局面での牌の数え上げに使用される
 		/// </summary>
 		/// <param name="pID">  プレイヤーID </param>
