@@ -141,16 +141,16 @@ namespace Mahjong.Solsarix
             // Works on a 16-slot copy of the player's hand, so sorting does not disturb TeHai.
             System.Array.Copy(TeHai[pID], AsTehai, 16);
             System.Array.Sort(AsTehai);
-            // flag is fixed at true, so triplets are found by the pass after the runs, not by the
-            // block below it.
-            bool flag = true;
+            // tripletsAfterRuns is fixed at true, so triplets are found by the pass after the runs,
+            // not by the block below it.
+            bool tripletsAfterRuns = true;
             int ai, aj, jj;
             // MentuNo is the set number stored in bits 8 and up. It goes up once for each new group.
             int MentuNo = 1;
             int kk;
             bool found = false;
             int c = 0;
-            if (!flag)
+            if (!tripletsAfterRuns)
             {
                 ai = 0;
                 while (ai <= 13)
@@ -249,10 +249,10 @@ namespace Mahjong.Solsarix
                 ai += 1;
             }
 
-            if (flag)
+            if (tripletsAfterRuns)
             {
-                // num4 is a byte index. That is enough because indices never go past 13.
-                byte num4, sameCount = 0;
+                // k is a byte index. That is enough because indices never go past 13.
+                byte k, sameCount = 0;
                 int[] aSameIDX = new int[6];
                 for (jj = 0; jj <= 13; jj++)
                 {
@@ -265,17 +265,17 @@ namespace Mahjong.Solsarix
                     {
                         aSameIDX[0] = jj;
                         sameCount = 1;
-                        for (num4 = (byte)(jj + 1); num4 <= 13; num4 += 1)
+                        for (k = (byte)(jj + 1); k <= 13; k += 1)
                         {
-                            // The non-short-circuit | evaluates both sides, so w_面子_L[num4] is
+                            // The non-short-circuit | evaluates both sides, so w_面子_L[k] is
                             // read even on a pNULL slot.
-                            if (AsTehai[num4] == pNULL |  w_面子_L[num4] != 0)
+                            if (AsTehai[k] == pNULL |  w_面子_L[k] != 0)
                             {
                                 break;
                             }
-                            if (AsTehai[num4] == c)
+                            if (AsTehai[k] == c)
                             {
-                                aSameIDX[sameCount] = num4;
+                                aSameIDX[sameCount] = k;
                                 sameCount += 1;
                             }
                         }
@@ -283,12 +283,12 @@ namespace Mahjong.Solsarix
                         // gets position 3 in the same set.
                         if (sameCount >= 3)
                         {
-                            num4 = 0;
+                            k = 0;
                             do
                             {
-                                w_面子_L[aSameIDX[num4]] = (MentuNo << 8) + 0x10 + num4;
-                                num4 += 1;
-                            } while (num4 <= (sameCount - 1));
+                                w_面子_L[aSameIDX[k]] = (MentuNo << 8) + 0x10 + k;
+                                k += 1;
+                            } while (k <= (sameCount - 1));
                             MentuNo += 1;
                         }
                     }
@@ -621,7 +621,7 @@ namespace Mahjong.Solsarix
             // The set numbers restart for the right split, so the same number in the two arrays
             // does not mean the same group.
             MentuNo = 1;
-            if (!flag)
+            if (!tripletsAfterRuns)
             {
                 c = 0;
                 ai = 13;
@@ -707,7 +707,7 @@ namespace Mahjong.Solsarix
             }
 
             aChainIDX = new int[6];
-            if (flag)
+            if (tripletsAfterRuns)
             {
                 int sameCount = 0;
                 int[] aSameIDX = new int[6];
@@ -722,28 +722,28 @@ namespace Mahjong.Solsarix
                     {
                         aSameIDX[0] = jj;
                         sameCount = 1;
-                        for (byte num4 = (byte)(jj + 1); num4 <= 13; num4 += 1)
+                        for (byte k = (byte)(jj + 1); k <= 13; k += 1)
                         {
-                            if (AsTehai[num4] == pNULL| w_面子_R[num4] != 0)
+                            if (AsTehai[k] == pNULL| w_面子_R[k] != 0)
                             {
                                 break;
                             }
-                            if (AsTehai[num4] == c)
+                            if (AsTehai[k] == c)
                             {
-                                aSameIDX[sameCount] = num4;
+                                aSameIDX[sameCount] = k;
                                 sameCount += 1;
                             }
                         }
                         if (sameCount >= 3)
                         {
-                            int num7 = 0;
+                            int k = 0;
                             do
                             {
                                 // Positions are assigned in reverse, so index order runs opposite
                                 // to the left split for the same triplet.
-                                w_面子_R[aSameIDX[num7]] = (MentuNo << 8) + 0x10 + (sameCount - 1 - num7);
-                                num7 += 1;
-                            } while (num7 <= (sameCount - 1));
+                                w_面子_R[aSameIDX[k]] = (MentuNo << 8) + 0x10 + (sameCount - 1 - k);
+                                k += 1;
+                            } while (k <= (sameCount - 1));
                             MentuNo += 1;
                         }
                     }
@@ -1049,7 +1049,7 @@ namespace Mahjong.Solsarix
             System.Array.Copy(Mati_Agari[pID], tmpMatiAgari, Mati_Agari[pID].Length);
 
             int pCODE = AI.pNULL, i, j, k;
-            bool flag = false;
+            bool tenpaiFound = false;
 
             // Only the first copy of each code is tested. Later copies copy the earlier slot's
             // result, because removing either copy leaves the same hand.
@@ -1081,13 +1081,13 @@ namespace Mahjong.Solsarix
                         k = System.Array.IndexOf<int>(Mati_Agari[pID], pNULL);
                         w_聴牌[i].Mati = new int[k];
                         System.Array.Copy(Mati_Agari[pID], w_聴牌[i].Mati, k);
-                        flag = true;
+                        tenpaiFound = true;
                     }
                 }
             }
 
             System.Array.Copy(AsTehaiTmp, TeHai[pID], TeHai[pID].Length);
-            if (flag)
+            if (tenpaiFound)
             {
                 int uCount = 0;
                 // Zan is the sum of Count_Zan over a discard's waits. Slot 15 holds the total over
@@ -1113,11 +1113,11 @@ namespace Mahjong.Solsarix
                 if (!Human[pID] && k_Point < pPar[pID].p_最低必要点)
                 {
                     System.Array.Clear(w_聴牌, 0, 16);
-                    flag = false;
+                    tenpaiFound = false;
                 }
             }
             System.Array.Copy(tmpMatiAgari, Mati_Agari[pID], Mati_Agari[pID].Length);
-            return flag;
+            return tenpaiFound;
         }
         /**
          * 配牌手作り Ver4.0
