@@ -543,11 +543,11 @@ namespace Mahjong.Solsarix
         {
             if (AI.aTYPE[0] == TYPENUM.pNULL) { return 0; }
             int i;
-            int num = 0;
+            int AnkouCount = 0;
             i = 0;
             while (i <= yTLength - 1) {
                 if ((yTehai[i].TYPE & (TYPENUM)0xf0) == TYPENUM.Koutu && (pID == cPLAYER || yTehai[i].pCODE != apCODE)) {
-                    num++;
+                    AnkouCount++;
                 }
                 i = i + 1;
             }
@@ -555,11 +555,11 @@ namespace Mahjong.Solsarix
             while (i <= aKLength - 1) {
                 // Of the called melds, only aKan counts toward the three.
                 if (aKui[i].TYPE == TYPENUM.aKan) {
-                    num++;
+                    AnkouCount++;
                 }
                 i = i + 1;
             }
-            if (num == 3) {
+            if (AnkouCount == 3) {
                 return 2;
             }
             return 0;
@@ -630,15 +630,15 @@ namespace Mahjong.Solsarix
             {
                 return 0;
             }
-            int num = 0;
+            int KantuCount = 0;
             for (int i = 0; i <= aKLength - 1; i++)
             {
                 if (aKui[i].TYPE == TYPENUM.aKan || aKui[i].TYPE == TYPENUM.mKan)
                 {
-                    num++;
+                    KantuCount++;
                 }
             }
-            if (num == 3)
+            if (KantuCount == 3)
             {
                 return 2;
             }
@@ -1052,12 +1052,12 @@ namespace Mahjong.Solsarix
             }
             if (AI.aTYPE[0] == TYPENUM.pNULL) { return 0; }
             int i;
-            int num = 0;
+            int AnkouCount = 0;
             bool TankiFlag = false;
             for (i = 0; i <= yTLength - 1; i = i + 1) {
                 if ((yTehai[i].TYPE & (TYPENUM)0xf0) == TYPENUM.Koutu) {
                     if (pID == cPLAYER || yTehai[i].pCODE != apCODE) {
-                        num++;
+                        AnkouCount++;
                     }
                 }
                 if ((yTehai[i].TYPE & (TYPENUM)0xf0) == TYPENUM.Toitu && yTehai[i].pCODE == apCODE) {
@@ -1066,10 +1066,10 @@ namespace Mahjong.Solsarix
             }
             for (i = 0; i <= aKLength - 1; i = i + 1) {
                 if (aKui[i].TYPE == TYPENUM.aKan) {
-                    num++;
+                    AnkouCount++;
                 }
             }
-            if (num == 4 && !TankiFlag) {
+            if (AnkouCount == 4 && !TankiFlag) {
                 return 13;
             }
             return 0;
@@ -1199,11 +1199,11 @@ namespace Mahjong.Solsarix
         {
             if (AI.aTYPE[0] == TYPENUM.pNULL) { return 0; }
             int i;
-            bool flag = false;
+            bool HatuFlag = false;
             for (i = 0; i <= aTLength - 1; i = i + 1) {
                 int n = aTeHai[i];
                 if (n == 54) {
-                    flag = true;
+                    HatuFlag = true;
                 } else if (n != 34 && n != 35 && n != 36 && n != 38 && n != 40) {
                     return 0;
                 }
@@ -1211,7 +1211,7 @@ namespace Mahjong.Solsarix
             for (i = 0; i <= aKLength - 1; i = i + 1) {
                 int n = aKui[i].pCODE;
                 if (n == 54) {
-                    flag = true;
+                    HatuFlag = true;
                 } else if (aKui[i].TYPE == TYPENUM.Shuntu) {
                     if (n != 34) {
                         return 0;
@@ -1220,7 +1220,7 @@ namespace Mahjong.Solsarix
                     return 0;
                 }
             }
-            if (!flag) {
+            if (!HatuFlag) {
                 return 0;
             }
             return 13;
@@ -1473,12 +1473,12 @@ namespace Mahjong.Solsarix
             }
             int[] a = (int[])aTeHai.Clone();
             System.Array.Sort<int>(a);
-            bool flag = false;
+            bool AtamaFlag = false;
             for (int i = 0; i <= a.Length - 2; i++)
             {
-                if (!flag && a[i+1] == a[i])
+                if (!AtamaFlag && a[i+1] == a[i])
                 {
-                    flag = true;
+                    AtamaFlag = true;
                 }
                 else if (a[i+1] - a[i] < 3)
                 {
