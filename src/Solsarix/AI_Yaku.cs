@@ -72,13 +72,13 @@ namespace Mahjong.Solsarix
                             // The shortfall to 30000 is spread over the hands left in this group of
                             // four. For example, 22000 points at Kyoku 5 gives (30000 - 22000) / 3 =
                             // 2666 per hand.
-                            int num2 = (30000 - PW[i].cPoint) / (4 - (Kyoku % 4));
+                            int perHandTarget = (30000 - PW[i].cPoint) / (4 - (Kyoku % 4));
                             // The per-hand target is capped at 3900.
-                            if (num2 >= 3900)
+                            if (perHandTarget >= 3900)
                             {
-                                num2 = 3900;
+                                perHandTarget = 3900;
                             }
-                            pPar[i].p_最低必要点 = num2;
+                            pPar[i].p_最低必要点 = perHandTarget;
                         }
                     }
                     else if (PW[i].cPoint >= ranked[0].cPoint)
@@ -93,12 +93,12 @@ namespace Mahjong.Solsarix
                         pPar[i].p_高目狙い度 = MOODENUM.通常;
                         // The same spread as above, but measured against the leader's score
                         // instead of 30000.
-                        int num3 = (ranked[0].cPoint - PW[i].cPoint) / (4 - (Kyoku % 4));
-                        if (num3 >= 3900)
+                        int perHandTarget = (ranked[0].cPoint - PW[i].cPoint) / (4 - (Kyoku % 4));
+                        if (perHandTarget >= 3900)
                         {
-                            num3 = 3900;
+                            perHandTarget = 3900;
                         }
-                        pPar[i].p_最低必要点 = num3;
+                        pPar[i].p_最低必要点 = perHandTarget;
                     }
                 }
                 else
@@ -232,19 +232,19 @@ namespace Mahjong.Solsarix
             // The 1000 riichi deposit moves from the player to the table pot.
             ReachBou += 1000;
             PW[pID].cPoint -= 1000;
-            int num2 = 0;
+            int p = 0;
             // Double riichi needs no meld by any player (every Kui[n][0] is empty) and no more
             // than one tile in the declarer's own pile. The loop exits early on the first failure,
-            // so num2 reaches 4 only if every seat passes.
-            while (num2 <= 3)
+            // so p reaches 4 only if every seat passes.
+            while (p <= 3)
             {
-                if (Kui[num2][0].pCODE != pNULL || ((num2 == pID) && (Hou[pID][1].pCODE != pNULL)))
+                if (Kui[p][0].pCODE != pNULL || ((p == pID) && (Hou[pID][1].pCODE != pNULL)))
                 {
                     break;
                 }
-                num2++;
+                p++;
             }
-            if (num2 == 4)
+            if (p == 4)
             {
                 Reach[pID].DOUBLEREACH = true;
             }
@@ -254,12 +254,12 @@ namespace Mahjong.Solsarix
             }
             // Snapshots each pile's length at declaration. The declarer's own count is taken one
             // lower than the others.
-            for (num2 = 0; num2 <= 3; num2++)
+            for (p = 0; p <= 3; p++)
             {
-                Reach[pID].HouCount[num2] = Array_IndexOf_Hou(num2, pNULL, 0, Size_Hou);
-                if (num2 == pID)
+                Reach[pID].HouCount[p] = Array_IndexOf_Hou(p, pNULL, 0, Size_Hou);
+                if (p == pID)
                 {
-                    Reach[pID].HouCount[num2]--;
+                    Reach[pID].HouCount[p]--;
                 }
             }
             return true;
@@ -273,34 +273,34 @@ namespace Mahjong.Solsarix
             Array.Sort(ranked);
             // Sorted copy so ranks can be read directly. PW itself stays in seat order.
             int cPoint = ranked[0].cPoint;
-            int num3 = 0;
+            int p = 0;
             int topID = 0;
             // Table settlement below runs only for presets with PointEnabled off. Otherwise scores
             // are left as they are.
             if (!AI.Rule.PointEnabled)
             {
-                num3 = 0;
+                p = 0;
                 // On tied scores the leader is the first seat in order starting from Chicha.
-                while (num3 <= 3)
+                while (p <= 3)
                 {
-                    topID = (Chicha + num3) & 3;
+                    topID = (Chicha + p) & 3;
                     if (PW[topID].cPoint == cPoint)
                     {
                         break;
                     }
-                    num3++;
+                    p++;
                 }
                 int topBonus = 0;
-                num3 = 0;
-                while (num3 <= 3)
+                p = 0;
+                while (p <= 3)
                 {
-                    PW[num3].Top = 0;
+                    PW[p].Top = 0;
                     // Top collects every player's distance from 30000, including its own. For
                     // 40000/30000/20000/10000 the sum is 20000. A negative distance lowers the
                     // bonus. Points still in the pot are missing from the scores, so they are in
                     // the sum too.
-                    topBonus += 30000 - PW[num3].cPoint;
-                    num3++;
+                    topBonus += 30000 - PW[p].cPoint;
+                    p++;
                 }
                 PW[topID].Top += topBonus;
                 // When the hand ends in an exhaustive draw, the pot goes to the leader unless the
@@ -311,55 +311,55 @@ namespace Mahjong.Solsarix
                 }
                 if (Rule.Uma0 != 0)
                 {
-                    num3 = 0;
+                    p = 0;
                     // Each rank loop skips players who already have Uma, so tied scores get
                     // different ranks, assigned in seat order from Chicha. A rank whose Uma value
                     // is 0 leaves that player still unmarked for the next loop.
-                    while (num3 <= 3)
+                    while (p <= 3)
                     {
-                        if (PW[(Chicha + num3) & 3].cPoint == ranked[0].cPoint)
+                        if (PW[(Chicha + p) & 3].cPoint == ranked[0].cPoint)
                         {
-                            PW[(Chicha + num3) & 3].Uma = Rule.Uma0;
+                            PW[(Chicha + p) & 3].Uma = Rule.Uma0;
                             break;
                         }
-                        num3++;
+                        p++;
                     }
-                    num3 = 0;
-                    while (num3 <= 3)
+                    p = 0;
+                    while (p <= 3)
                     {
-                        if ((PW[(Chicha + num3) & 3].Uma == 0) && (PW[(Chicha + num3) & 3].cPoint == ranked[1].cPoint))
+                        if ((PW[(Chicha + p) & 3].Uma == 0) && (PW[(Chicha + p) & 3].cPoint == ranked[1].cPoint))
                         {
-                            PW[(Chicha + num3) & 3].Uma = Rule.Uma1;
+                            PW[(Chicha + p) & 3].Uma = Rule.Uma1;
                             break;
                         }
-                        num3++;
+                        p++;
                     }
-                    num3 = 0;
-                    while (num3 <= 3)
+                    p = 0;
+                    while (p <= 3)
                     {
-                        if ((PW[(Chicha + num3) & 3].Uma == 0) && (PW[(Chicha + num3) & 3].cPoint == ranked[2].cPoint))
+                        if ((PW[(Chicha + p) & 3].Uma == 0) && (PW[(Chicha + p) & 3].cPoint == ranked[2].cPoint))
                         {
-                            PW[(Chicha + num3) & 3].Uma = -Rule.Uma1;
+                            PW[(Chicha + p) & 3].Uma = -Rule.Uma1;
                             break;
                         }
-                        num3++;
+                        p++;
                     }
-                    num3 = 0;
-                    while (num3 <= 3)
+                    p = 0;
+                    while (p <= 3)
                     {
-                        if ((PW[(Chicha + num3) & 3].Uma == 0) && (PW[(Chicha + num3) & 3].cPoint == ranked[3].cPoint))
+                        if ((PW[(Chicha + p) & 3].Uma == 0) && (PW[(Chicha + p) & 3].cPoint == ranked[3].cPoint))
                         {
-                            PW[(Chicha + num3) & 3].Uma = -Rule.Uma0;
+                            PW[(Chicha + p) & 3].Uma = -Rule.Uma0;
                             break;
                         }
-                        num3++;
+                        p++;
                     }
                 }
-                for (num3 = 0; num3 <= 3; num3++)
+                for (p = 0; p <= 3; p++)
                 {
                     // cPoint has been overwritten with the settled total. The pre-settlement score
                     // stays in pPoint through Renew_PW.
-                    PW[num3].cPoint += (PW[num3].Top + PW[num3].Uma);
+                    PW[p].cPoint += (PW[p].Top + PW[p].Uma);
                 }
                 return 0;
             }
@@ -394,15 +394,15 @@ namespace Mahjong.Solsarix
                 // follows.
                 if (ssku.Winner == pID)
                 {
-                    int num2;
-                    for (num2 = 0; num2 <= (pResult[0].Yaku.Length - 1); num2++)
+                    int i;
+                    for (i = 0; i <= (pResult[0].Yaku.Length - 1); i++)
                     {
-                        if (pResult[0].Yaku[num2].YakuName == ynum)
+                        if (pResult[0].Yaku[i].YakuName == ynum)
                         {
                             break;
                         }
                     }
-                    if (num2 == pResult[0].Yaku.Length)
+                    if (i == pResult[0].Yaku.Length)
                     {
                         ssku.Winner = -1;
                     }
@@ -437,37 +437,37 @@ namespace Mahjong.Solsarix
                     }
                     else
                     {
-                        int num5;
+                        int p;
                         // Self-draw by a non-dealer: the dealer pays Tumo0 and the others pay
                         // Tumo1. Each payer covers 100 per honba, so the winner's 300 per honba
                         // stays balanced.
                         if (pID != Oya)
                         {
-                            for (num5 = 0; num5 <= 3; num5++)
+                            for (p = 0; p <= 3; p++)
                             {
-                                if (num5 != pID)
+                                if (p != pID)
                                 {
-                                    if (num5 == Oya)
+                                    if (p == Oya)
                                     {
-                                        PW[num5].bPoint = -point.Tumo0;
-                                        PW[num5].Honba = -(Honba * 100);
+                                        PW[p].bPoint = -point.Tumo0;
+                                        PW[p].Honba = -(Honba * 100);
                                     }
                                     else
                                     {
-                                        PW[num5].bPoint = -point.Tumo1;
-                                        PW[num5].Honba = -(Honba * 100);
+                                        PW[p].bPoint = -point.Tumo1;
+                                        PW[p].Honba = -(Honba * 100);
                                     }
                                 }
                             }
                         }
                         else
                         {
-                            for (num5 = 0; num5 <= 3; num5++)
+                            for (p = 0; p <= 3; p++)
                             {
-                                if (num5 != pID)
+                                if (p != pID)
                                 {
-                                    PW[num5].bPoint = -point.Tumo0;
-                                    PW[num5].Honba = -(Honba * 100);
+                                    PW[p].bPoint = -point.Tumo0;
+                                    PW[p].Honba = -(Honba * 100);
                                 }
                             }
                         }
@@ -480,11 +480,11 @@ namespace Mahjong.Solsarix
                 {
                     // pID == -1 is an exhaustive draw. A seat counts as tenpai when its Mati_Agari
                     // list is not empty.
-                    int num6;
+                    int p;
                     int tenpaiCount = 0;
-                    for (num6 = 0; num6 <= 3; num6++)
+                    for (p = 0; p <= 3; p++)
                     {
-                        if (Mati_Agari[num6][0] != pNULL)
+                        if (Mati_Agari[p][0] != pNULL)
                         {
                             tenpaiCount++;
                         }
@@ -517,18 +517,18 @@ namespace Mahjong.Solsarix
                             notenPay = -3000;
                             break;
                     }
-                    for (num6 = 0; num6 <= 3; num6++)
+                    for (p = 0; p <= 3; p++)
                     {
-                        if (Mati_Agari[num6][0] != pNULL)
+                        if (Mati_Agari[p][0] != pNULL)
                         {
-                            PW[num6].bPoint = tenpaiPay;
+                            PW[p].bPoint = tenpaiPay;
                         }
                     }
-                    for (num6 = 0; num6 <= 3; num6++)
+                    for (p = 0; p <= 3; p++)
                     {
-                        if (Mati_Agari[num6][0] == pNULL)
+                        if (Mati_Agari[p][0] == pNULL)
                         {
-                            PW[num6].bPoint = notenPay;
+                            PW[p].bPoint = notenPay;
                         }
                     }
                 }
@@ -540,7 +540,7 @@ namespace Mahjong.Solsarix
             }
             else
             {
-                int num12;
+                int p;
                 if (pID != -1)
                 {
                     AI.APOINTSTRUCT point = Compute_Point(pID, pResult[0].Hu, pResult[0].Han);
@@ -567,9 +567,9 @@ namespace Mahjong.Solsarix
                         PW[ssku.Loser].Honba = -(Honba * 300);
                     }
                 }
-                for (num12 = 0; num12 <= 3; num12++)
+                for (p = 0; p <= 3; p++)
                 {
-                    PW[num12].cPoint += (PW[num12].bPoint + PW[num12].Reach) + PW[num12].Honba;
+                    PW[p].cPoint += (PW[p].bPoint + PW[p].Reach) + PW[p].Honba;
                 }
             }
         }
@@ -664,20 +664,20 @@ namespace Mahjong.Solsarix
             int pCODE = 1;
             while (pCODE <= 9)
             {
-                int num = 0;
-                while (num < 4)
+                int i = 0;
+                while (i < 4)
                 {
-                    int num2;
+                    int slot;
                     do
                     {
                         // Rejection sampling: a random slot is drawn until a free one turns up.
                         // This always ends, because 33 codes × 4 = 132 tiles leave at least 4 free
                         // slots.
-                        num2 = Rnd.Next(136);
+                        slot = Rnd.Next(136);
                     }
-                    while (Yama[num2] != 0);
-                    Yama[num2] = pCODE;
-                    num++;
+                    while (Yama[slot] != 0);
+                    Yama[slot] = pCODE;
+                    i++;
                 }
                 pCODE++;
             }
@@ -686,51 +686,51 @@ namespace Mahjong.Solsarix
             pCODE = 0x11;
             while (pCODE <= 0x19)
             {
-                int num3 = 0;
-                while (num3 < 4)
+                int i = 0;
+                while (i < 4)
                 {
-                    int num4;
+                    int slot;
                     do
                     {
-                        num4 = Rnd.Next(136);
+                        slot = Rnd.Next(136);
                     }
-                    while (Yama[num4] != 0);
-                    Yama[num4] = pCODE;
-                    num3++;
+                    while (Yama[slot] != 0);
+                    Yama[slot] = pCODE;
+                    i++;
                 }
                 pCODE++;
             }
             pCODE = 0x21;
             while (pCODE <= 0x29)
             {
-                int num5 = 0;
-                while (num5 < 4)
+                int i = 0;
+                while (i < 4)
                 {
-                    int num6;
+                    int slot;
                     do
                     {
-                        num6 = Rnd.Next(136);
+                        slot = Rnd.Next(136);
                     }
-                    while (Yama[num6] != 0);
-                    Yama[num6] = pCODE;
-                    num5++;
+                    while (Yama[slot] != 0);
+                    Yama[slot] = pCODE;
+                    i++;
                 }
                 pCODE++;
             }
             pCODE = 0x31;
             while (pCODE <= 0x36)
             {
-                int num7 = 0;
-                while (num7 < 4)
+                int i = 0;
+                while (i < 4)
                 {
-                    int num8;
+                    int slot;
                     do
                     {
-                        num8 = Rnd.Next(136);
+                        slot = Rnd.Next(136);
                     }
-                    while (Yama[num8] != 0);
-                    Yama[num8] = pCODE;
-                    num7++;
+                    while (Yama[slot] != 0);
+                    Yama[slot] = pCODE;
+                    i++;
                 }
                 pCODE++;
             }
@@ -749,34 +749,34 @@ namespace Mahjong.Solsarix
         {
             // All hand, meld, wait and discard arrays are reset to pNULL before dealing, because
             // other methods find the end of each list with pNULL.
-            for (int num = 0; num <= 3; num++)
+            for (int p = 0; p <= 3; p++)
             {
-                for (int i = 0; i <= (TeHai[num].Length - 1); i++)
+                for (int i = 0; i <= (TeHai[p].Length - 1); i++)
                 {
-                    TeHai[num][i] = pNULL;
+                    TeHai[p][i] = pNULL;
                 }
-                for (int j = 0; j <= (Kui[num].Length - 1); j++)
+                for (int j = 0; j <= (Kui[p].Length - 1); j++)
                 {
-                    Kui[num][j].pCODE = pNULL;
-                    Kui[num][j].TYPE = TYPENUM.pNULL;
+                    Kui[p][j].pCODE = pNULL;
+                    Kui[p][j].TYPE = TYPENUM.pNULL;
                 }
-                for (int k = 0; k <= (Mati_Agari[num].Length - 1); k++)
+                for (int k = 0; k <= (Mati_Agari[p].Length - 1); k++)
                 {
-                    Mati_Agari[num][k] = pNULL;
+                    Mati_Agari[p][k] = pNULL;
                 }
-                for (int m = 0; m <= (Hou[num].Length - 1); m++)
+                for (int m = 0; m <= (Hou[p].Length - 1); m++)
                 {
-                    Hou[num][m].pCODE = pNULL;
-                    Hou[num][m].STAT = PAISTAT.pNULL;
+                    Hou[p][m].pCODE = pNULL;
+                    Hou[p][m].STAT = PAISTAT.pNULL;
                 }
             }
             yC = 0;
             // Each player takes 13 consecutive tiles from the front, so yC ends at 52.
             for (int n = 0; n <= 3; n++)
             {
-                for (int num6 = 0; num6 <= 12; num6++)
+                for (int i = 0; i <= 12; i++)
                 {
-                    TeHai[n][num6] = Yama[yC];
+                    TeHai[n][i] = Yama[yC];
                     yC++;
                 }
                 Array.Sort(TeHai[n]);
@@ -805,20 +805,20 @@ namespace Mahjong.Solsarix
             }
             // Kyoku / 4 is the round index. It picks from the preset's wind list and falls back to
             // 0x31 + round while the round is below 7.
-            int num = Kyoku / 4;
-            if (num < baKazeList.Length)
+            int round = Kyoku / 4;
+            if (round < baKazeList.Length)
             {
-                BaKaze = baKazeList[num];
+                BaKaze = baKazeList[round];
             }
-            else if (num < 7)
+            else if (round < 7)
             {
-                BaKaze = 0x31 + num;
+                BaKaze = 0x31 + round;
             }
             else
             {
-                num -= 7;
-                num /= 9;
-                num++;
+                round -= 7;
+                round /= 9;
+                round++;
             }
             for (int i = 0; i <= 3; i++)
             {
@@ -840,54 +840,54 @@ namespace Mahjong.Solsarix
             Dora[1] = pNULL;
             Dora[2] = pNULL;
             Dora[3] = pNULL;
-            int num = 0;
-            while (num <= (DoraCount - 1))
+            int i = 0;
+            while (i <= (DoraCount - 1))
             {
-                if (num < 4)
+                if (i < 4)
                 {
                     // Indicators are read backward from the last wall slot, one per count.
-                    int num2 = Yama[(Yama.Length - 1) - num];
-                    if (num2 < 0x30)
+                    int pCODE = Yama[(Yama.Length - 1) - i];
+                    if (pCODE < 0x30)
                     {
                         // In a suit the dora is the next rank and 9 wraps to 1: 0x19 gives 0x11.
-                        if ((num2 & 15) == 9)
+                        if ((pCODE & 15) == 9)
                         {
-                            num2 = (num2 & 240) + 1;
+                            pCODE = (pCODE & 240) + 1;
                         }
                         else
                         {
-                            num2++;
+                            pCODE++;
                         }
                     }
                     else
                     {
                         // Honor codes form two cycles: 0x31 to 0x34 (0x34 gives 0x31) and 0x35 to
                         // 0x37 (0x37 gives 0x35).
-                        num2++;
-                        if (num2 == 0x35)
+                        pCODE++;
+                        if (pCODE == 0x35)
                         {
-                            num2 = 0x31;
+                            pCODE = 0x31;
                         }
-                        if (num2 == 0x38)
+                        if (pCODE == 0x38)
                         {
-                            num2 = 0x35;
+                            pCODE = 0x35;
                         }
                     }
-                    Dora[num] = num2;
+                    Dora[i] = pCODE;
                 }
-                num++;
+                i++;
             }
-            KanCount = num - 1;
-            if (num > 4)
+            KanCount = i - 1;
+            if (i > 4)
             {
-                for (num = 0; num <= 3; num++)
+                for (i = 0; i <= 3; i++)
                 {
-                    if ((Kui[num][0].pCODE != pNULL) && (((Kui[num][0].TYPE == AI.TYPENUM.aKan) || (Kui[num][0].TYPE == AI.TYPENUM.mKan)) && (((Kui[num][1].TYPE == AI.TYPENUM.aKan) || (Kui[num][1].TYPE == AI.TYPENUM.mKan)) && ((Kui[num][2].TYPE == AI.TYPENUM.aKan) || (Kui[num][2].TYPE == AI.TYPENUM.mKan)))) && ((Kui[num][3].TYPE == AI.TYPENUM.aKan) || (Kui[num][3].TYPE == AI.TYPENUM.mKan)))
+                    if ((Kui[i][0].pCODE != pNULL) && (((Kui[i][0].TYPE == AI.TYPENUM.aKan) || (Kui[i][0].TYPE == AI.TYPENUM.mKan)) && (((Kui[i][1].TYPE == AI.TYPENUM.aKan) || (Kui[i][1].TYPE == AI.TYPENUM.mKan)) && ((Kui[i][2].TYPE == AI.TYPENUM.aKan) || (Kui[i][2].TYPE == AI.TYPENUM.mKan)))) && ((Kui[i][3].TYPE == AI.TYPENUM.aKan) || (Kui[i][3].TYPE == AI.TYPENUM.mKan)))
                     {
                         break;
                     }
                 }
-                if ((num == 4) && Rule.Allow_TochuRyukyoku)
+                if ((i == 4) && Rule.Allow_TochuRyukyoku)
                 {
                     YonKanNagare = true;
                 }
@@ -900,37 +900,37 @@ namespace Mahjong.Solsarix
             uDora[1] = pNULL;
             uDora[2] = pNULL;
             uDora[3] = pNULL;
-            int num = 0;
-            while (num <= (DoraCount - 1))
+            int i = 0;
+            while (i <= (DoraCount - 1))
             {
                 // Ura indicators sit 4 slots before the matching dora indicators, so both sets
                 // come from the reserved back of the wall. They use the same next-tile rule.
-                int num2 = Yama[((Yama.Length - 1) - 4) - num];
-                if (num2 < 0x30)
+                int pCODE = Yama[((Yama.Length - 1) - 4) - i];
+                if (pCODE < 0x30)
                 {
-                    if ((num2 & 15) == 9)
+                    if ((pCODE & 15) == 9)
                     {
-                        num2 = (num2 & 240) + 1;
+                        pCODE = (pCODE & 240) + 1;
                     }
                     else
                     {
-                        num2++;
+                        pCODE++;
                     }
                 }
                 else
                 {
-                    num2++;
-                    if (num2 == 0x35)
+                    pCODE++;
+                    if (pCODE == 0x35)
                     {
-                        num2 = 0x31;
+                        pCODE = 0x31;
                     }
-                    if (num2 == 0x38)
+                    if (pCODE == 0x38)
                     {
-                        num2 = 0x35;
+                        pCODE = 0x35;
                     }
                 }
-                uDora[num] = num2;
-                num++;
+                uDora[i] = pCODE;
+                i++;
             }
         }
 
@@ -940,19 +940,19 @@ namespace Mahjong.Solsarix
             // cPLAYER, and the first who can ron takes it.
             if (kTYPE == KANTYPEENUM.kKan)
             {
-                int index = 0;
-                while (index <= 3)
+                int i = 0;
+                while (i <= 3)
                 {
-                    int num2 = (cPLAYER + index) & 3;
-                    if (num2 != cPLAYER)
+                    int eID = (cPLAYER + i) & 3;
+                    if (eID != cPLAYER)
                     {
-                        if (Set_PossibleKui(num2) == ACTIONFLAG.Ron)
+                        if (Set_PossibleKui(eID) == ACTIONFLAG.Ron)
                         {
                             ChankanFlag = true;
-                            return num2;
+                            return eID;
                         }
                     }
-                    index++;
+                    i++;
                 }
                 return -1;
             }
@@ -966,19 +966,19 @@ namespace Mahjong.Solsarix
             {
                 return -1;
             }
-            int num3 = 0;
-            while (num3 <= 3)
+            int j = 0;
+            while (j <= 3)
             {
-                int num4 = (cPLAYER + num3) & 3;
-                if ((num4 != cPLAYER) && KokusiTenpai[num4])
+                int eID = (cPLAYER + j) & 3;
+                if ((eID != cPLAYER) && KokusiTenpai[eID])
                 {
-                    if (Set_PossibleKui(num4) == ACTIONFLAG.Ron)
+                    if (Set_PossibleKui(eID) == ACTIONFLAG.Ron)
                     {
                         ChankanFlag = true;
-                        return num4;
+                        return eID;
                     }
                 }
-                num3++;
+                j++;
             }
             return -1;
         }
@@ -989,18 +989,18 @@ namespace Mahjong.Solsarix
             {
                 return false;
             }
-            int index = 0;
-            while (index <= 3)
+            int p = 0;
+            while (p <= 3)
             {
                 // Stops at the first player not in riichi. Reaching 4 means all four have
                 // declared.
-                if (!Reach[index].FLAG)
+                if (!Reach[p].FLAG)
                 {
                     break;
                 }
-                index++;
+                p++;
             }
-            if (index == 4)
+            if (p == 4)
             {
                 return true;
             }
@@ -1009,17 +1009,17 @@ namespace Mahjong.Solsarix
 
         public static bool Is_三家和()
         {
-            int num = 0;
+            int RonCount = 0;
             for (int i = 0; i <= 3; i++)
             {
                 // Counts opponents whose ron list has the current discard. All three is a triple
                 // ron.
                 if ((i != cPLAYER) && (Array.IndexOf<int>(RonList[i], cPINFO[cPLAYER].pCODE) != -1))
                 {
-                    num++;
+                    RonCount++;
                 }
             }
-            if (num == 3)
+            if (RonCount == 3)
             {
                 return true;
             }
@@ -1028,114 +1028,114 @@ namespace Mahjong.Solsarix
 
         public static int Set_Mati(int pID)
         {
-            int num;
-            int num2;
-            int num3;
-            int num5;
+            int i;
+            int c;
+            int Kan3Count;
+            int Kan4Count;
             // Is_Tenpai fills AsTehai, which the pon scan reads. It must run first.
             Is_Tenpai(pID);
-            for (num2 = 0; num2 <= 7; num2++)
+            for (c = 0; c <= 7; c++)
             {
-                Mati_Pon[pID][num2] = pNULL;
+                Mati_Pon[pID][c] = pNULL;
             }
-            int index = 0;
-            num = 0;
-            num2 = pNULL;
-            // Reads AsTehai[num + 1] up to num = 13, so AsTehai needs at least 15 entries. Each
+            int PonCount = 0;
+            i = 0;
+            c = pNULL;
+            // Reads AsTehai[i + 1] up to i = 13, so AsTehai needs at least 15 entries. Each
             // distinct tile with a pair is recorded once as a pon candidate.
-            while (num <= 13)
+            while (i <= 13)
             {
-                if (AsTehai[num] != num2)
+                if (AsTehai[i] != c)
                 {
-                    num2 = AsTehai[num];
-                    if (AsTehai[num + 1] == num2)
+                    c = AsTehai[i];
+                    if (AsTehai[i + 1] == c)
                     {
-                        Mati_Pon[pID][index] = num2;
-                        index++;
+                        Mati_Pon[pID][PonCount] = c;
+                        PonCount++;
                     }
                 }
-                num++;
+                i++;
             }
-            num3 = 0;
-            num5 = 0;
-            for (num2 = 0; num2 < 8; num2++)
+            Kan3Count = 0;
+            Kan4Count = 0;
+            for (c = 0; c < 8; c++)
             {
-                Mati_Kan3[pID][num2] = pNULL;
-                Mati_Kan4[pID][num2] = pNULL;
+                Mati_Kan3[pID][c] = pNULL;
+                Mati_Kan4[pID][c] = pNULL;
             }
-            num2 = 0;
-            num = 0;
+            c = 0;
+            i = 0;
             // Four equal tiles are recorded as a possible kan from hand. Three equal tiles are
             // recorded as a possible kan on a discard. The scan stops at the first pNULL.
-            while (num <= 11)
+            while (i <= 11)
             {
-                if (num2 != TeHai[pID][num])
+                if (c != TeHai[pID][i])
                 {
-                    num2 = TeHai[pID][num];
-                    if (num2 == pNULL)
+                    c = TeHai[pID][i];
+                    if (c == pNULL)
                     {
                         break;
                     }
-                    if ((num < (TeHai[pID].Length - 3)) && (TeHai[pID][num + 3] == num2))
+                    if ((i < (TeHai[pID].Length - 3)) && (TeHai[pID][i + 3] == c))
                     {
-                        Mati_Kan4[pID][num5] = num2;
-                        num5++;
+                        Mati_Kan4[pID][Kan4Count] = c;
+                        Kan4Count++;
                     }
-                    else if (TeHai[pID][num + 2] == num2)
+                    else if (TeHai[pID][i + 2] == c)
                     {
-                        Mati_Kan3[pID][num3] = num2;
-                        num3++;
+                        Mati_Kan3[pID][Kan3Count] = c;
+                        Kan3Count++;
                     }
                 }
-                num++;
+                i++;
             }
-            int num6 = 0;
-            int num7 = 0;
-            int num8 = 0;
-            for (num2 = 0; num2 < 0x10; num2++)
+            int Chi123Count = 0;
+            int Chi987Count = 0;
+            int Chi213Count = 0;
+            for (c = 0; c < 0x10; c++)
             {
-                Mati_Chi_1_23[pID][num2] = pNULL;
-                Mati_Chi_9_87[pID][num2] = pNULL;
-                Mati_Chi_2_13[pID][num2] = pNULL;
+                Mati_Chi_1_23[pID][c] = pNULL;
+                Mati_Chi_9_87[pID][c] = pNULL;
+                Mati_Chi_2_13[pID][c] = pNULL;
             }
-            num = 0;
+            i = 0;
             // The hand is sorted and honors (0x30 and up) cannot form runs, so the chi scan stops
             // at the first honor.
-            while (num <= 12)
+            while (i <= 12)
             {
-                num2 = TeHai[pID][num];
-                if (num2 >= 0x30)
+                c = TeHai[pID][i];
+                if (c >= 0x30)
                 {
                     break;
                 }
                 // Only the last copy of each tile is checked, so each candidate is recorded once.
-                if (TeHai[pID][num + 1] != num2)
+                if (TeHai[pID][i + 1] != c)
                 {
                     // Tiles with ranks 1 and 9 are skipped for the open-ended side waits. For 0x14
                     // with 0x15 in hand, Mati_Chi_1_23 gets 0x13, and with 0x13 in hand,
                     // Mati_Chi_9_87 gets 0x15.
-                    if (((num2 & 15) != 1) && ((num2 & 15) != 9))
+                    if (((c & 15) != 1) && ((c & 15) != 9))
                     {
-                        if (Array.IndexOf<int>(TeHai[pID], num2 + 1) != -1)
+                        if (Array.IndexOf<int>(TeHai[pID], c + 1) != -1)
                         {
-                            Mati_Chi_1_23[pID][num6] = num2 - 1;
-                            num6++;
+                            Mati_Chi_1_23[pID][Chi123Count] = c - 1;
+                            Chi123Count++;
                         }
-                        if (Array.IndexOf<int>(TeHai[pID], num2 - 1) != -1)
+                        if (Array.IndexOf<int>(TeHai[pID], c - 1) != -1)
                         {
-                            Mati_Chi_9_87[pID][num7] = num2 + 1;
-                            num7++;
+                            Mati_Chi_9_87[pID][Chi987Count] = c + 1;
+                            Chi987Count++;
                         }
                     }
                     // Closed-wait case: with 0x14 and 0x16 in hand, Mati_Chi_2_13 gets 0x15. Ranks
                     // above 7 are skipped.
-                    if (((num2 & 15) <= 7) && (Array.IndexOf<int>(TeHai[pID], num2 + 2) != -1))
+                    if (((c & 15) <= 7) && (Array.IndexOf<int>(TeHai[pID], c + 2) != -1))
                     {
-                        Mati_Chi_2_13[pID][num8] = num2 + 1;
-                        num8++;
+                        Mati_Chi_2_13[pID][Chi213Count] = c + 1;
+                        Chi213Count++;
                     }
                 }
-                num++;
+                i++;
             }
             return 0;
         }
@@ -1208,10 +1208,10 @@ namespace Mahjong.Solsarix
         {
             // Marks the first two copies of the chosen pair in aTeHai. This relies on aTeHai being
             // sorted.
-            int num = aToitu[t];
+            int pCODE = aToitu[t];
             for (int i = 0; i <= (aTLength - 2); i++)
             {
-                if (aTeHai[i] == num)
+                if (aTeHai[i] == pCODE)
                 {
                     aTYPE[i] = AI.TYPENUM.Toitu;
                     aTYPE[i + 1] = AI.TYPENUM.Toitu;
@@ -1226,49 +1226,49 @@ namespace Mahjong.Solsarix
             // tagged 0x20 + its order number.
             if (a != 0)
             {
-                int num2;
-                int num3;
-                int num4;
-                int num5 = 1;
-                int num6 = 0;
-                for (num3 = 0; num3 < cAnko; num3++)
+                int pCODE;
+                int i;
+                int j;
+                int bit = 1;
+                int AnkoNo = 0;
+                for (i = 0; i < cAnko; i++)
                 {
-                    if ((a & num5) != 0)
+                    if ((a & bit) != 0)
                     {
-                        num2 = aAnko[num3];
-                        num4 = 0;
-                        while (num4 <= (aTLength - 3))
+                        pCODE = aAnko[i];
+                        j = 0;
+                        while (j <= (aTLength - 3))
                         {
-                            if (aTYPE[num4] == TYPENUM.pNULL)
+                            if (aTYPE[j] == TYPENUM.pNULL)
                             {
-                                if (aTeHai[num4] <= num2)
+                                if (aTeHai[j] <= pCODE)
                                 {
                                     // Skips tiles below the triplet or runs without three copies.
                                     // Scanning stops at the first free tile that is not below the
                                     // target.
-                                    if ((aTeHai[num4] < num2) || (aTeHai[num4 + 2] != num2))
+                                    if ((aTeHai[j] < pCODE) || (aTeHai[j + 2] != pCODE))
                                     {
-                                        num4++;
+                                        j++;
                                         continue;
                                     }
-                                    aTYPE[num4++] = TYPENUM.Koutu + num6;
-                                    aTYPE[num4++] = TYPENUM.Koutu + num6;
-                                    aTYPE[num4++] = TYPENUM.Koutu + num6;
-                                    num6++;
+                                    aTYPE[j++] = TYPENUM.Koutu + AnkoNo;
+                                    aTYPE[j++] = TYPENUM.Koutu + AnkoNo;
+                                    aTYPE[j++] = TYPENUM.Koutu + AnkoNo;
+                                    AnkoNo++;
                                 }
                                 break;
                             }
-                            num4++;
+                            j++;
                         }
                     }
-                    num5 = num5 << 1;
+                    bit = bit << 1;
                 }
             }
         }
 
         private static void Lock_Shuntu()
         {
-            int num = 0;
+            int ShuntuNo = 0;
             // Greedy: each free tile, lowest first, takes the next free tiles one and two ranks
             // higher. Runs are tagged 0x50 + their order number.
             for (int j = 0; j <= (aTLength - 3); j++)
@@ -1280,33 +1280,33 @@ namespace Mahjong.Solsarix
                     {
                         return;
                     }
-                    int num2 = aTeHai[j];
+                    int pCODE = aTeHai[j];
                     for (int k = j + 1; k < aTLength; k++)
                     {
-                        if ((aTYPE[k] == TYPENUM.pNULL) && (aTeHai[k] >= (num2 + 1)))
+                        if ((aTYPE[k] == TYPENUM.pNULL) && (aTeHai[k] >= (pCODE + 1)))
                         {
-                            if (aTeHai[k] > (num2 + 1))
+                            if (aTeHai[k] > (pCODE + 1))
                             {
                                 break;
                             }
-                            bool flag = false;
+                            bool found = false;
                             for (int m = k + 1; m < aTLength; m++)
                             {
-                                if ((aTYPE[m] == TYPENUM.pNULL) && (aTeHai[m] >= (num2 + 2)))
+                                if ((aTYPE[m] == TYPENUM.pNULL) && (aTeHai[m] >= (pCODE + 2)))
                                 {
-                                    if (aTeHai[m] > (num2 + 2))
+                                    if (aTeHai[m] > (pCODE + 2))
                                     {
                                         break;
                                     }
-                                    aTYPE[j] = TYPENUM.Shuntu + num;
-                                    aTYPE[k] = TYPENUM.Shuntu + num;
-                                    aTYPE[m] = TYPENUM.Shuntu + num;
-                                    num++;
-                                    flag = true;
+                                    aTYPE[j] = TYPENUM.Shuntu + ShuntuNo;
+                                    aTYPE[k] = TYPENUM.Shuntu + ShuntuNo;
+                                    aTYPE[m] = TYPENUM.Shuntu + ShuntuNo;
+                                    ShuntuNo++;
+                                    found = true;
                                     break;
                                 }
                             }
-                            if (flag)
+                            if (found)
                             {
                                 break;
                             }
@@ -1320,32 +1320,32 @@ namespace Mahjong.Solsarix
         {
             // 0xff is a sentinel that cannot match a tile, so the first tile always starts a new
             // group.
-            int num = 0xff;
+            int pCODE = 0xff;
             cToitu = 0;
             for (int i = 0; i <= (aTLength - 2); i++)
             {
-                if (aTeHai[i] != num)
+                if (aTeHai[i] != pCODE)
                 {
-                    num = aTeHai[i];
-                    if (aTeHai[i + 1] == num)
+                    pCODE = aTeHai[i];
+                    if (aTeHai[i + 1] == pCODE)
                     {
-                        aToitu[cToitu++] = num;
+                        aToitu[cToitu++] = pCODE;
                     }
                 }
             }
             // Both candidate lists end with pNULL. cToitu and cAnko hold their lengths, and each
             // tile value appears at most once per list.
             aToitu[cToitu] = pNULL;
-            num = 0xff;
+            pCODE = 0xff;
             cAnko = 0;
             for (int j = 0; j <= (aTLength - 3); j++)
             {
-                if (aTeHai[j] != num)
+                if (aTeHai[j] != pCODE)
                 {
-                    num = aTeHai[j];
-                    if ((aTeHai[j + 1] == num) && (aTeHai[j + 2] == num))
+                    pCODE = aTeHai[j];
+                    if ((aTeHai[j + 1] == pCODE) && (aTeHai[j + 2] == pCODE))
                     {
-                        aAnko[cAnko++] = num;
+                        aAnko[cAnko++] = pCODE;
                     }
                 }
             }
@@ -1359,11 +1359,11 @@ namespace Mahjong.Solsarix
             // A seat index cancels only that player.
             if (pID == -1)
             {
-                int index = 0;
-                while (index <= 3)
+                int p = 0;
+                while (p <= 3)
                 {
-                    Reach[index].IPPATU = false;
-                    index++;
+                    Reach[p].IPPATU = false;
+                    p++;
                 }
             }
             else
