@@ -522,7 +522,7 @@ private static Int32 Final_Step3(Int32 pID)
       switch (w_危険度[tl][15].理由)
       {
         case dR.国士無双:
-          KikenHai = new int[] { 1, 9, 17, 25, 33, 41, 49, 50, 51, 52, 53, 54, 55 };
+          KikenHai = YaochuCodes;
           break;
         case dR.大三元:
           KikenHai = new int[] { 53, 54, 55 };
@@ -532,7 +532,7 @@ private static Int32 Final_Step3(Int32 pID)
           break;
         case dR.混老頭:
         case dR.清老頭:
-          KikenHai = new int[] { 1, 9, 17, 25, 33, 41, 49, 50, 51, 52, 53, 54, 55 };
+          KikenHai = YaochuCodes;
           break;
         case dR.緑一色:
           KikenHai = new int[] { 34, 35, 36, 38, 40, 54 };
